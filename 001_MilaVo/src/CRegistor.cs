@@ -31,7 +31,7 @@ namespace MilaVo
         {
             string productName = null;
             int beginDate, endDate;
-            JalvoVik.Objects.API.GetTrialLicInfo(ref productName, out beginDate, out endDate);
+            JalvoVik.Objects.API.GetTrialLicInfo(out productName, out beginDate, out endDate);
             // A zero end date means a full licence, and the current time is returned as its end.
             if (endDate == 0)   //正式產品
                 return DateTime.Now;

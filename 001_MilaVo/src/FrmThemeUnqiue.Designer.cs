@@ -124,7 +124,7 @@ namespace MilaVo
                     m_nCount = fieldValues.Length;
                     Style[] styles = new Style[m_nCount];
 
-                    m_themeUnique.GetStyle(ref fieldValues, ref styles);
+                    m_themeUnique.GetStyle(out fieldValues, out styles);
 
                     lsvFieldValue.Items.Clear();
                     foreach (string fieldValue in fieldValues)

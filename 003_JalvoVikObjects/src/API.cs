@@ -4,6 +4,15 @@ using System.Text;
 namespace JalvoVik.Objects
 {
 	/// <summary>
+	/// API.GetDevice 的设备信息类型.
+	/// </summary>
+	public static class DEVICE_PARAM
+	{
+		// 机器码
+		public const int MACHINE_INDEX = 0;
+	}
+
+	/// <summary>
 	/// API是EMAP所提供的API接口的操作类.
 	/// </summary>
 	public class API

@@ -875,7 +875,7 @@ namespace JalvoVik.Objects
         /// <summary>
         /// 捕捉点
         /// </summary>
-        public bool Snap(Point pntCenter, out Point2D pntSnap)
+        public bool Snap(Point pntCenter, ref Point2D pntSnap)
         {
             double pntSnapX, pntSnapY;
 

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace JalvoVik.Objects
 {
@@ -25,6 +27,35 @@ namespace JalvoVik.Objects
 		public int				nMarkerStyle = 0;
 		// 标志点的大小
 		public int				nMarkerSize = 24;
-		
+
+		#region DllImport
+		// 几何对象、矢量图层、选择集和跟踪图层的风格都经由这两个函数读写.
+		[DllImport("EMap.dll")]
+		private static extern void EM_ST_GetStyle(IntPtr hObject, out int nMarkerStyle, out double dMarkerAngle, out int nMarkerSize,
+			out int nLineStyle, out int clrLine, out int nLineWidth, out int nFillStyle, out int clrFillBack, out int clrFillFore);
+
+		[DllImport("EMap.dll")]
+		private static extern void EM_ST_SetStyle(IntPtr hObject, int nMarkerStyle, ref double dMarkerAngle, int nMarkerSize,
+			int nLineStyle, int clrLine, int nLineWidth, int nFillStyle, int clrFillBack, int clrFillFore);
+		#endregion
+
+		internal static Style FromHandle(IntPtr hObject)
+		{
+			Style style = new Style();
+			int clrLine, clrFillBack, clrFillFore;
+			EM_ST_GetStyle(hObject, out style.nMarkerStyle, out style.dMarkerAngle, out style.nMarkerSize,
+				out style.nLineStyle, out clrLine, out style.nLineWidth, out style.nFillStyle, out clrFillBack, out clrFillFore);
+			style.clrLine = InterToolkit.Int32ToColor(clrLine);
+			style.clrFillBack = InterToolkit.Int32ToColor(clrFillBack);
+			style.clrFillFore = InterToolkit.Int32ToColor(clrFillFore);
+			return style;
+		}
+
+		internal void ToHandle(IntPtr hObject)
+		{
+			double dAngle = dMarkerAngle;
+			EM_ST_SetStyle(hObject, nMarkerStyle, ref dAngle, nMarkerSize, nLineStyle, InterToolkit.ColorToInt32(clrLine),
+				nLineWidth, nFillStyle, InterToolkit.ColorToInt32(clrFillBack), InterToolkit.ColorToInt32(clrFillFore));
+		}
 	}
 }

@@ -111,6 +111,7 @@ namespace JalvoVik.Objects
 				                 out dMarkerAngle, out nMarkerSize,
 				                 out nLineStyle, out clrLine, out nLineWidth,
 				                 out nFillStyle, out clrFillBack, out clrFillFore);
+				pStyle[i] = new Style();
 				pStyle[i].nMarkerStyle = nMarkerStyle;
 				pStyle[i].dMarkerAngle = dMarkerAngle;
 				pStyle[i].nMarkerSize = nMarkerSize;
