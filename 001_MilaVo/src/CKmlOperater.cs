@@ -112,13 +112,13 @@ namespace MilaVo
                 {
                     Color32 color32 = linestyle.Color.Value;
                     style.LineOpacity = (color32.Alpha*1.0)/255;
-                    style.LineColor = "#" + Convert.ToString(color32.Red,16) + Convert.ToString(color32.Green, 16) + Convert.ToString(color32.Blue, 16);
+                    style.LineColor = "#" + color32.Red.ToString("x2") + color32.Green.ToString("x2") + color32.Blue.ToString("x2");
                     style.LineWide = linestyle.Width.Value;
                 }
                 foreach (var regionstyle in styleselect.Flatten().OfType<PolygonStyle>())
 	            {
 		            Color32 color32 = regionstyle.Color.Value;
-                    style.RegionColor = "#" + Convert.ToString(color32.Red, 16) + Convert.ToString(color32.Green, 16) + Convert.ToString(color32.Blue, 16);
+                    style.RegionColor = "#" + color32.Red.ToString("x2") + color32.Green.ToString("x2") + color32.Blue.ToString("x2");
                     style.RegionOpacity = (color32.Alpha * 1.0) / 255;
 	            }
                 foreach (var pointstyle in styleselect.Flatten().OfType<IconStyle>())

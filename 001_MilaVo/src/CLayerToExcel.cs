@@ -57,10 +57,10 @@ namespace MilaVo
             // replaces the previous workbook.
             InitizlateHssWorkBook();
             if (layer == null) return false;
-            if (layer.Type != LayerType.VectorLayer) return false;
+            if (layer.Type != LayerType.Vector) return false;
             VectorLayer vLayer = layer as VectorLayer;
             //判断是否需要进行经纬度的转换
-            if (layer.CoordSys.Type == CoordSysType.CST_GEOGCS)
+            if (layer.CoordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
             {
                 // Asked only for geographic coordinate systems. Once the answer is Yes, IsTransDMS
                 // is never reset, so later exports from the same instance also write

@@ -66,7 +66,7 @@ namespace MilaVo
             // This cast assumes vLayer is not null. CreateStyleNode passes the result of an "as"
             // cast, so a non-vector layer that is not a theme layer would fail here.
             JalvoVik.Objects.Style style = (JalvoVik.Objects.Style)vLayer.Style;
-            if (vLayer.GeometryType == GeometryType.Point || vLayer.GeometryType == GeometryType.Text || vLayer.GeometryType == GeometryType.GeoPoint)
+            if (vLayer.GeometryType == GeometryType.GeoPoint)
             {
                 //点符号
                 JalvoVik.Objects.MarkerSymbolLib symbolLib = this.project.Resource.MarkerSymbolLib;
@@ -87,7 +87,7 @@ namespace MilaVo
                 return bm;
 
             }
-            else if (vLayer.GeometryType == GeometryType.Line || vLayer.GeometryType == GeometryType.GeoLine || vLayer.GeometryType == GeometryType.Tunnel)
+            else if (vLayer.GeometryType == GeometryType.GeoLine)
             {
                 //线符号
                 JalvoVik.Objects.LineSymbolLib symbolLib = this.project.Resource.LineSymbolLib;
@@ -109,7 +109,7 @@ namespace MilaVo
                 return bm;
 
             }
-            else if (vLayer.GeometryType == GeometryType.Region || vLayer.GeometryType == GeometryType.GeoRegion || vLayer.GeometryType == GeometryType.Grid)
+            else if (vLayer.GeometryType == GeometryType.GeoRegion)
             {
                 //单元符号
                 Bitmap bm = new Bitmap(16, 16);
@@ -128,8 +128,8 @@ namespace MilaVo
 
         public Node CreateStyleNode(JalvoVik.Objects.Layer layer)
         {
-            // Theme layers get no preview node, and the caller skips a null result.
-            if (layer.Type == LayerType.ThemeLayer)
+            // Raster layers get no preview node, and the caller skips a null result.
+            if (layer.Type == LayerType.Raster)
             {
                 return null;
             }

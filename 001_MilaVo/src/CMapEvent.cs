@@ -259,7 +259,7 @@ namespace MilaVo
                     Layer layer = project.Map.GetLayer(nIndex);
                     if (layer != null)
                     {
-                        if (layer.Type == LayerType.LTVECTOR)
+                        if (layer.Type == LayerType.Vector)
                         {
                             layer.Save();
                         }
@@ -352,9 +352,9 @@ namespace MilaVo
                     Layer layer = project.Map.AddLayer(openLayerFile.FileNames[nIndex]);
                     if (layer != null)
                     {
-                        if (layer.Type == LayerType.LTRASTER)
+                        if (layer.Type == LayerType.Raster)
                         {
-                            if (layer.CoordSys == null || layer.CoordSys.Type == CoordSysType.UNKNOWN)
+                            if (layer.CoordSys == null || layer.CoordSys.Type == CoordSysType.CST_NONEARTH)
                             {
                                 if (MessageBox.Show(_resource.GetLangString("1D0A"), _resource.GetLangString("1D04"), MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
@@ -536,7 +536,7 @@ namespace MilaVo
                 Layer layer = project.Map.GetLayer(i);
                 if (layer != null)
                 {
-                    if (layer.Type != LayerType.LTVECTOR)
+                    if (layer.Type != LayerType.Vector)
                         continue;
 
                     VectorLayer vLayer = layer as VectorLayer;
@@ -806,7 +806,7 @@ namespace MilaVo
             if (vLayer != null && geometry != null)
             {
                 QueryDef query = new QueryDef();
-                query.Type = QueryType.QTEditQuery;
+                query.Type = QueryType.General;
                 DataCursor cursor = vLayer.Query(query);
 
                 if (cursor != null)
@@ -1017,25 +1017,25 @@ namespace MilaVo
             List<Point6D> points = new List<Point6D>();
             switch (geometry.Type)
             {
-                case GeometryType.GTPOINT:
+                case GeometryType.GeoPoint:
                     {
                         GeoPoint geoPoint = geometry as GeoPoint;
                         points.Add(CTypeConver.P2DToP6D(geoPoint.Point));
                     }
                     break;
-                case GeometryType.GTPOINT3D:
+                case GeometryType.GeoPoint3D:
                     {
                         GeoPoint3D geoPoint = geometry as GeoPoint3D;
                         points.Add(CTypeConver.P3DToP6D(geoPoint.Point));
                     }
                     break;
-                case GeometryType.GTPOINT6D:
+                case GeometryType.GeoPoint6D:
                     {
                         GeoPoint6D geoPoint = geometry as GeoPoint6D;
                         points.Add(geoPoint.Point);
                     }
                     break;
-                case GeometryType.GTLINE:
+                case GeometryType.GeoLine:
                     {
                         GeoLine geoLine = geometry as GeoLine;
                         for (int i = 0; i < geoLine.PointCount; i++)
@@ -1044,7 +1044,7 @@ namespace MilaVo
                         }
                     }
                     break;
-                case GeometryType.GTLINE3D:
+                case GeometryType.GeoLine3D:
                     {
                         GeoLine3D geoLine = geometry as GeoLine3D;
                         for (int i = 0; i < geoLine.PointCount; i++)
@@ -1053,7 +1053,7 @@ namespace MilaVo
                         }
                     }
                     break;
-                case GeometryType.GTLINE6D:
+                case GeometryType.GeoLine6D:
                     {
                         GeoLine6D geoLine = geometry as GeoLine6D;
                         for (int i = 0; i < geoLine.PointCount; i++)
@@ -1062,7 +1062,7 @@ namespace MilaVo
                         }
                     }
                     break;
-                case GeometryType.GTREGION:
+                case GeometryType.GeoRegion:
                     {
                         GeoRegion geoRegion = geometry as GeoRegion;
                         // Region point lists repeat the first point at the end, so the last point
@@ -1073,7 +1073,7 @@ namespace MilaVo
                         }
                     }
                     break;
-                case GeometryType.GTREGION3D:
+                case GeometryType.GeoRegion3D:
                     {
                         GeoRegion3D geoRegion = geometry as GeoRegion3D;
                         for (int i = 0; i < geoRegion.PointCount - 1; i++)
@@ -1082,7 +1082,7 @@ namespace MilaVo
                         }
                     }
                     break;
-                case GeometryType.GTREGION6D:
+                case GeometryType.GeoRegion6D:
                     {
                         GeoRegion6D geoRegion = geometry as GeoRegion6D;
                         for (int i = 0; i < geoRegion.PointCount - 1; i++)
@@ -1090,18 +1090,6 @@ namespace MilaVo
                             points.Add(geoRegion.Points6D[i]);
                         }
                     }
-                    break;
-                case GeometryType.GTTEXT:
-                    break;
-                case GeometryType.GTPIXEL:
-                    break;
-                case GeometryType.GTELEMENTS3D:
-                    break;
-                case GeometryType.GTELEMENTS4D:
-                    break;
-                case GeometryType.GTPOINT6D3D:
-                    break;
-                case GeometryType.GTPOINT6DHD:
                     break;
             }
             return points;//将各个几何体类型中的点取出来保存起来
@@ -1138,44 +1126,32 @@ namespace MilaVo
             CUserAction action = CUserAction.USERACTION_NULL;
             switch (vLayer.GeometryType)
             {
-                case GeometryType.GTPOINT:
+                case GeometryType.GeoPoint:
                     action = CUserAction.USERACTION_ADD_POINT;
                     break;
-                case GeometryType.GTPOINT3D:
+                case GeometryType.GeoPoint3D:
                     action = CUserAction.USERACTION_ADD_POINT3D;
                     break;
-                case GeometryType.GTPOINT6D:
+                case GeometryType.GeoPoint6D:
                     action = CUserAction.USERACTION_ADD_POINT6D;
                     break;
-                case GeometryType.GTLINE:
+                case GeometryType.GeoLine:
                     action = CUserAction.USERACTION_ADD_LINE;
                     break;
-                case GeometryType.GTLINE3D:
+                case GeometryType.GeoLine3D:
                     action = CUserAction.USERACTION_ADD_LINE3D;
                     break;
-                case GeometryType.GTLINE6D:
+                case GeometryType.GeoLine6D:
                     action = CUserAction.USERACTION_ADD_LINE6D;
                     break;
-                case GeometryType.GTREGION:
+                case GeometryType.GeoRegion:
                     action = CUserAction.USERACTION_ADD_REGION;
                     break;
-                case GeometryType.GTREGION3D:
+                case GeometryType.GeoRegion3D:
                     action = CUserAction.USERACTION_ADD_REGION3D;
                     break;
-                case GeometryType.GTREGION6D:
+                case GeometryType.GeoRegion6D:
                     action = CUserAction.USERACTION_ADD_REGION6D;
-                    break;
-                case GeometryType.GTTEXT:
-                    break;
-                case GeometryType.GTPIXEL:
-                    break;
-                case GeometryType.GTELEMENTS3D:
-                    break;
-                case GeometryType.GTELEMENTS4D:
-                    break;
-                case GeometryType.GTPOINT6D3D:
-                    break;
-                case GeometryType.GTPOINT6DHD:
                     break;
             }
             return action;
@@ -1404,9 +1380,9 @@ namespace MilaVo
             for (int nIndex = 0; nIndex < nFiledCount; nIndex++)
             {
                 JalvoVik.Objects.FieldInfo fieldInfo = vLayer.GetFieldInfoAt(nIndex);
-                if (fieldInfo.nType == JalvoVik.Objects.FieldType.Float || fieldInfo.nType == JalvoVik.Objects.FieldType.Integer
-                     || fieldInfo.nType == JalvoVik.Objects.FieldType.SmallInt || fieldInfo.nType == JalvoVik.Objects.FieldType.Double
-                     || fieldInfo.nType == JalvoVik.Objects.FieldType.Long)
+                if (fieldInfo.nType == JalvoVik.Objects.FieldType.Float || fieldInfo.nType == JalvoVik.Objects.FieldType.INT32
+                     || fieldInfo.nType == JalvoVik.Objects.FieldType.INT16 || fieldInfo.nType == JalvoVik.Objects.FieldType.Double
+                     || fieldInfo.nType == JalvoVik.Objects.FieldType.INT64)
                 {
                     bReturn = true;
                     break;

@@ -25,22 +25,22 @@ namespace MilaVo
                 case GeometryType.Null:
                     strGeoType = "";
                     break;
-                case GeometryType.Point:
-                case GeometryType.Point3D:
-                case GeometryType.Point6D:
+                case GeometryType.GeoPoint:
+                case GeometryType.GeoPoint3D:
+                case GeometryType.GeoPoint6D:
                     strGeoType = _resource.GetLangString("1F01");
                     break;
-                case GeometryType.Line:
-                case GeometryType.Line3D:
-                case GeometryType.Line6D:
+                case GeometryType.GeoLine:
+                case GeometryType.GeoLine3D:
+                case GeometryType.GeoLine6D:
                     strGeoType = _resource.GetLangString("1F02");
                     break;
-                case GeometryType.Region:
-                case GeometryType.Region3D:
-                case GeometryType.Region6D:
+                case GeometryType.GeoRegion:
+                case GeometryType.GeoRegion3D:
+                case GeometryType.GeoRegion6D:
                     strGeoType = _resource.GetLangString("1F03");
                     break;
-                case GeometryType.Mixture:
+                case GeometryType.GeoMixture:
                     strGeoType = _resource.GetLangString("1F04");
                     break;
             }
@@ -61,27 +61,27 @@ namespace MilaVo
                 case "點圖層":
                 case "点":
                 case "点图层":
-                    geoType = GeometryType.Point6D;
+                    geoType = GeometryType.GeoPoint6D;
                     break;
                 case "Line":
                 case "線":
                 case "線圖層":
                 case "线":
                 case "线图层":
-                    geoType = GeometryType.Line6D;
+                    geoType = GeometryType.GeoLine6D;
                     break;
                 case "Polygon":
                 case "面圖層":
                 case "面":
                 case "面图层":
-                    geoType = GeometryType.Region6D;
+                    geoType = GeometryType.GeoRegion6D;
                     break;
                 case "Mixture":
                 case "復合":
                 case "復合圖層":
                 case "复合":
                 case "复合图层":
-                    geoType = GeometryType.Mixture;
+                    geoType = GeometryType.GeoMixture;
                     break;
                 default:
                     geoType = GeometryType.Null;
@@ -101,18 +101,17 @@ namespace MilaVo
                 case FieldType.Boolean:
                     strFieldType = _resource.GetLangString("1F05");
                     break;
-                case FieldType.Int16:
-                case FieldType.Int32:
-                case FieldType.Int64:
+                case FieldType.INT16:
+                case FieldType.INT32:
+                case FieldType.INT64:
                     strFieldType = _resource.GetLangString("1F06");
                     break;
-                case FieldType.Single:
+                case FieldType.Float:
                 case FieldType.Double:
                     strFieldType = _resource.GetLangString("1F07");
                     break;
                 case FieldType.Date:
                 case FieldType.Time:
-                case FieldType.DateTime:
                     strFieldType = _resource.GetLangString("1F08");
                     break;
                 default:
@@ -138,7 +137,7 @@ namespace MilaVo
                 case "Int":
                 case "整數":
                 case "整数":
-                    fieldType = FieldType.Int32;
+                    fieldType = FieldType.INT32;
                     break;
                 case "Double":
                 case "小數":
@@ -177,22 +176,22 @@ namespace MilaVo
                 case GeometryType.Null:
                     strGeoType = "";
                     break;
-                case GeometryType.Point:
-                case GeometryType.Point3D:
-                case GeometryType.Point6D:
+                case GeometryType.GeoPoint:
+                case GeometryType.GeoPoint3D:
+                case GeometryType.GeoPoint6D:
                     strGeoType = _resource.GetLangString("1F0A");
                     break;
-                case GeometryType.Line:
-                case GeometryType.Line3D:
-                case GeometryType.Line6D:
+                case GeometryType.GeoLine:
+                case GeometryType.GeoLine3D:
+                case GeometryType.GeoLine6D:
                     strGeoType = _resource.GetLangString("1F0B");
                     break;
-                case GeometryType.Region:
-                case GeometryType.Region3D:
-                case GeometryType.Region6D:
+                case GeometryType.GeoRegion:
+                case GeometryType.GeoRegion3D:
+                case GeometryType.GeoRegion6D:
                     strGeoType = _resource.GetLangString("1F0C");
                     break;
-                case GeometryType.Mixture:
+                case GeometryType.GeoMixture:
                     strGeoType = _resource.GetLangString("1F0D");
                     break;
             }
@@ -207,31 +206,31 @@ namespace MilaVo
             string strUnit = _resource.GetLangString("1F0E");
             switch (unit)
             {
-                case Unit.Millimeter:
+                case Unit.AU_MILIMETER:
                     strUnit = _resource.GetLangString("1F0F");
                     break;
-                case Unit.Centimeter:
+                case Unit.AU_CENTIMETER:
                     strUnit = _resource.GetLangString("1F10");
                     break;
-                case Unit.Inch:
+                case Unit.AU_INCH:
                     strUnit = _resource.GetLangString("1F11");
                     break;
-                case Unit.Decimeter:
+                case Unit.AU_DECIMETER:
                     strUnit = _resource.GetLangString("1F12");
                     break;
-                case Unit.Foot:
+                case Unit.AU_FOOT:
                     strUnit = _resource.GetLangString("1F13");
                     break;
-                case Unit.Meter:
+                case Unit.AU_METER:
                     strUnit = _resource.GetLangString("1F0E");
                     break;
-                case Unit.Kilometer:
+                case Unit.AU_KILOMETER:
                     strUnit = _resource.GetLangString("1F14");
                     break;
-                case Unit.Mile:
+                case Unit.AU_MILE:
                     strUnit = _resource.GetLangString("1F15");
                     break;
-                case Unit.Degree:
+                case Unit.AU_DEGREE:
                     strUnit = _resource.GetLangString("1F16");
                     break;
             }
@@ -243,51 +242,51 @@ namespace MilaVo
         /// </summary>
         public static Unit StringToUnit(string strUnit)
         {
-            Unit unit = Unit.Meter;
+            Unit unit = Unit.AU_METER;
             switch (strUnit)
             {
                 case "mm":
                 case "公釐":
                 case "毫米":
-                    unit = Unit.Millimeter;
+                    unit = Unit.AU_MILIMETER;
                     break;
                 case "cm":
                 case "公分":
                 case "厘米":
-                    unit = Unit.Centimeter;
+                    unit = Unit.AU_CENTIMETER;
                     break;
                 case "in":
                 case "英吋":
                 case "英寸":
-                    unit = Unit.Inch;
+                    unit = Unit.AU_INCH;
                     break;
                 case "dm":
                 case "公寸":
                 case "分米":
-                    unit = Unit.Decimeter;
+                    unit = Unit.AU_DECIMETER;
                     break;
                 case "ft":
                 case "英呎":
                 case "英尺":
-                    unit = Unit.Foot;
+                    unit = Unit.AU_FOOT;
                     break;
                 case "m":
                 case "公尺":
                 case "米":
-                    unit = Unit.Meter;
+                    unit = Unit.AU_METER;
                     break;
                 case "km":
                 case "公里":
                 case "千米":
-                    unit = Unit.Kilometer;
+                    unit = Unit.AU_KILOMETER;
                     break;
                 case "mile":
                 case "英里":
-                    unit = Unit.Mile;
+                    unit = Unit.AU_MILE;
                     break;
                 case "degree":
                 case "度":
-                    unit = Unit.Degree;
+                    unit = Unit.AU_DEGREE;
                     break;
             }
             return unit;
@@ -429,12 +428,12 @@ namespace MilaVo
 
         public static Point6D P3DToP6D(Point3D p3D)
         {
-            return new Point6D() { Type = PointType.Normal, X = p3D.X, Y = p3D.Y, Z = p3D.Z };
+            return new Point6D() { Type = PointType.DrawPoint, X = p3D.X, Y = p3D.Y, Z = p3D.Z };
         }
 
         public static Point6D P2DToP6D(Point2D p2D)
         {
-            return new Point6D() { Type = PointType.Normal, X = p2D.X, Y = p2D.Y, Z = 0d };
+            return new Point6D() { Type = PointType.DrawPoint, X = p2D.X, Y = p2D.Y, Z = 0d };
         }
 
         public static Point3D P6DToP3D(Point6D p6D)

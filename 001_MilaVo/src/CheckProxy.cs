@@ -1,4 +1,3 @@
-using HtmlAgilityPack;
 using System;
 using System.Net;
 using System.Net.Sockets;

@@ -197,7 +197,7 @@ namespace MilaVo
             if (SysMana.ProjectManager.IsOpen)
             {
                 Layer layer = SysMana.ProjectManager.Map.GetLayer(_layername);
-                if (layer != null && layer.Type == LayerType.VectorLayer)
+                if (layer != null && layer.Type == LayerType.Vector)
                 {
                     VectorLayer l = layer as VectorLayer;
 
@@ -393,7 +393,7 @@ namespace MilaVo
                         {
                             VectorLayer vl = l as VectorLayer;
                             QueryDef query = new QueryDef();
-                            query.Type = QueryType.ByID;
+                            query.Type = QueryType.IDs;
                             query.IDs = new int[1] { id };
                             DataCursor cusor = vl.Query(query);
                             if (cusor != null && cusor.RecordCount > 0)
@@ -867,7 +867,7 @@ namespace MilaVo
                     {
                         int index = Convert.ToInt32(dgvAttributes.Rows[i].Cells[2].Value);
                         QueryDef querydef = new QueryDef();
-                        querydef.Type = QueryType.ByID;
+                        querydef.Type = QueryType.IDs;
                         querydef.IDs = new int[1] { index };
                         DataCursor dc = vl.Query(querydef);
                         if (dc != null && dc.RecordCount > 0)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using MilaVo.Datas;
 using JalvoVik.Objects;
 
 namespace MilaVo
@@ -116,13 +115,13 @@ namespace MilaVo
 
                     // The text box shows the WKT-style name of the chosen system. It must be
                     // non-empty for CheckIsVail to pass.
-                    if (m_coordSys.Type == CoordSysType.Geographic)
+                    if (m_coordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
                     {
                         GeoCoordSys geoCoordSys = m_coordSys as GeoCoordSys;
                         txtCoords.Text = geoCoordSys.GEOGCS;
                         return;
                     }
-                    if (m_coordSys.Type == CoordSysType.Projection)
+                    if (m_coordSys.Type == CoordSysType.CST_EARTH_PROJECTION)
                     {
                         PrjCoordSys prjCoordSys = m_coordSys as PrjCoordSys;
                         txtCoords.Text = prjCoordSys.PROJCS;
@@ -428,7 +427,7 @@ namespace MilaVo
                 coordConverter.GeoTransParams = geoTransParams;
                 // The transformation method is fixed to the coordinate-frame method for every
                 // layer. Only the seven parameter values come from the form.
-                coordConverter.GeoTransMethod = GeoTransMethod.COORDINATE_FRAME;
+                coordConverter.GeoTransMethod = GeoTransMethod.MTH_COORDINATE_FRAME;
                 GeometryType geoType = vLayer.GeometryType;
 
                 //获取数据集
@@ -516,7 +515,7 @@ namespace MilaVo
                         {
                             GeoPoint6D geoPoint6d = geometry as GeoPoint6D;
                             Point6D point6d = geoPoint6d.Point;
-                            if (point6d.Type == PointType.NormalType)
+                            if (point6d.Type == PointType.GPSPoint)
                             {
                                 Point3D point = new Point3D(point6d.Longitude, point6d.Latitude, point6d.Elevation);
                                 // Six-dimensional points are converted from longitude, latitude
@@ -574,7 +573,7 @@ namespace MilaVo
                             int count = points6d.Length;
                             for (int i = 0; i < count; i++)
                             {
-                                if (points6d[i].Type == PointType.NormalType)
+                                if (points6d[i].Type == PointType.GPSPoint)
                                 {
                                     Point3D point = new Point3D(points6d[i].Longitude, points6d[i].Latitude, points6d[i].Elevation);
                                     // Same as the single 6D point: the source is set to WGS 1984
@@ -628,7 +627,7 @@ namespace MilaVo
                             int count = points6d.Length;
                             for (int i = 0; i < count; i++)
                             {
-                                if (points6d[i].Type == PointType.NormalType)
+                                if (points6d[i].Type == PointType.GPSPoint)
                                 {
                                     Point3D point = new Point3D(points6d[i].Longitude, points6d[i].Latitude, points6d[i].Elevation);
                                     // Same as the 6D line: the source is set to WGS 1984 and only

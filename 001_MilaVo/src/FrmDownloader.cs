@@ -395,7 +395,7 @@ namespace MilaVo
                     pLayerPoints[3] = new Point2D(rect.Right, rect.Bottom);
                     Rectify rectify = new Rectify();
                     rectify.SetContrlPoints(pLayerPoints, pTargetPoints);
-                    if (rectify.RectifyRaster(pLayer as JalvoVik.Objects.RasterLayer, OutFile_Tif, RectifyMethod.RectifyMethod_Project))
+                    if (rectify.RectifyRaster(pLayer as JalvoVik.Objects.RasterLayer, OutFile_Tif, RectifyMethod.sctLinear))
                     {
                         prj.Map.RemoveAllLayer();
                         JalvoVik.Objects.Layer m_pTifLayer = prj.Map.AddLayer(OutFile_Tif) as JalvoVik.Objects.Layer;

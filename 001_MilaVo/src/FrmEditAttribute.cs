@@ -115,7 +115,7 @@ namespace MilaVo
                 // Lines show their length alone; polygons show area and perimeter and push the
                 // grid lower to make room for the second info row; other types hide both and give
                 // the grid the full height.
-                if (pVectorLayer.GeometryType == GeometryType.GeomPolyline || pVectorLayer.GeometryType == GeometryType.GeomPolyline3D || pVectorLayer.GeometryType == GeometryType.GeomPolyline3DM)
+                if (pVectorLayer.GeometryType == GeometryType.GeoLine || pVectorLayer.GeometryType == GeometryType.GeoLine3D || pVectorLayer.GeometryType == GeometryType.GeoLine6D)
                 {
                     this.dgvAttribute.Location = new System.Drawing.Point(10, 113);
                     this.dgvAttribute.Size = new System.Drawing.Size(349, 265);
@@ -135,7 +135,7 @@ namespace MilaVo
                     this.txtInfo.Text = CTypeConver.ChangeLengthUnit(dLength, CGlobalVariables.strLengUnit) + CGlobalVariables.strLengUnit;
                     this.txtInfo.ReadOnly = true;
                 }
-                else if (pVectorLayer.GeometryType == GeometryType.GeomPolygon || pVectorLayer.GeometryType == GeometryType.GeomPolygon3D || pVectorLayer.GeometryType == GeometryType.GeomPolygon3DM)
+                else if (pVectorLayer.GeometryType == GeometryType.GeoRegion || pVectorLayer.GeometryType == GeometryType.GeoRegion3D || pVectorLayer.GeometryType == GeometryType.GeoRegion6D)
                 {
                     this.dgvAttribute.Location = new System.Drawing.Point(10, 138);
                     this.dgvAttribute.Size = new System.Drawing.Size(352, 241);
@@ -254,7 +254,7 @@ namespace MilaVo
                             FieldInfo fieldinfo = m_dataCursor.GetFieldInfoAt(nIndex);
                             // A field gets the date picker either through its description or
                             // through its DateTime type.
-                            if ((fieldinfo.strDescription == _resource.GetLangString("0907") || fieldinfo.nType == FieldType.DateTime))
+                            if ((fieldinfo.strDescription == _resource.GetLangString("0907") || fieldinfo.nType == FieldType.Date))
                             {
                                 System.Drawing.Rectangle rect = dgvAttribute.GetCellDisplayRectangle(nColumn, nRow, false);
                                 this.datTime.Left = rect.Left + dgvAttribute.Location.X;

@@ -4,8 +4,6 @@ using System.Drawing;
 
 
 using JalvoVik.Objects;
-using SysMana = SmartMap_Office.SysManager.SysManageCenter;
-using OpMana = SmartMap_Office.OperatorHandler.OperatorManageCenter;
 using DevComponents.DotNetBar;
 
 namespace MilaVo
@@ -118,7 +116,7 @@ namespace MilaVo
                 this.CreateLableControl(fldInfo.strName, 28, originalY + i * 30);
                 // The branch order decides which editor a field gets. A DateTime field always gets
                 // a date picker, even when its description matches the list or photo text.
-                if (fldInfo.nType == FieldType.DateTime || fldInfo.strDescription == _res.GetLangString("3509"))
+                if (fldInfo.nType == FieldType.Date || fldInfo.strDescription == _res.GetLangString("3509"))
                 {
                     this.CreateDateTimeControl(fldInfo.strName, 110, originalY + i * 30);
                 }

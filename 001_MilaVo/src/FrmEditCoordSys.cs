@@ -597,7 +597,7 @@ namespace MilaVo
             {
                 // A system with no type only lets the units be edited; both parameter groups are
                 // disabled.
-                if (coordSys.Type == CoordSysType.CST_NONE)
+                if (coordSys.Type == CoordSysType.CST_NONEARTH)
                 {
                     this.grbPrjCoord.Visible = false;
                     this.Size = new Size(330, 410);
@@ -609,7 +609,7 @@ namespace MilaVo
                     this.cmbPrjCoordUnits.Text = CTypeConver.UnitToString(coordSys.Unit);
                     this.cmbPrjDisUnits.Text = CTypeConver.UnitToString(coordSys.DistUnit);
                 }
-                else if (coordSys.Type == CoordSysType.CST_GEO)
+                else if (coordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
                 {
                     this.grbPrjCoord.Visible = false;
                     this.Size = new Size(330, 410);
@@ -632,7 +632,7 @@ namespace MilaVo
                     this.SetState(geoCoordSys);
 
                 }
-                else if (coordSys.Type == CoordSysType.CST_PRJ)
+                else if (coordSys.Type == CoordSysType.CST_EARTH_PROJECTION)
                 {
                     this.grbPrjCoord.Visible = true;
                     this.Size = new Size(660, 410);
@@ -686,14 +686,14 @@ namespace MilaVo
                     return false;
                 }
 
-                if (m_coordSys.Type == CoordSysType.CST_NONE)
+                if (m_coordSys.Type == CoordSysType.CST_NONEARTH)
                 {
                     m_coordSys.Unit = CTypeConver.StringToUnit(this.cmbPrjCoordUnits.Text);
                     m_coordSys.DistUnit = CTypeConver.StringToUnit(this.cmbPrjDisUnits.Text);
 
                     return true;
                 }
-                else if (m_coordSys.Type == CoordSysType.CST_GEO)
+                else if (m_coordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
                 {
                     // Double.Parse uses the current culture, so the decimal separator must match
                     // the user's locale; an empty box throws and lands in the catch.
@@ -709,7 +709,7 @@ namespace MilaVo
 
                     return true;
                 }
-                else if (m_coordSys.Type == CoordSysType.CST_PRJ)
+                else if (m_coordSys.Type == CoordSysType.CST_EARTH_PROJECTION)
                 {
                     //保存坐标系信息
                     prjCoordSys.PROJCS = this.cmbEllipsoidType.Text;

@@ -274,7 +274,7 @@ namespace MilaVo
             for (int i = 0; i < layerCount; i++)
             {
                 Layer layer = SysMana.ProjectManager.Map.GetLayer(i);
-                if (layer.Name == _resource.GetLangString("0C0C") && layer.Type == LayerType.VectorLayer)
+                if (layer.Name == _resource.GetLangString("0C0C") && layer.Type == LayerType.Vector)
                 {
                     return layer;
                 }
@@ -515,7 +515,7 @@ namespace MilaVo
                 Layer layer = GetLayer(strPath);
                 Point6D pt6D;
                 pt6D = new Point6D();
-                pt6D.Type = PointType.UsedZ;
+                pt6D.Type = PointType.DrawPoint;
                 if (layer != null)
                 {
                     VectorLayer vLayer = layer as VectorLayer;

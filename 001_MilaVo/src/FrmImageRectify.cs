@@ -65,19 +65,19 @@ namespace MilaVo
             switch (nIndex)
             {
                 case 0:
-                    method = RectifyMethod.RFM_LINEAR;
+                    method = RectifyMethod.sctRect;
                     break;
                 case 1:
-                    method = RectifyMethod.RFM_AFFINE;
+                    method = RectifyMethod.sctLinear;
                     break;
                 case 2:
-                    method = RectifyMethod.RFM_CONFORMAL;
+                    method = RectifyMethod.sctSquare;
                     break;
                 case 3:
-                    method = RectifyMethod.RFM_PROJECTION;
+                    method = RectifyMethod.sctCubic;
                     break;
                 case 4:
-                    method = RectifyMethod.RFM_NOTDESTROY;
+                    method = RectifyMethod.sctOffset;
                     break;
             }
             return method;
@@ -131,36 +131,36 @@ namespace MilaVo
             }
             switch (rectifyMethod)
             {
-                case RectifyMethod.RFM_LINEAR:
+                case RectifyMethod.sctRect:
                     if (nPointCount < 2)
                     {
                         MessageBox.Show(_resource.GetLangString("0D02"));
                         return false;
                     }
                     break;
-                case RectifyMethod.RFM_AFFINE:
+                case RectifyMethod.sctLinear:
                     if (nPointCount < 3)
                     {
                         MessageBox.Show(_resource.GetLangString("0D03"));
                         return false;
                     }
                     break;
-                case RectifyMethod.RFM_CONFORMAL:
+                case RectifyMethod.sctSquare:
                     if (nPointCount < 6)
                     {
                         MessageBox.Show(_resource.GetLangString("0D04"));
                         return false;
                     }
                     break;
-                case RectifyMethod.RFM_PROJECTION:
+                case RectifyMethod.sctCubic:
                     if (nPointCount < 10)
                     {
                         MessageBox.Show(_resource.GetLangString("0D05"));
                         return false;
                     }
                     break;
-                case RectifyMethod.RFM_NOTDESTROY:
-                    // RFM_NOTDESTROY accepts exactly one pair; the other methods take a minimum
+                case RectifyMethod.sctOffset:
+                    // sctOffset accepts exactly one pair; the other methods take a minimum
                     // count, from 2 pairs for linear up to 10 for projection.
                     if (nPointCount != 1)
                     {
@@ -272,7 +272,7 @@ namespace MilaVo
             {
                 // Both the rectify and the calculation action always use the affine method, so at
                 // least 3 pairs are needed here whatever the method list allows.
-                RectifyMethod method = RectifyMethod.RFM_AFFINE;
+                RectifyMethod method = RectifyMethod.sctLinear;
                 //检查控制点个数
                 if (!CheckControlPointNum(method))
                 {
@@ -295,7 +295,7 @@ namespace MilaVo
                 {
                     Rectify pInstance = new Rectify();
                     pInstance.SetContrlPoints(pSrcPoints,pDstPoints);
-                    if (pLayer.Type == LayerType.Image)
+                    if (pLayer.Type == LayerType.Raster)
                     {
                         // Answering Yes writes the rectified raster to a new file and adds it as a
                         // layer. Answering No rectifies the layer itself.
@@ -344,7 +344,7 @@ namespace MilaVo
                     // After a raster changes, its old pyramids no longer match, so they are
                     // removed, the bounds are recomputed, and new pyramids are built in that
                     // order.
-                    if (pLayer.Type == LayerType.Image)
+                    if (pLayer.Type == LayerType.Raster)
                     {
                         RasterLayer pRasterLayer = pLayer as RasterLayer;
                         pRasterLayer.RemovePyramids();
@@ -436,7 +436,7 @@ namespace MilaVo
         {
             try
             {
-                RectifyMethod method = RectifyMethod.RFM_AFFINE;
+                RectifyMethod method = RectifyMethod.sctLinear;
                 //检查控制点个数
                 if (!CheckControlPointNum(method))
                 {

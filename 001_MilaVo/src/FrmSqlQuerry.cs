@@ -49,7 +49,7 @@ namespace MilaVo
                 grbDistance.Enabled = false;
                 grbIDs.Enabled = false;
 
-                m_sql.Type = QueryType.Filter;
+                m_sql.Type = QueryType.General;
             }
             else
             {
@@ -105,7 +105,7 @@ namespace MilaVo
                 grbIDs.Enabled = false;
                 grbSQL.Enabled = false;
 
-                m_sql.Type = QueryType.IntersetRect;
+                m_sql.Type = QueryType.Bounds;
             }
             else
             {
@@ -379,7 +379,7 @@ namespace MilaVo
                     // first or no case runs.
                     switch (m_sql.Type)
                     {
-                        case QueryType.Filter:
+                        case QueryType.General:
                             {
                                 int iField = cmbFields.SelectedIndex;
                                 int iFilter = cmbFilter.SelectedIndex;
@@ -445,7 +445,7 @@ namespace MilaVo
                                 p_pCursor = ExecuteDistanceQuerry(pVectorLayer);
                             }
                             break;
-                        case QueryType.IntersetRect:
+                        case QueryType.Bounds:
                             {
                                 p_pCursor = ExecuteBoundQuerry(pVectorLayer);
 

@@ -173,7 +173,7 @@ namespace MilaVo
             for (int i = 0; i < nThemeCount; i++)
             {
                 Theme Thm = vLayer.GetThemeAt(i);
-                if (Thm.Type == ThemeType.Label)
+                if (Thm.Type == ThemeType.ttLabel)
                 {
                     nPos = i;
                     break;

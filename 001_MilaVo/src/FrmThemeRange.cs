@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using System.Web;
 using JalvoVik.Objects;
 
 
@@ -93,11 +92,11 @@ namespace MilaVo
                 for (int i = 0; i < FieldCount; i++)
                 {
                     FieldInfo info = m_vLayer.GetFieldInfoAt(i);
-                    if (info.nType == FieldType.FieldType_Int32 ||
-                        info.nType == FieldType.FieldType_Int16 ||
-                        info.nType == FieldType.FieldType_Int64 ||
-                        info.nType == FieldType.FieldType_Double ||
-                        info.nType == FieldType.FieldType_Single)
+                    if (info.nType == FieldType.INT32 ||
+                        info.nType == FieldType.INT16 ||
+                        info.nType == FieldType.INT64 ||
+                        info.nType == FieldType.Double ||
+                        info.nType == FieldType.Float)
                     {
                         string strFieldName = info.strName;
                         cmbField.Items.Add(strFieldName);
@@ -231,7 +230,7 @@ namespace MilaVo
             for (int i = 0; i < nCount; i++)
             {
                 Theme theme = vLayer.GetThemeAt(i);
-                if (theme.Type == ThemeType.Range)
+                if (theme.Type == ThemeType.ttRange)
                 {
                     nPos = i;
                     break;
@@ -395,9 +394,7 @@ namespace MilaVo
             {
                 // Point-like layers show marker colour and size, line layers show line colour and
                 // width, and every other type shows only the fill colour.
-                if (m_vLayer.GeometryType == GeometryType.GeoHypoLinePoint ||
-                    m_vLayer.GeometryType == GeometryType.GeoPoint ||
-                    m_vLayer.GeometryType == GeometryType.GeoPlot)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
                 {
                     labColor.BackColor = style.clrLine;
                     numSize.Value = style.nMarkerSize;
@@ -421,9 +418,7 @@ namespace MilaVo
                         picView.Image = bmp;
                     }
                 }
-                else if (m_vLayer.GeometryType == GeometryType.GeoCompoundLine
-                    || m_vLayer.GeometryType == GeometryType.GeoLine
-                    || m_vLayer.GeometryType == GeometryType.GeoConduit)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
                 {
                     labColor.BackColor = style.clrLine;
                     numSize.Value = style.nLineWidth;
@@ -593,11 +588,10 @@ namespace MilaVo
                 int nRowIndex = dgvRange.CurrentRow.Index;
                 if (nRowIndex > -1)
                 {
-                    // Only point, plot, line and compound-line layers open a symbol editor here.
+                    // Only point and line layers open a symbol editor here.
                     // Other geometry types ignore the double-click.
                     Style style;
-                    if (m_vLayer.GeometryType == GeometryType.GeoPoint ||
-                        m_vLayer.GeometryType == GeometryType.GeoPlot)
+                    if (m_vLayer.GeometryType == GeometryType.GeoPoint)
                     {
                         style = m_listStyles[nRowIndex];
                         // The style is passed by ref, and the preview is redrawn from it once the
@@ -608,8 +602,7 @@ namespace MilaVo
 
                         UpDataStyle(style);
                     }
-                    if (m_vLayer.GeometryType == GeometryType.GeoLine ||
-                        m_vLayer.GeometryType == GeometryType.GeoCompoundLine)
+                    if (m_vLayer.GeometryType == GeometryType.GeoLine)
                     {
                         style = m_listStyles[nRowIndex];
                         FrmLineStyle setFrm = new FrmLineStyle(ref style);

@@ -84,12 +84,12 @@ namespace MilaVo
         {
             try
             {
-                if (m_vLayer.GeometryType == GeometryType.Point || m_vLayer.GeometryType == GeometryType.CoordPoint || m_vLayer.GeometryType == GeometryType.CADPolygon)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
                 {
                     numSize.Enabled = true;
                     dnumAngle.Enabled = true;
                 }
-                else if (m_vLayer.GeometryType == GeometryType.Line || m_vLayer.GeometryType == GeometryType.CoordLine || m_vLayer.GeometryType == GeometryType.CADLine)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
                 {
                     numSize.Enabled = true;
                     dnumAngle.Enabled = false ;
@@ -157,7 +157,7 @@ namespace MilaVo
             for (int i = 0; i < nThemeCount; i++)
             {
                 Theme theme = m_vLayer.GetThemeAt(i);
-                if (theme.Type == ThemeType.Unique)
+                if (theme.Type == ThemeType.ttUnique)
                 {
                     nRet = i;
                 }
@@ -292,8 +292,8 @@ namespace MilaVo
                         lsvFieldValue.Items.Add(fieldValues[i]);
                         // 产生颜色
                         Style style = m_vLayer.Style;
-                        if (m_vLayer.GeometryType == GeometryType.Point || m_vLayer.GeometryType == GeometryType.CoordPoint || m_vLayer.GeometryType == GeometryType.CADPoint ||
-                            m_vLayer.GeometryType == GeometryType.Line || m_vLayer.GeometryType == GeometryType.CoordLine || m_vLayer.GeometryType == GeometryType.CADLine)
+                        if (m_vLayer.GeometryType == GeometryType.GeoPoint ||
+                            m_vLayer.GeometryType == GeometryType.GeoLine)
                         {
                             style.clrLine = colors[i];
                         }
@@ -351,7 +351,7 @@ namespace MilaVo
             try
             {
                 int markerSymbolIndex;
-                if (m_vLayer.GeometryType == GeometryType.Point || m_vLayer.GeometryType == GeometryType.CoordPoint || m_vLayer.GeometryType == GeometryType.CADPoint)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
                 {
                     this.labColor.BackColor = style.clrLine;
                     this.numSize.Value = style.nMarkerSize;
@@ -372,7 +372,7 @@ namespace MilaVo
                     }
 
                 }
-                else if (m_vLayer.GeometryType == GeometryType.Line || m_vLayer.GeometryType == GeometryType.CoordLine || m_vLayer.GeometryType == GeometryType.CADLine)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
                 {
                     this.labColor.BackColor = style.clrLine;
                     this.numSize.Value = style.nLineWidth;
@@ -481,7 +481,7 @@ namespace MilaVo
                 if (nPos > -1)
                 {
                     Style tempStyle;
-                    if (m_vLayer.GeometryType == GeometryType.Point || m_vLayer.GeometryType == GeometryType.CoordPoint || m_vLayer.GeometryType == GeometryType.CADPoint)
+                    if (m_vLayer.GeometryType == GeometryType.GeoPoint)
                     {
                         tempStyle = m_listStyle[nPos];
                         FrmPointStyle frmsetpoint = new FrmPointStyle(ref tempStyle);
@@ -490,7 +490,7 @@ namespace MilaVo
 
                         UpDataStyle(tempStyle);
                     }
-                    if (m_vLayer.GeometryType == GeometryType.Line || m_vLayer.GeometryType == GeometryType.CoordLine || m_vLayer.GeometryType == GeometryType.CADLine)
+                    if (m_vLayer.GeometryType == GeometryType.GeoLine)
                     {
                         tempStyle = m_listStyle[nPos];
                         FrmLineStyle frmSetLine = new FrmLineStyle(ref tempStyle);

@@ -8,7 +8,6 @@ using NPOI.SS.UserModel;
 using System.IO;
 using NPOI.SS.Util;
 using JalvoVik.Objects;
-using JalvoVik.Net.DAO;
 using HSSFCellStyle = NPOI.HSSF.UserModel.HSSFCellStyle;
 using HSSFDataFormat = NPOI.HSSF.UserModel.HSSFDataFormat;
 

@@ -146,25 +146,25 @@ namespace MilaVo
                 {
                     switch (geo.Type)
                     {
-                        case GeometryType.GEOMETRY_POINT:
-                        case GeometryType.GEOMETRY_POINT3D:
+                        case GeometryType.GeoPoint:
+                        case GeometryType.GeoPoint3D:
                             // For points the count of raw readings is shown, not the number of
                             // stored points.
                             strinfo = _res.GetLangString("3202") + _subpoints.Count;
                             break;
-                        case GeometryType.GEOMETRY_LINE:
+                        case GeometryType.GeoLine:
                             GeoLine line1 = geo as GeoLine;
                             strinfo = _res.GetLangString("3203") + line1.GetLength(SysMana.ProjectManager.Map.CoordSys).ToString("f2");
                             break;
-                        case GeometryType.GEOMETRY_LINE3D:
+                        case GeometryType.GeoLine3D:
                             GeoLine3D line3D1 = geo as GeoLine3D;
                             strinfo = _res.GetLangString("3203") + line3D1.GetLength(SysMana.ProjectManager.Map.CoordSys).ToString("f2");
                             break;
-                        case GeometryType.GEOMETRY_REGION:
+                        case GeometryType.GeoRegion:
                             GeoRegion r = geo as GeoRegion;
                             strinfo = _res.GetLangString("3204") + r.GetArea(SysMana.ProjectManager.Map.CoordSys).ToString("f2");
                             break;
-                        case GeometryType.GEOMETRY_REGION3D:
+                        case GeometryType.GeoRegion3D:
                             GeoRegion3D r3D = geo as GeoRegion3D;
                             strinfo = _res.GetLangString("3204") + r3D.GetArea(SysMana.ProjectManager.Map.CoordSys).ToString("f2");
                             break;
@@ -207,22 +207,22 @@ namespace MilaVo
                 // The shape type to record follows the geometry type of the target layer.
                 switch (vLayer.GeometryType)
                 {
-                    case GeometryType.GEOMETRY_POINT:
+                    case GeometryType.GeoPoint:
                         _useraction = CUserAction.USERACTION_ADD_POINT;
                         break;
-                    case GeometryType.GEOMETRY_POINT3D:
+                    case GeometryType.GeoPoint3D:
                         _useraction = CUserAction.USERACTION_ADD_POINT3D;
                         break;
-                    case GeometryType.GEOMETRY_LINE:
+                    case GeometryType.GeoLine:
                         _useraction = CUserAction.USERACTION_ADD_LINE;
                         break;
-                    case GeometryType.GEOMETRY_LINE3D:
+                    case GeometryType.GeoLine3D:
                         _useraction = CUserAction.USERACTION_ADD_LINE3D;
                         break;
-                    case GeometryType.GEOMETRY_REGION:
+                    case GeometryType.GeoRegion:
                         _useraction = CUserAction.USERACTION_ADD_REGION;
                         break;
-                    case GeometryType.GEOMETRY_REGION3D:
+                    case GeometryType.GeoRegion3D:
                         _useraction = CUserAction.USERACTION_ADD_REGION3D;
                         break;
                 }
@@ -298,7 +298,7 @@ namespace MilaVo
                         //清除选择集
                         SysMana.ProjectManager.Map.Selection.RemoveAll();
                         QueryDef qDef = new QueryDef();
-                        qDef.Type = QueryType.ID;
+                        qDef.Type = QueryType.IDs;
                         qDef.IDs = new int[] { nRet };
                         DataCursor cursor = vLayer.Query(qDef);
                         if (cursor != null)
@@ -585,7 +585,7 @@ namespace MilaVo
             if (vLayer != null && geometry != null)
             {
                 QueryDef qDef = new QueryDef();
-                qDef.Type = QueryType.ALL;
+                qDef.Type = QueryType.General;
                 // The query is run to get a cursor carrying the layer's field definitions for the
                 // new feature.
                 DataCursor cursor = vLayer.Query(qDef);

@@ -126,7 +126,7 @@ namespace MilaVo
             //源坐标系只能是GCS
             converter.CoordSysSrc = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
             converter.GeoTransParams = SysMana.TransParamsManager;
-            converter.GeoTransMethod = GeoTransMethod.Gs_Gt_CgcsJzsw_7_Param;
+            converter.GeoTransMethod = GeoTransMethod.MTH_BURSA_WOLF;
             converter.CoordSysDes = coordSys;
             converter.Translate(ref pt, true);
             return pt;

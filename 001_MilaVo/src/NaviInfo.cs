@@ -94,7 +94,7 @@ namespace MilaVo
             double tarX = this._targetPoint.X, tarY = this._targetPoint.Y;
             double curX = this._currentPoint.X, curY = this._currentPoint.Y;
             //判断是否需要进行转化，并求取转化后的坐标
-            if (SysMana.ProjectManager.Map.CoordSys.Type == CoordSysType.CST_GEOGCS)
+            if (SysMana.ProjectManager.Map.CoordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
             {
                 // GeoToPlane takes latitude first, so Y goes into index 0 and X into index 1. It
                 // returns the northing in index 0 and the easting in index 1.

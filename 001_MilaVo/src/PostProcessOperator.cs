@@ -71,7 +71,7 @@ namespace MilaVo
         private void PostProcessData(VectorLayer vlayer, string stremapath)
         {
             QueryDef quyerydef = new QueryDef();
-            quyerydef.Type = QueryType.All;
+            quyerydef.Type = QueryType.General;
             quyerydef.Filter = "";
             DataCursor cursor = vlayer.Query(quyerydef);
             string soucrepath = stremapath;
@@ -301,10 +301,6 @@ namespace MilaVo
 
                         return geo;
                     }
-                case GeometryType.GeoText:
-                case GeometryType.GeoText3D:
-                case GeometryType.GeoCircle:
-                case GeometryType.GeoCircle3D:
                 default:
                     return null;
             }
@@ -353,7 +349,7 @@ namespace MilaVo
             CoordConverter coord = new CoordConverter();
             coord.CoordSysSrc = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
             coord.GeoTransParams = geoTP;
-            coord.GeoTransMethod = GeoTransMethod.PositionVector;
+            coord.GeoTransMethod = GeoTransMethod.MTH_POSITION_VECTOR;
             coord.CoordSysDes = coordSys;
             for (int i = 0; i < points.Length; i++)
             {

@@ -115,7 +115,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement le = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (le != null && le.Type == LayoutElementType.Direction)
+                if (le != null && le.Type == LayoutElementType.LayoutDirection)
                 {
                     layoutDirection = le as LayoutDirection;
                     break;
@@ -158,7 +158,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement le = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (le != null && le.Type == LayoutElementType.Direction)
+                if (le != null && le.Type == LayoutElementType.LayoutDirection)
                 {
                     layoutView.MapLayout.RemoveAt(i);
                     break;

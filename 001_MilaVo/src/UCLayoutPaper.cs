@@ -334,7 +334,7 @@ namespace MilaVo
                 for (int i = 0; i < LayoutElementCount; i++)
                 {
                     LayoutElement le = layoutView.MapLayout.GetLayoutElementAt(i);
-                    if (le.Type == LayoutElementType.ArtText)
+                    if (le.Type == LayoutElementType.LayoutArtText)
                     {
                         bArtText = true;
                         _artText = le as LayoutArtText;
@@ -349,7 +349,7 @@ namespace MilaVo
                         _artText.Bounds = new Rectangle2D(new Point2D(newLeft, newTop), newWidth, newHeight);
 
                     }
-                    else if (le.Type == LayoutElementType.Direction)
+                    else if (le.Type == LayoutElementType.LayoutDirection)
                     {
                         bLayoutDirection = true;
                         _layoutDirection = le as LayoutDirection;
@@ -363,7 +363,7 @@ namespace MilaVo
                         _layoutDirection.Bounds = new Rectangle2D(new Point2D(newLeft, newTop), newWidth, newHeight);
 
                     }
-                    else if (le.Type == LayoutElementType.Legend)
+                    else if (le.Type == LayoutElementType.LayoutLegend)
                     {
                         bLayoutLegend = true;
                         _layoutLegend = le as LayoutLegend;
@@ -373,7 +373,7 @@ namespace MilaVo
                         int newHeight = (int)(_layoutLegend.Bounds.Height);
 
                     }
-                    else if (le.Type == LayoutElementType.Scale)
+                    else if (le.Type == LayoutElementType.LayoutScale)
                     {
                         bLayoutScale = true;
                         _layoutScale = le as LayoutScale;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -47,7 +46,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement elt = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (elt != null && elt.Type == LayoutElementType.Scale)
+                if (elt != null && elt.Type == LayoutElementType.LayoutScale)
                 {
                     scale = elt as LayoutScale;
                     break;
@@ -93,7 +92,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement elt = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (elt != null && elt.Type == LayoutElementType.Scale)
+                if (elt != null && elt.Type == LayoutElementType.LayoutScale)
                 {
                     layoutView.MapLayout.RemoveAt(i);
                     break;

@@ -41,7 +41,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement elt = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (elt != null && elt.Type == LayoutElementType.LAYOUTELEMENT_TEXT)
+                if (elt != null && elt.Type == LayoutElementType.LayoutArtText)
                 {
                     lat = elt as LayoutArtText;
                     break;
@@ -76,7 +76,7 @@ namespace MilaVo
                 lat.Text = txtTitleContent.Text;
 
                 TextStyle ts = new TextStyle();
-                ts.nAlign = TextAlign.TEXT_ALIGN_MIDDLECENTER;
+                ts.nAlign = TextAlign.MiddleCenter;
                 ts.dHeight = double.Parse(cbxFontSize.Text);
                 ts.bBold = cbxBold.Checked;
                 ts.bItalic = cbxItalic.Checked;
@@ -106,7 +106,7 @@ namespace MilaVo
             for (int i = 0; i < layoutView.MapLayout.LayoutElementCount; i++)
             {
                 LayoutElement elt = layoutView.MapLayout.GetLayoutElementAt(i);
-                if (elt != null && elt.Type == LayoutElementType.LAYOUTELEMENT_TEXT)
+                if (elt != null && elt.Type == LayoutElementType.LayoutArtText)
                 {
                     // Removing inside the loop is only sound because the loop stops right after
                     // the first removal.

@@ -228,7 +228,7 @@ namespace PriviRex.Lib.GNSSWin
             gpsInfo = new GPSDATAINFO();
             gpsStream = new GPSDataStream();
 
-            if (manufacturerInfo.IndexOf("PS236") > 0 || manufacturerInfo.IndexOf("PM35") > 0)
+            if (manufacturerInfo.IndexOf("PS236") >= 0 || manufacturerInfo.IndexOf("PM35") >= 0)
             {
                 this.gpsInfo.EstimateAccuracyValid = false;
             }

@@ -125,13 +125,50 @@ namespace PriviRex.Lib.GNSSWin
                            ref list);
                         break;
                     case GpsDataStreamProtocol.UbloxBinary:
-                        this.streamBuffer.Clear();
+                        RetrieveUbloxData(ref list);
                         break;
                     default:
                         break;
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// Extracts every complete u-blox frame: 0xB5 0x62, class, id, a payload length low byte
+        /// first, the payload and two checksum bytes over class through payload. Bytes before a
+        /// header, and the header of a frame whose checksum fails, are dropped; a frame not yet
+        /// complete stays in the buffer for the next call.
+        /// </summary>
+        private void RetrieveUbloxData(ref List<byte[]> ls)
+        {
+            while (this.streamBuffer.Count >= 8)
+            {
+                if (this.streamBuffer[0] != 0xB5 || this.streamBuffer[1] != 0x62)
+                {
+                    this.streamBuffer.RemoveAt(0);
+                    continue;
+                }
+                int length = 8 + (this.streamBuffer[4] | (this.streamBuffer[5] << 8));
+                if (this.streamBuffer.Count < length)
+                    return;
+                byte[] data = this.streamBuffer.GetRange(0, length).ToArray();
+                byte ckA = 0, ckB = 0;
+                for (int i = 2; i < length - 2; i++)
+                {
+                    ckA += data[i];
+                    ckB += ckA;
+                }
+                if (ckA == data[length - 2] && ckB == data[length - 1])
+                {
+                    ls.Add(data);
+                    this.streamBuffer.RemoveRange(0, length);
+                }
+                else
+                {
+                    this.streamBuffer.RemoveRange(0, 2);
+                }
+            }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -92,18 +93,17 @@ namespace PriviRex.Lib.GNSSWin
                     hour = int.Parse(raw.Substring(0, 2));
                     minute = int.Parse(raw.Substring(2, 2));
                     // Everything after hhmm is seconds, so "123519.50" gives 19.5.
-                    seconds = double.Parse(raw.Substring(4, raw.Length - 4));
+                    seconds = double.Parse(raw.Substring(4, raw.Length - 4), CultureInfo.InvariantCulture);
                     gpsInfo.UtcTimeString = string.Format("{0}:{1:00}:{2:00.000}", hour, minute, seconds);
 
                     // latitude
                     raw = RegValue.Validate(data[2], ValueStyle.Float) ? data[2] : "0";
-                    // Hemisphere fields are not read, so latitude and longitude stay positive
-                    // here.
-                    gpsInfo.Latitude = UnitConverter.DmmToDegree(double.Parse(raw));
+                    // South and west hemispheres are negative.
+                    gpsInfo.Latitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[3] == "S" ? -1 : 1);
 
                     // longitude
                     raw = RegValue.Validate(data[4], ValueStyle.Float) ? data[4] : "0";
-                    gpsInfo.Longitude = UnitConverter.DmmToDegree(double.Parse(raw));
+                    gpsInfo.Longitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[5] == "W" ? -1 : 1);
 
                     // quality indicator
                     raw = RegValue.Validate(data[6], ValueStyle.Integer) ? data[6] : "0";
@@ -117,13 +117,13 @@ namespace PriviRex.Lib.GNSSWin
                     raw = RegValue.Validate(data[8], ValueStyle.Float) ? data[8] : "0";
                     // mean sea level altitude
                     raw = RegValue.Validate(data[9], ValueStyle.Float) ? data[9] : "0";
-                    gpsInfo.AltitudeMSL = double.Parse(raw);
+                    gpsInfo.AltitudeMSL = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // ellipsoid altitude
                     raw = RegValue.Validate(data[11], ValueStyle.Float) ? data[11] : "0";
                     // Ellipsoid height is built as mean sea level altitude plus the separation
                     // field.
-                    gpsInfo.AltitudeHAE = double.Parse(raw) + gpsInfo.AltitudeMSL;
+                    gpsInfo.AltitudeHAE = double.Parse(raw, CultureInfo.InvariantCulture) + gpsInfo.AltitudeMSL;
                     gpsInfo.Altitude = gpsInfo.AltitudeHAE;
 
                     // age differential
@@ -160,21 +160,21 @@ namespace PriviRex.Lib.GNSSWin
                     {
                         if (!string.IsNullOrEmpty(data[i + 3]))
                         {
-                            gpsInfo.SatsPrnInSolution.Add(data[i + 3]);
+                            gpsInfo.SatsPrnInSolution.Add(data[i + 3].PadLeft(2, '0'));
                         }
                     }
 
                     // PDOP
                     raw = RegValue.Validate(data[15], ValueStyle.Float) ? data[15] : "0";
-                    gpsInfo.PDOP = double.Parse(raw);
+                    gpsInfo.PDOP = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // HDOP
                     raw = RegValue.Validate(data[16], ValueStyle.Float) ? data[16] : "0";
-                    gpsInfo.HDOP = double.Parse(raw);
+                    gpsInfo.HDOP = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // VDOP
                     raw = RegValue.Validate(data[17], ValueStyle.Float) ? data[17] : "0";
-                    gpsInfo.VDOP = double.Parse(raw);
+                    gpsInfo.VDOP = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // The three-times-PDOP estimate is applied only while the horizontal accuracy
                     // still equals exactly 99.9.
@@ -264,7 +264,7 @@ namespace PriviRex.Lib.GNSSWin
                     {
                         // satellite prn
                         raw = RegValue.Validate(data[i * 4 + 4], ValueStyle.Integer) ? data[i * 4 + 4] : "0";
-                        string prn = string.Format("{0:00}", raw);
+                        string prn = raw.PadLeft(2, '0');
 
                         // elevation
                         raw = RegValue.Validate(data[i * 4 + 5], ValueStyle.Integer) ? data[i * 4 + 5] : "0";
@@ -276,7 +276,7 @@ namespace PriviRex.Lib.GNSSWin
 
                         // snr
                         raw = RegValue.Validate(data[i * 4 + 7], ValueStyle.Float) ? data[i * 4 + 7] : "0";
-                        double snr = double.Parse(raw);
+                        double snr = double.Parse(raw, CultureInfo.InvariantCulture);
                         if (!string.IsNullOrEmpty(prn))
                         {
                             gpsInfo.SatsInfo.Add(new SATELLITE(prn, elev, azimu, snr));
@@ -302,6 +302,31 @@ namespace PriviRex.Lib.GNSSWin
         /// <param name="sentence">GPGLL语句</param>
         protected static void ParseGLL(string sentence, ref GPSDATAINFO gpsInfo)
         {
+            if (sentence.StartsWith("$GPGLL") && sentence.IndexOf("*") > 0)
+            {
+                string datastr = sentence.Substring(0, sentence.IndexOf("*"));
+                string[] data = Regex.Split(datastr, ",");
+                // Six fields are needed because index 5 is read.
+                if (data.Length > 5)
+                {
+                    string raw = string.Empty;
+
+                    // latitude
+                    raw = RegValue.Validate(data[1], ValueStyle.Float) ? data[1] : "0";
+                    gpsInfo.Latitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[2] == "S" ? -1 : 1);
+
+                    // longitude
+                    raw = RegValue.Validate(data[3], ValueStyle.Float) ? data[3] : "0";
+                    gpsInfo.Longitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[4] == "W" ? -1 : 1);
+
+                    // UTC time
+                    raw = RegValue.Validate(data[5], ValueStyle.Float) ? data[5] : "000000";
+                    int hour = int.Parse(raw.Substring(0, 2));
+                    int minute = int.Parse(raw.Substring(2, 2));
+                    double seconds = double.Parse(raw.Substring(4, raw.Length - 4), CultureInfo.InvariantCulture);
+                    gpsInfo.UtcTimeString = string.Format("{0}:{1:00}:{2:00.000}", hour, minute, seconds);
+                }
+            }
         }
         #endregion
 
@@ -312,6 +337,55 @@ namespace PriviRex.Lib.GNSSWin
         /// <param name="sentence">GPRMC语句</param>
         protected static void ParseRMC(string sentence, ref GPSDATAINFO gpsInfo)
         {
+            if (sentence.StartsWith("$GPRMC") && sentence.IndexOf("*") > 0)
+            {
+                string datastr = sentence.Substring(0, sentence.IndexOf("*"));
+                string[] data = Regex.Split(datastr, ",");
+                // Ten fields are needed because the date at index 9 is read.
+                if (data.Length > 9)
+                {
+                    string raw = string.Empty;
+
+                    // latitude
+                    raw = RegValue.Validate(data[3], ValueStyle.Float) ? data[3] : "0";
+                    gpsInfo.Latitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[4] == "S" ? -1 : 1);
+
+                    // longitude
+                    raw = RegValue.Validate(data[5], ValueStyle.Float) ? data[5] : "0";
+                    gpsInfo.Longitude = UnitConverter.DmmToDegree(double.Parse(raw, CultureInfo.InvariantCulture)) * (data[6] == "W" ? -1 : 1);
+
+                    // speed in knot, kept in km/h as VTG does
+                    raw = RegValue.Validate(data[7], ValueStyle.Float) ? data[7] : "0";
+                    gpsInfo.Speed = double.Parse(raw, CultureInfo.InvariantCulture) * 1.852;
+
+                    // course in degree
+                    raw = RegValue.Validate(data[8], ValueStyle.Float) ? data[8] : "0";
+                    gpsInfo.Course = double.Parse(raw, CultureInfo.InvariantCulture);
+
+                    // UTC time and date (ddmmyy)
+                    raw = RegValue.Validate(data[1], ValueStyle.Float) ? data[1] : "000000";
+                    int hour = int.Parse(raw.Substring(0, 2));
+                    int minute = int.Parse(raw.Substring(2, 2));
+                    double seconds = double.Parse(raw.Substring(4, raw.Length - 4), CultureInfo.InvariantCulture);
+                    raw = RegValue.Validate(data[9], ValueStyle.UnsignedInteger) && data[9].Length == 6 ? data[9] : "000000";
+                    int day = int.Parse(raw.Substring(0, 2));
+                    int month = int.Parse(raw.Substring(2, 2));
+                    int year = 2000 + int.Parse(raw.Substring(4, 2));
+
+                    try
+                    {
+                        gpsInfo.UtcDateTime = new DateTime(year, month, day, hour, minute, (int)seconds);
+                        gpsInfo.UtcDateTimeString = string.Format("{0}/{1}/{2} {3}:{4:00}:{5:00.000}", year, month, day, hour, minute, seconds);
+                        gpsInfo.UtcTimeString = string.Format("{0}:{1:00}:{2:00.000}", hour, minute, seconds);
+                    }
+                    catch
+                    {
+                        gpsInfo.UtcDateTime = new DateTime();
+                        gpsInfo.UtcDateTimeString = string.Empty;
+                        gpsInfo.UtcTimeString = string.Empty;
+                    }
+                }
+            }
         }
         #endregion
 
@@ -350,7 +424,7 @@ namespace PriviRex.Lib.GNSSWin
                     double seconds;
                     hour = int.Parse(raw.Substring(0, 2));
                     minute = int.Parse(raw.Substring(2, 2));
-                    seconds = double.Parse(raw.Substring(4, raw.Length - 4));
+                    seconds = double.Parse(raw.Substring(4, raw.Length - 4), CultureInfo.InvariantCulture);
 
                     try
                     {
@@ -380,21 +454,21 @@ namespace PriviRex.Lib.GNSSWin
             {
                 string datastr = sentence.Substring(0, sentence.IndexOf("*"));
                 string[] data = Regex.Split(datastr, ",");
-                if (data.Length > 7)
+                if (data.Length > 8)
                 {
                     string raw = string.Empty;
 
                     // latitude error deviation
                     raw = RegValue.Validate(data[6], ValueStyle.Float) ? data[6] : "99.9";
-                    double latEde = double.Parse(raw);
+                    double latEde = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // logitude error deviation
                     raw = RegValue.Validate(data[7], ValueStyle.Float) ? data[7] : "99.9";
-                    double lonEde = double.Parse(raw);
+                    double lonEde = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // ellipsoid vertical error deviation
                     raw = RegValue.Validate(data[8], ValueStyle.Float) ? data[8] : "99.9";
-                    double verEde = double.Parse(raw);
+                    double verEde = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // Deviations must both be within (0, 70); otherwise all three accuracy values
                     // fall back to 99.
@@ -429,15 +503,14 @@ namespace PriviRex.Lib.GNSSWin
                 string datastr = sentence.Substring(0, sentence.IndexOf("*"));
                 string[] data = Regex.Split(datastr, ",");
 
-                // The km/h speed at index 7 is read after only a five-field check, so a short
-                // sentence throws.
-                if (data.Length > 4)
+                // Eight fields are needed because the km/h speed at index 7 is read.
+                if (data.Length > 7)
                 {
                     string raw = string.Empty;
 
                     // course in degree
                     raw = RegValue.Validate(data[1], ValueStyle.Float) ? data[1] : "0";
-                    gpsInfo.Course = double.Parse(raw);
+                    gpsInfo.Course = double.Parse(raw, CultureInfo.InvariantCulture);
 
                     // speed in knot
                     raw = RegValue.Validate(data[3], ValueStyle.Float) ? data[3] : "0";
@@ -447,7 +520,7 @@ namespace PriviRex.Lib.GNSSWin
 
                     // speed in kmh
                     raw = RegValue.Validate(data[7], ValueStyle.Float) ? data[7] : "0";
-                    gpsInfo.Speed = double.Parse(raw);
+                    gpsInfo.Speed = double.Parse(raw, CultureInfo.InvariantCulture);
                 }
             }
         }

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.Globalization;
 
 #endregion
 
@@ -67,7 +68,7 @@ namespace PriviRex.Lib.GNSSWin
         {
             // Sixteen fixed decimals so the integer degrees can be cut off at the point in the
             // text.
-            string dgree = string.Format("{0:F16}", degree);
+            string dgree = string.Format(CultureInfo.InvariantCulture, "{0:F16}", degree);
             string de = string.Empty;
             string fen = string.Empty;
             string miao = string.Empty;
@@ -84,7 +85,7 @@ namespace PriviRex.Lib.GNSSWin
 
                 // Works on magnitudes, so the sign is kept only in the degree text.
                 double decMiaoNum = (Math.Abs(degree) - Math.Abs(double.Parse(de))) * 60;
-                dgree = string.Format("{0:F16}", decMiaoNum);
+                dgree = string.Format(CultureInfo.InvariantCulture, "{0:F16}", decMiaoNum);
                 if (dgree.IndexOf(".") > 0)
                 {
                     fen = string.Format("{0:00}", Math.Floor(decMiaoNum));
@@ -92,6 +93,18 @@ namespace PriviRex.Lib.GNSSWin
                     decMiaoNum = (Math.Abs(decMiaoNum) - Math.Abs(double.Parse(fen))) * 60;
                     // 12.5 degrees gives 12°30'00.00" with two second decimals.
                     miao = FormatNumeric(decMiaoNum, 2, secondDigit);
+                    // Seconds that round up to 60 carry into the minutes, and 60 minutes into the
+                    // degrees.
+                    if (double.Parse(miao) >= 60)
+                    {
+                        miao = FormatNumeric(0, 2, secondDigit);
+                        fen = string.Format("{0:00}", double.Parse(fen) + 1);
+                        if (fen == "60")
+                        {
+                            fen = "00";
+                            de = (de.StartsWith("-") ? "-" : "") + (Math.Abs(double.Parse(de)) + 1);
+                        }
+                    }
                 }
                 else
                 {
@@ -318,7 +331,7 @@ namespace PriviRex.Lib.GNSSWin
 
             if (dmm < 0) sign = -1;
             // Twelve fixed decimals so the integer part can be split as text.
-            string dmmStr = string.Format("{0:F12}", Math.Abs(dmm));
+            string dmmStr = string.Format(CultureInfo.InvariantCulture, "{0:F12}", Math.Abs(dmm));
 
             if (dmmStr.IndexOf(".") > 0)
             {
@@ -327,13 +340,13 @@ namespace PriviRex.Lib.GNSSWin
                 {
                     deg = double.Parse(de_fen.Substring(0, de_fen.Length - 2));
                     // Minutes keep their fraction: 3015.5 gives 30 + 15.5/60 = 30.2583 degrees.
-                    min = double.Parse(dmmStr.Substring(de_fen.Length - 2));
+                    min = double.Parse(dmmStr.Substring(de_fen.Length - 2), CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     // Inputs under 100 are taken as minutes only.
                     deg = 0;
-                    min = double.Parse(dmmStr);
+                    min = double.Parse(dmmStr, CultureInfo.InvariantCulture);
                 }
             }
 

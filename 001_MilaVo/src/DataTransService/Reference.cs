@@ -116,8 +116,9 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/GetUeserTask", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void GetUeserTask() {
-            this.Invoke("GetUeserTask", new object[0]);
+        public string[] GetUeserTask() {
+            object[] results = this.Invoke("GetUeserTask", new object[0]);
+            return ((string[])(results[0]));
         }
         
         /// <remarks/>
@@ -143,8 +144,9 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/GetUserList", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void GetUserList() {
-            this.Invoke("GetUserList", new object[0]);
+        public string[] GetUserList() {
+            object[] results = this.Invoke("GetUserList", new object[0]);
+            return ((string[])(results[0]));
         }
         
         /// <remarks/>
@@ -228,12 +230,11 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/getFileSize", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("getFileSizeResult")]
-        public System.Xml.XmlNode getFileSize(int serialNo, string fileName) {
+        public long getFileSize(int serialNo, string fileName) {
             object[] results = this.Invoke("getFileSize", new object[] {
                         serialNo,
                         fileName});
-            return ((System.Xml.XmlNode)(results[0]));
+            return ((long)(results[0]));
         }
         
         /// <remarks/>
@@ -261,14 +262,14 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/getBinaryFile", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("getBinaryFileResult")]
-        public System.Xml.XmlNode getBinaryFile(int serialNo, string fileName, string begin, string end) {
+        [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] getBinaryFile(int serialNo, string fileName, string begin, string end) {
             object[] results = this.Invoke("getBinaryFile", new object[] {
                         serialNo,
                         fileName,
                         begin,
                         end});
-            return ((System.Xml.XmlNode)(results[0]));
+            return ((byte[])(results[0]));
         }
         
         /// <remarks/>
@@ -536,26 +537,28 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/ManagerLogin", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool ManagerLogin(string strUser, string strPass) {
+        public bool ManagerLogin(string strUser, string strPass, string strAppPath) {
             object[] results = this.Invoke("ManagerLogin", new object[] {
                         strUser,
-                        strPass});
+                        strPass,
+                        strAppPath});
             return ((bool)(results[0]));
         }
         
         /// <remarks/>
-        public void ManagerLoginAsync(string strUser, string strPass) {
-            this.ManagerLoginAsync(strUser, strPass, null);
+        public void ManagerLoginAsync(string strUser, string strPass, string strAppPath) {
+            this.ManagerLoginAsync(strUser, strPass, strAppPath, null);
         }
         
         /// <remarks/>
-        public void ManagerLoginAsync(string strUser, string strPass, object userState) {
+        public void ManagerLoginAsync(string strUser, string strPass, string strAppPath, object userState) {
             if ((this.ManagerLoginOperationCompleted == null)) {
                 this.ManagerLoginOperationCompleted = new System.Threading.SendOrPostCallback(this.OnManagerLoginOperationCompleted);
             }
             this.InvokeAsync("ManagerLogin", new object[] {
                         strUser,
-                        strPass}, this.ManagerLoginOperationCompleted, userState);
+                        strPass,
+                        strAppPath}, this.ManagerLoginOperationCompleted, userState);
         }
         
         private void OnManagerLoginOperationCompleted(object arg) {
@@ -568,21 +571,24 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/ManagerLogout", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public void ManagerLogout() {
-            this.Invoke("ManagerLogout", new object[0]);
+        public bool ManagerLogout(string strUserID) {
+            object[] results = this.Invoke("ManagerLogout", new object[] {
+                        strUserID});
+            return ((bool)(results[0]));
         }
         
         /// <remarks/>
-        public void ManagerLogoutAsync() {
-            this.ManagerLogoutAsync(null);
+        public void ManagerLogoutAsync(string strUserID) {
+            this.ManagerLogoutAsync(strUserID, null);
         }
         
         /// <remarks/>
-        public void ManagerLogoutAsync(object userState) {
+        public void ManagerLogoutAsync(string strUserID, object userState) {
             if ((this.ManagerLogoutOperationCompleted == null)) {
                 this.ManagerLogoutOperationCompleted = new System.Threading.SendOrPostCallback(this.OnManagerLogoutOperationCompleted);
             }
-            this.InvokeAsync("ManagerLogout", new object[0], this.ManagerLogoutOperationCompleted, userState);
+            this.InvokeAsync("ManagerLogout", new object[] {
+                        strUserID}, this.ManagerLogoutOperationCompleted, userState);
         }
         
         private void OnManagerLogoutOperationCompleted(object arg) {
@@ -717,11 +723,10 @@ namespace MilaVo.DataTransService {
         /// <remarks/>
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://datatrans.example/ReceMessage", RequestNamespace="http://datatrans.example/", ResponseNamespace="http://datatrans.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("ReceMessageResult")]
-        public System.Xml.XmlNode ReceMessage(string strUserID) {
+        public string[] ReceMessage(string strUserID) {
             object[] results = this.Invoke("ReceMessage", new object[] {
                         strUserID});
-            return ((System.Xml.XmlNode)(results[0]));
+            return ((string[])(results[0]));
         }
         
         /// <remarks/>
