@@ -54,10 +54,10 @@ namespace Tests
 		{
 			string db = Path.Combine(_dir, "dict.ddic");
 			CSqlite sql = new CSqlite(db);
-			Assert.False(sql.IsExist("LAYERTABLE"));
+			Assert.False(new CSqliteData().IsHaveTable("LAYERTABLE", db));
 			DBUtility.DbHelperSQLite.SetConnectionString(db);
 			DBUtility.DbHelperSQLite.ExecuteSql("create table LAYERTABLE(LID, NAME, TYPE)", null);
-			Assert.True(sql.IsExist("LAYERTABLE"));
+			Assert.True(new CSqliteData().IsHaveTable("LAYERTABLE", db));
 
 			sql.WriteDataTable(new ArrayList { "id1", "Roads'", "GeoLine" }, "LAYERTABLE");
 			ArrayList rows = new ArrayList();

@@ -132,10 +132,11 @@ struct MapView : View
 		}
 		ViewBy(r);
 	}
+	// The edit layer for editing actions, else the visible vector layers from the top down
 	std::vector<std::shared_ptr<VectorLayer>> Candidates() const
 	{
 		std::vector<std::shared_ptr<VectorLayer>> v;
-		if (auto e = edit.lock()) { v.push_back(e); return v; }
+		if (action >= 21) { if (auto e = edit.lock()) v.push_back(e); return v; }
 		Map* m = M();
 		if (!m) return v;
 		for (auto it = m->layers.rbegin(); it != m->layers.rend(); ++it)
