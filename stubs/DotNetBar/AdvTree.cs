@@ -80,6 +80,12 @@ namespace DevComponents.AdvTree
                 if (NodeDoubleClick != null)
                     NodeDoubleClick(this, new TreeNodeMouseEventArgs((Node)e.Node.Tag, e.Button));
             };
+            _tree.BeforeCheck += delegate(object sender, TreeViewCancelEventArgs e)
+            {
+                // The TreeView shows a check box on every node; a node without one can't be checked by the user.
+                if (e.Action != TreeViewAction.Unknown && !((Node)e.Node.Tag).CheckBoxVisible)
+                    e.Cancel = true;
+            };
             _tree.AfterCheck += delegate(object sender, TreeViewEventArgs e)
             {
                 if (e.Action == TreeViewAction.Unknown)
