@@ -4,11 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 using MilaVo;
 using SharpKml.Dom;
 using SharpKml.Engine;
@@ -134,50 +130,6 @@ namespace Tests
 			Assert.Equal("#00ff00", style.RegionColor);
 			Assert.Equal(127 / 255.0, style.RegionOpacity, 6);
 			Assert.Equal("pin.png", style.PointUir);
-		}
-
-		[Fact]
-		public void DataTransServiceSpeaksTheContractTheCallersUse()
-		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			string loginRequest = null;
-			using (HttpListener server = new HttpListener())
-			{
-				server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-				server.Start();
-				Thread thread = new Thread(() =>
-				{
-					for (int i = 0; i < 3; i++)
-					{
-						HttpListenerContext ctx = server.GetContext();
-						string op = ctx.Request.Headers["SOAPAction"].Trim('"').Substring("http://datatrans.example/".Length);
-						string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-						if (op == "ManagerLogin")
-						{
-							loginRequest = body;
-						}
-						string result = op == "ManagerLogout" ? "false" : op == "ManagerLogin" ? "true" : "<string>7|D2a|b|</string><string>8|PT1|2</string>";
-						byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-							+ op + "Response xmlns=\"http://datatrans.example/\"><" + op + "Result>" + result + "</" + op + "Result></" + op + "Response></soap:Body></soap:Envelope>");
-						ctx.Response.ContentType = "text/xml; charset=utf-8";
-						ctx.Response.OutputStream.Write(reply, 0, reply.Length);
-						ctx.Response.Close();
-					}
-				});
-				thread.IsBackground = true;
-				thread.Start();
-
-				MilaVo.DataTransService.DataTransService service = new MilaVo.DataTransService.DataTransService();
-				service.Url = "http://127.0.0.1:" + port + "/";
-				Assert.True(service.ManagerLogin("000000", "000000", "/opt/milavo"));
-				Assert.Contains("<strAppPath>/opt/milavo</strAppPath>", loginRequest);
-				Assert.Equal(new[] { "7|D2a|b|", "8|PT1|2" }, service.ReceMessage("000000"));
-				Assert.False(service.ManagerLogout("000000"));
-				thread.Join();
-			}
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace DataTransServer
 	public class Service
 	{
 		public const string Manager = "000000";
-		public static readonly TimeSpan HeartBeatTimeout = TimeSpan.FromSeconds(30);
+		public TimeSpan HeartBeatTimeout = TimeSpan.FromSeconds(30);
 
 		readonly object sync = new object();
 		readonly HashSet<string> managers = new HashSet<string>();
