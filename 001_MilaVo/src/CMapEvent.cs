@@ -1399,11 +1399,11 @@ namespace MilaVo
         public string GetPrevAppDir()
         {
             string str = Application.ExecutablePath;
-            int nIndex = str.LastIndexOf("\\");
+            int nIndex = str.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             if (nIndex != -1)
             {
                 str = str.Remove(nIndex);
-                nIndex = str.LastIndexOf("\\");
+                nIndex = str.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (nIndex >= 1)
                 {
                     str = str.Remove(nIndex + 1);

@@ -21,7 +21,7 @@ namespace MilaVo
         public static void SetLanguage()
         {
             string strPath = Application.StartupPath;
-            int nIndex = strPath.LastIndexOf('\\');
+            int nIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             if (nIndex != -1)
             {
                 strPath = strPath.Substring(0, nIndex + 1);

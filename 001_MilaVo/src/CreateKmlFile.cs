@@ -14,7 +14,7 @@ namespace MilaVo
         public bool CreateFile(List<string> strPaths, string strKmlPath, int nType)
         {
             Project sproj = new Project();
-            sproj.Create("D;\\test.emp");
+            sproj.Create(Path.Combine(Path.GetTempPath(), "test.emp"));
 
             foreach (string strPath in strPaths)
             {

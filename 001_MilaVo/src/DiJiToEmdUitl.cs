@@ -92,9 +92,7 @@ namespace MilaVo
         private string GetNmae(string path)
         {
             string name = "";
-            // Only a backslash counts as a separator; a path that uses forward slashes returns an
-            // empty name.
-            int index = path.LastIndexOf("\\");
+            int index = path.LastIndexOfAny(new char[] { '\\', '/' });
             if(index!=-1&&index<path.Length)
                 name = path.Substring(index+1);
             return name;

@@ -18,13 +18,13 @@ namespace MilaVo
             this.InitializeComponent();
 
             System.String strPath = Application.StartupPath;
-            int nIndex = strPath.LastIndexOf("\\");
+            int nIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             if (nIndex != -1)
             {
                 // StartupPath has no trailing backslash, so this cuts back to its parent folder:
                 // "C:\App\bin" gives "C:\App\Resource\Start.png".
-                strPath = strPath.Substring(0, nIndex + 1) + "Resource\\Start.png";
+                strPath = strPath.Substring(0, nIndex + 1) + "Resource/Start.png";
             }
 
             Bitmap image = new Bitmap(strPath);

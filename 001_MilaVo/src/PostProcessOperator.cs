@@ -14,7 +14,7 @@ namespace MilaVo
         public PostProcessOperator()
         {
             _project = new Project();
-            _project.Create(@"D:\Temp.emp");
+            _project.Create(Path.Combine(Path.GetTempPath(), "Temp.emp"));
         }
         public void PostProcessLayer(string strlayerpath)
         {
@@ -317,7 +317,7 @@ namespace MilaVo
         /// <returns>地理转换参数</returns>
         private GeoTransParams GetTransParams(string path)
         {
-            int nindex = path.LastIndexOf('\\');
+            int nindex = path.LastIndexOfAny(new char[] { '\\', '/' });
             if (nindex!=-1)
             {
                 path = path.Substring(0,nindex) + @"\CoordTransforParameter.db";

@@ -65,7 +65,7 @@ namespace MilaVo
 
             // Steps up one folder from the startup path, so the Config folder is expected next to
             // the program folder, not inside it.
-            int nIndex = xmlpath.LastIndexOf('\\');
+            int nIndex = xmlpath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             if (nIndex != -1)
             {
                 xmlpath = xmlpath.Substring(0, nIndex + 1);

@@ -333,6 +333,8 @@ namespace MilaVo
 			this.buttonItem1.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.TextOnlyAlways;
 			this.buttonItem1.FontBold = true;
 			this.buttonItem1.Name = "buttonItem1";
+			resources.ApplyResources(this.buttonItem1, "buttonItem1");
+			this.buttonItem1.Click += new System.EventHandler(this.buttonItem1_Click);
 			// 
 			// ribbonBar10
 			// 

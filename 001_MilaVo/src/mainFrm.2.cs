@@ -8,23 +8,24 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using MilaVo.CollectGPSData;
 using JalvoVik.Objects;
 using Resco.Controls.AdvancedList;
 using System.Collections.Generic;
-using MilaVo.NetWork;
-using MilaVo.DataBaseManagement;
-using MilaVo.CollectGPSData.ProUI;
-using MilaVo.CollectGPSData.OKUI;
-using MilaVo.CollectGPSData.CancelUI;
-using MilaVo.CollectGPSData.CollectOfflineRoadUI;
 
 namespace MilaVo
 {
-    [ComVisible(true)]
     public partial class mainFrm : DevComponents.DotNetBar.Office2007RibbonForm
     {
         #region Components Declare
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Creates every control before configuring any, so the continuation methods called at the

@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Threading;
 using JalvoVik.Objects;
-using Resco.AdvancedList;
-using OpenNETCF.Desktop.Communication;
 using System.Runtime.ExceptionServices;
 using PriviRex.Lib.GNSSWin;
 using System.Security.Permissions;
-using SharpKml.Dom;
-using SharpKml.Engine;
 
 
 namespace MilaVo
@@ -148,9 +144,9 @@ namespace MilaVo
         void OnStateChanged(object sender, EventArgs e)
         {
             // The sender carries the device state itself, not the raising object. The GPS timer
-            // runs in every state except ERROR.
+            // runs in every state except Exception.
             GPSDEVICESTATE state = (GPSDEVICESTATE)sender;
-            if (state == GPSDEVICESTATE.ERROR)
+            if (state == GPSDEVICESTATE.Exception)
             {
                 timerGPS.Enabled = false;
             }
@@ -165,7 +161,7 @@ namespace MilaVo
         // 设置ICON
         private void SetIcon(string basepath)
         {
-            string strIconPath = basepath + @"Resource\Logo.ico";
+            string strIconPath = basepath + "Resource/Logo.ico";
             this.Icon = new Icon(strIconPath);
             Bitmap icon = new Bitmap(strIconPath);
             office2007StartButton1.Image = icon;
@@ -223,7 +219,7 @@ namespace MilaVo
             // This drops the last folder of the startup path and keeps the trailing backslash. For
             // example, "C:\App\bin" becomes "C:\App\", so the config is read from
             // "C:\App\Config\ConfigFile.xml", a sibling of the startup folder.
-            int pos = strCfgPath.LastIndexOf('\\');
+            int pos = strCfgPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strCfgPath = strCfgPath.Remove(pos + 1);
             strCfgPath += @"Config\ConfigFile.xml";
 
@@ -239,7 +235,7 @@ namespace MilaVo
             string strCfgPathTmp = Application.StartupPath;
             // This builds the same sibling Config path as InitaializeFileMeun: the last folder is
             // removed and the backslash after it is kept.
-            int pos = strCfgPathTmp.LastIndexOf('\\');
+            int pos = strCfgPathTmp.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strCfgPathTmp = strCfgPathTmp.Remove(pos + 1);
             strCfgPathTmp += @"Config\ConfigFile.xml";
 
@@ -388,13 +384,13 @@ namespace MilaVo
                 // exists, only edit and delete are offered; if not, only new is offered.
                 if (Pos > -1)
                 {
-                    if (themeType == ThemeType.Label)
+                    if (themeType == ThemeType.ttLabel)
                     {
                         this.LayerEditTabel.Enabled = true;
                         this.LayerDelTabel.Enabled = true;
                         this.LayerNewLabel.Enabled = false;
                     }
-                    else if (themeType == ThemeType.Range)
+                    else if (themeType == ThemeType.ttRange)
                     {
                         this.LayerEditRange.Enabled = true;
                         this.LayerDelRange.Enabled = true;
@@ -409,13 +405,13 @@ namespace MilaVo
                 }
                 else
                 {
-                    if (themeType == ThemeType.Label)
+                    if (themeType == ThemeType.ttLabel)
                     {
                         this.LayerEditTabel.Enabled = false;
                         this.LayerDelTabel.Enabled = false;
                         this.LayerNewLabel.Enabled = true;
                     }
-                    else if (themeType == ThemeType.Range)
+                    else if (themeType == ThemeType.ttRange)
                     {
                         this.LayerEditRange.Enabled = false;
                         this.LayerDelRange.Enabled = false;
@@ -449,7 +445,7 @@ namespace MilaVo
         {
             Style style = vLayer.Style;
             // 点图层菜单控制
-            if (vLayer.GeometryType == GeometryType.GeoPoint || vLayer.GeometryType == GeometryType.GeoMultiPoint || vLayer.GeometryType == GeometryType.GeoText)
+            if (vLayer.GeometryType == GeometryType.GeoPoint)
             {
                 // The handlers are detached while the controls are filled from the layer style.
                 // Otherwise, setting SelectedColor or Text would raise the change events and write
@@ -466,7 +462,7 @@ namespace MilaVo
             }
 
             // 线图层菜单控制
-            else if (vLayer.GeometryType == GeometryType.GeoLine || vLayer.GeometryType == GeometryType.GeoMultiLine || vLayer.GeometryType == GeometryType.GeoPipe)
+            else if (vLayer.GeometryType == GeometryType.GeoLine)
             {
                 this.LayerLineColor.SelectedColorChanged -= new EventHandler(this.LayerLineColor_SelectedColorChanged);
                 this.LayerLineWide.SelectedIndexChanged -= new EventHandler(this.LayerLineWide_SelectedIndexChanged);
@@ -479,7 +475,7 @@ namespace MilaVo
             }
 
             // 面图层菜单控制
-            else if (vLayer.GeometryType == GeometryType.GeoRegion || vLayer.GeometryType == GeometryType.GeoMultiRegion || vLayer.GeometryType == GeometryType.GeoEllipse)
+            else if (vLayer.GeometryType == GeometryType.GeoRegion)
             {
                 // All four area-style handlers are detached before the controls are loaded and
                 // reattached afterwards, for the same reason as the point and line branches.
@@ -517,11 +513,11 @@ namespace MilaVo
             // 样式
             this.UpdataStyleMenu(vLayer);
             // 标签专题，点分图层菜单控制
-            this.UpdataThemeMenu(vLayer, ThemeType.Label);
+            this.UpdataThemeMenu(vLayer, ThemeType.ttLabel);
             // 范围专题，线图层菜单控制
-            this.UpdataThemeMenu(vLayer, ThemeType.Range);
+            this.UpdataThemeMenu(vLayer, ThemeType.ttRange);
             // 唯一值，面图层菜单控制
-            this.UpdataThemeMenu(vLayer, ThemeType.Unique);
+            this.UpdataThemeMenu(vLayer, ThemeType.ttUnique);
         }
 
         // 更新图层发送子菜单
@@ -544,7 +540,7 @@ namespace MilaVo
                 this.LayerPointStyleRBar.Enabled = false; 
                 this.LayerLineStyleRBar.Enabled = false;
                 this.LayerRegionStyleRbar.Enabled = false;
-                if (layer.Type == LayerType.Image)
+                if (layer.Type == LayerType.Raster)
                 {
                     this.ToolImagePyramid.Enabled = true;
                 }
@@ -627,7 +623,7 @@ namespace MilaVo
                 string newLayerName = layer.Name;
                 // Image layers go only to the data list. All other layers go to both the edit list
                 // and the GPS collect list, so those two lists always hold the same items.
-                if (layer.Type != LayerType.Image)
+                if (layer.Type != LayerType.Raster)
                 {
                     this.EdiLayerListCmb.Items.Add(newLayerName);
                     this.cmbGpsCollectLayer.Items.Add(newLayerName);

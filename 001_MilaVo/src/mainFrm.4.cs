@@ -107,7 +107,7 @@ namespace MilaVo
         private void ToolRectifyBtn_Click(object sender, EventArgs e)
         {
             SetTrackingLayerStyle();
-            mainMV.SetAction(JalvoVik.Objects.MapAction.DrawPoint);
+            mainMV.SetAction(JalvoVik.Objects.MapAction.Null);
             userAction = CUserAction.USERACTION_RECTIFY;
             mainMV.Cursor = new System.Windows.Forms.Cursor(_strAppPath + "Resource/Rectify.ico");
         }
@@ -186,7 +186,7 @@ namespace MilaVo
                     if (pCoordSys == null)
                         return;
 
-                    if (pCoordSys.Type == JalvoVik.Objects.CoordSysType.coordNone)
+                    if (pCoordSys.Type == JalvoVik.Objects.CoordSysType.CST_NONEARTH)
                     {
                         MessageBox.Show(_resource.GetLangString("0022"));
                     }
@@ -304,7 +304,7 @@ namespace MilaVo
         private void ToolFormatConver_Click(object sender, EventArgs e)
         {
             string strPath = System.Windows.Forms.Application.StartupPath;
-            int lastPathIndex = strPath.LastIndexOf("\\");
+            int lastPathIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strPath = strPath.Remove(lastPathIndex + 1);
             //读取配置文件中的程序语言
             string strXmlPath = strPath + "Config/SystemSettings.xml";
@@ -371,7 +371,7 @@ namespace MilaVo
         {
 
             string strPath = System.Windows.Forms.Application.StartupPath;
-            int lastPathIndex = strPath.LastIndexOf("\\");
+            int lastPathIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strPath = strPath.Remove(lastPathIndex + 1);
             strPath = strPath + "ForestTable/SkyForestPoliceTool.exe";
             StartProcess(strPath);
@@ -485,7 +485,7 @@ namespace MilaVo
         {
             if (!isSetGE)
             {
-                int lastPathIndex = Application.StartupPath.LastIndexOf('\\');
+                int lastPathIndex = Application.StartupPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (lastPathIndex > -1)
                 {
                     string strPath = Application.StartupPath.Substring(0, lastPathIndex + 1);
@@ -714,7 +714,7 @@ namespace MilaVo
                         break;
                 }
                 //在SkyMap中添加用户位置显示
-                if (mainProject.IsOpen && mainProject.Map.CoordSys.Type == JalvoVik.Objects.CoordSysType.coordLonLat)
+                if (mainProject.IsOpen && mainProject.Map.CoordSys.Type == JalvoVik.Objects.CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
                 {
                     JalvoVik.Objects.Point2D curUserPs = new JalvoVik.Objects.Point2D(double.Parse(lon), double.Parse(lat));
                     JalvoVik.Objects.GeoPoint pGeoPt = new JalvoVik.Objects.GeoPoint();

@@ -4,17 +4,11 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using OpenNETCF.IO.Serial;
-using Jalvovik.CPLib;
 using PriviRex.Lib.GNSSWin;
 using System.Data;
 using Resco.Controls.AdvancedList;
 using JalvoVik.Objects;
-using JalvoVik.Physical;
-using PriviRex.Lib.GNSSDLL;
-using PriviRex.API.Tools;
 using System.Net.Sockets;
-using NP.Ide.Internet;
 
 namespace MilaVo
 {
@@ -335,15 +329,15 @@ namespace MilaVo
         }
         private void btnLayoutZoomIn_Click(object sender, EventArgs e)
         {
-            layoutView1.SetAction(LayoutAction.ElementsZoomIn);
+            layoutView1.SetAction(LayoutAction.MapZoomIn);
         }
         private void btnLayoutZoomOut_Click(object sender, EventArgs e)
         {
-            layoutView1.SetAction(LayoutAction.ElementsZoomOut);
+            layoutView1.SetAction(LayoutAction.MapZoomOut);
         }
         private void btnLayoutPan_Click(object sender, EventArgs e)
         {
-            layoutView1.SetAction(LayoutAction.ElementsPan);
+            layoutView1.SetAction(LayoutAction.MapPan);
         }
         private void SetLayoutView()
         {
@@ -384,7 +378,7 @@ namespace MilaVo
         }
         private void btnEditMapElt_Click(object sender, EventArgs e)
         {
-            layoutView1.SetAction(LayoutAction.EditElements);
+            layoutView1.SetAction(LayoutAction.Select);
         }
         private void btnItemExportTable_Click(object sender, EventArgs e)
         {
@@ -487,7 +481,7 @@ namespace MilaVo
             String strXmlfile = Application.StartupPath;
             // The config file is found in the parent of the startup folder. For example,
             // C:\App\bin gives C:\App\Config\SystemSettings.xml.
-            int nIndex = strXmlfile.LastIndexOf('\\');
+            int nIndex = strXmlfile.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             if (nIndex != -1)
             {
                 strXmlfile = strXmlfile.Substring(0, nIndex + 1);
@@ -617,7 +611,7 @@ namespace MilaVo
                     mrtf.SetContrlPoints(ptscon, pTargetPoints);
                     // The cast assumes layer 0 is a raster layer, which holds because only the BMP
                     // was added to the project.
-                    bisSuccess = mrtf.RectifyRaster((JalvoVik.Objects.RasterLayer)rlayer, strtifpath, JalvoVik.Objects.RectifyMethod.Linear);
+                    bisSuccess = mrtf.RectifyRaster((JalvoVik.Objects.RasterLayer)rlayer, strtifpath, JalvoVik.Objects.RectifyMethod.sctLinear);
 
                     if (bisSuccess)
                     {
@@ -697,7 +691,6 @@ namespace MilaVo
                     switch (vl.GeometryType)
                     {
                         case GeometryType.GeoPoint:
-                        case GeometryType.GeoMultiPoint:
                             {
                                 cmbGpsCollectType.Items.Add(_resource.GetLangString("003D"));
                                 break;

@@ -4,7 +4,6 @@ using System.Drawing;
 using DevComponents.DotNetBar.Ribbon;
 using JalvoVik.Objects;
 using DevComponents.DotNetBar;
-using MilaVo.Display;
 
 namespace MilaVo
 {
@@ -128,7 +127,7 @@ namespace MilaVo
                 // Longitude/latitude values get 6 decimals, while projected coordinates get 2. For
                 // example, 116.391234 is shown instead of 116.39, which would lose about a
                 // kilometre of precision.
-                if (coordSys.Type == CoordSysType.LonLat)
+                if (coordSys.Type == CoordSysType.CST_EARTH_LONGITUDE_LATITUDE)
                 {
                     strX = p3d.X.ToString("F6");
                     strY = p3d.Y.ToString("F6");

@@ -9,7 +9,6 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 
 using JalvoVik.Objects;
-using JalvoVik.Tracking;
 
 namespace MilaVo
 {
@@ -20,7 +19,7 @@ namespace MilaVo
         private void MapAreaMeasure_Click(object sender, EventArgs e)
         {
             SetMeasureLayerStyle();
-            mainMV.SetAction(MapAction.None);
+            mainMV.SetAction(MapAction.Null);
             // Measuring uses no built-in map action; the view action is cleared and the mode is
             // kept in userAction for the mouse handlers.
             userAction = CUserAction.USERACTION_MEASUER_AREA;
@@ -35,7 +34,7 @@ namespace MilaVo
         private void MapAngleMeasure_Click(object sender, EventArgs e)
         {
             SetMeasureLayerStyle();
-            mainMV.SetAction(MapAction.None);
+            mainMV.SetAction(MapAction.Null);
             userAction = CUserAction.USERACTION_MEASUER_ANGLE;
             this.mainMV.Cursor = new Cursor(_strAppPath + @"Resource/Angle.ico");
             // A new angle measurement starts from an empty point list and tracking layer.
@@ -395,11 +394,9 @@ namespace MilaVo
                 VectorLayer vecLayer = mainProject.Map.GetLayer(curNode.Text) as VectorLayer;
 
                 var type = vecLayer.GeometryType;
-                // The point style dialog opens only for point, multipoint and node layers; other
+                // The point style dialog opens only for point layers; other
                 // layers ignore the launcher.
-                if (type == GeometryType.Point ||
-                    type == GeometryType.MultiPoint ||
-                    type == GeometryType.Node)
+                if (type == GeometryType.GeoPoint)
                 {
                     Style curStyle = vecLayer.Style;
                     // The style is passed by ref, so the dialog edits curStyle directly; it is
@@ -430,10 +427,8 @@ namespace MilaVo
                     return;
                 VectorLayer vecLayer = mainProject.Map.GetLayer(curNode.Text) as VectorLayer;
                 var type = vecLayer.GeometryType;
-                // The line style dialog opens only for line, network and multiline layers.
-                if (type == GeometryType.Line ||
-                    type == GeometryType.Network ||
-                    type == GeometryType.MultiLine)
+                // The line style dialog opens only for line layers.
+                if (type == GeometryType.GeoLine)
                 {
                     Style curStyle = vecLayer.Style;
                     // The dialog edits curStyle by ref, and the layer takes it only on OK.
@@ -477,7 +472,7 @@ namespace MilaVo
                 mainMV.Refresh();
                 // The menu update runs after the dialog whatever its result, so the delete item
                 // reflects whether the layer now has a label theme.
-                UpdataThemeMenu(vecLayer, ThemeType.Label);
+                UpdataThemeMenu(vecLayer, ThemeType.ttLabel);
             }
         }
         //编辑注记专题图
@@ -498,7 +493,7 @@ namespace MilaVo
                 for (int i = 0; i < iCount; i++)
                 {
                     Theme findTheme = vecLayer.GetThemeAt(i);
-                    if (findTheme.Type == ThemeType.Label)
+                    if (findTheme.Type == ThemeType.ttLabel)
                     {
                         curTheme = findTheme as ThemeLabel;
                     }
@@ -531,7 +526,7 @@ namespace MilaVo
                 for (int i = 0; i<count;i++) 
                 {
                    Theme curTheme = vecLayer.GetThemeAt(i);
-                   if (curTheme.Type == ThemeType.Label)
+                   if (curTheme.Type == ThemeType.ttLabel)
                    {
                        vecLayer.RemoveThemeAt(i);
                        mainMV.Refresh();
@@ -540,7 +535,7 @@ namespace MilaVo
                 }
                 // The theme menu is refreshed even when no label theme was found, so its state
                 // always follows the layer.
-                UpdataThemeMenu(vecLayer, ThemeType.Label);
+                UpdataThemeMenu(vecLayer, ThemeType.ttLabel);
 
             }
         }
@@ -565,7 +560,7 @@ namespace MilaVo
                 }
                 mainMV.Refresh();
                 // 添加更新 唯一值专题图删除菜单
-                UpdataThemeMenu(vecLayer, ThemeType.Unique);
+                UpdataThemeMenu(vecLayer, ThemeType.ttUnique);
             }
         }
 
@@ -583,7 +578,7 @@ namespace MilaVo
                 for (int i = 0; i < iCount; i++)
                 {
                     Theme findTheme = vecLayer.GetThemeAt(i);
-                    if (findTheme.Type == ThemeType.Unique)
+                    if (findTheme.Type == ThemeType.ttUnique)
                     {
                         curTheme = findTheme as ThemeUnique;
                     }
@@ -618,14 +613,14 @@ namespace MilaVo
                 for (int i = 0; i < count; i++)
                 {
                     Theme curTheme = vecLayer.GetThemeAt(i);
-                    if (curTheme.Type == ThemeType.Unique)
+                    if (curTheme.Type == ThemeType.ttUnique)
                     {
                         vecLayer.RemoveThemeAt(i);
                         mainMV.Refresh();
                         break;
                     }
                 }
-                UpdataThemeMenu(vecLayer, ThemeType.Unique);
+                UpdataThemeMenu(vecLayer, ThemeType.ttUnique);
 
             }
         }
@@ -650,7 +645,7 @@ namespace MilaVo
                 }
                 mainMV.Refresh();
                 // 更新菜单状态
-                UpdataThemeMenu(vecLayer, ThemeType.Range);
+                UpdataThemeMenu(vecLayer, ThemeType.ttRange);
             }
         }
 
@@ -668,7 +663,7 @@ namespace MilaVo
                 for (int i = 0; i < iCount; i++)
                 {
                     Theme findTheme = vecLayer.GetThemeAt(i);
-                    if (findTheme.Type == ThemeType.Range)
+                    if (findTheme.Type == ThemeType.ttRange)
                     {
                         curTheme = findTheme as ThemeRange;
                     }
@@ -702,7 +697,7 @@ namespace MilaVo
                 for (int i = 0; i < count; i++)
                 {
                     Theme curTheme = vecLayer.GetThemeAt(i);
-                    if (curTheme.Type == ThemeType.Range)
+                    if (curTheme.Type == ThemeType.ttRange)
                     {
                         vecLayer.RemoveThemeAt(i);
                         mainMV.Refresh();
@@ -710,7 +705,7 @@ namespace MilaVo
                     }
                 }
                 // 更新菜单状态
-                UpdataThemeMenu(vecLayer, ThemeType.Range);
+                UpdataThemeMenu(vecLayer, ThemeType.ttRange);
             }
         }
         #endregion
@@ -726,11 +721,11 @@ namespace MilaVo
             // still sees a live map and layout.
             _mapEvent.SaveMapProject();
             string appPaht = Application.StartupPath;
-            int  lastChar = appPaht.LastIndexOf("\\");
+            int  lastChar = appPaht.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             // Strip the last path segment so the config file is looked up beside the startup
             // folder, not inside it: a startup path ending in "\bin" becomes its parent with a
-            // trailing backslash, then "Config\ConfigFile.xml" is appended. If the path had no
-            // backslash, LastIndexOf returns -1 and Remove(0) leaves an empty string, so only the
+            // trailing separator, then "Config\ConfigFile.xml" is appended. If the path had no
+            // separator, LastIndexOf returns -1 and Remove(0) leaves an empty string, so only the
             // relative "Config\ConfigFile.xml" remains.
             appPaht = appPaht.Remove(lastChar + 1);
             appPaht += @"Config\ConfigFile.xml";
@@ -840,22 +835,16 @@ namespace MilaVo
                         // 源目标类型定义 点 线 区，
                         int ptntsSelectType = 0;
                         // 当前图层定义
-                        VectorLayer curSelectLayer = selection.Layer;
-                        if (curSelectLayer.GeometryType == GeometryType.Point ||
-                            curSelectLayer.GeometryType == GeometryType.MultiPoint ||
-                            curSelectLayer.GeometryType == GeometryType.Node)
+                        VectorLayer curSelectLayer = selection.Layer as VectorLayer;
+                        if (curSelectLayer.GeometryType == GeometryType.GeoPoint)
                         {
                             ptntsSelectType = 1;
                         }
-                        else if (curSelectLayer.GeometryType == GeometryType.Line ||
-                            curSelectLayer.GeometryType == GeometryType.MultiLine ||
-                            curSelectLayer.GeometryType == GeometryType.Network)
+                        else if (curSelectLayer.GeometryType == GeometryType.GeoLine)
                         {
                             ptntsSelectType = 3;
                         }
-                        else if (curSelectLayer.GeometryType == GeometryType.Polygon ||
-                            curSelectLayer.GeometryType == GeometryType.MultiPolygon ||
-                            curSelectLayer.GeometryType == GeometryType.MultiWeb)
+                        else if (curSelectLayer.GeometryType == GeometryType.GeoRegion)
                         {
                             ptntsSelectType = 5;
                         }
@@ -863,9 +852,7 @@ namespace MilaVo
                         // The target is the layer chosen in the edit list; a conversion is enabled
                         // only when source and target types differ, such as a line selection into
                         // a point layer.
-                        if (pCurLayer.GeometryType == GeometryType.Point ||
-                            pCurLayer.GeometryType == GeometryType.MultiPoint||
-                            pCurLayer.GeometryType == GeometryType.Node)
+                        if (pCurLayer.GeometryType == GeometryType.GeoPoint)
                         {
                             if (ptntsSelectType == 3)
                             {
@@ -876,9 +863,7 @@ namespace MilaVo
                                 this.EditRToPBtn.Enabled = true;
                             }
                         }
-                        else if (pCurLayer.GeometryType == GeometryType.Line ||
-                            pCurLayer.GeometryType == GeometryType.MultiLine ||
-                            pCurLayer.GeometryType == GeometryType.Network)
+                        else if (pCurLayer.GeometryType == GeometryType.GeoLine)
                         {
                             if (ptntsSelectType == 1)
                             {
@@ -889,9 +874,7 @@ namespace MilaVo
                                 this.EditRToLBtn.Enabled = true;
                             }
                         }
-                        else if (pCurLayer.GeometryType == GeometryType.Polygon ||
-                            pCurLayer.GeometryType == GeometryType.MultiPolygon ||
-                            pCurLayer.GeometryType == GeometryType.MultiWeb)
+                        else if (pCurLayer.GeometryType == GeometryType.GeoRegion)
                         {
                             if (ptntsSelectType == 1)
                             {
@@ -945,7 +928,7 @@ namespace MilaVo
 
         private void ToolsRSelectBtn_Click(object sender, EventArgs e)
         {
-            mainMV.SetAction(MapAction.RegionSelect);
+            mainMV.SetAction(MapAction.SelectByPolygon);
             userAction = CUserAction.USERACTION_SELECTBYREGION;
             this.mainMV.Cursor = new Cursor(_strAppPath + @"Resource/SelectR.ico"); 
         }
@@ -966,7 +949,7 @@ namespace MilaVo
 
         private void ToolsFreeZoomBtn_Click(object sender, EventArgs e)
         {
-            mainMV.SetAction(MapAction.Zoom);
+            mainMV.SetAction(MapAction.ZoomFree);
             userAction = CUserAction.USERACTION_ZOOMFREE;
             this.mainMV.Cursor = new Cursor(_strAppPath + @"Resource/ZoomFree.ico");
         }

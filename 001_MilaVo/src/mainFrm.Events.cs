@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Web;
 using System.Drawing;
 using JalvoVik.Objects;
-using AdvancedDataGridView;
 using DevComponents.AdvTree;
-using ExtractEntityTool;
 
 namespace MilaVo
 {
@@ -356,7 +354,7 @@ namespace MilaVo
                             if (pVecLay.GetFieldIndexbyName("应税面积") != -1)
                             {
                                 QueryDef pQuery = new QueryDef();
-                                pQuery.Type = QueryType.ById;
+                                pQuery.Type = QueryType.IDs;
                                 pQuery.IDs = new int[] { featID };
                                 // The new feature is read back by ID so the area is measured on
                                 // the geometry as stored, not on the tracked points.
@@ -369,7 +367,7 @@ namespace MilaVo
                                     // Each region kind is cast to its own class before measuring.
                                     // A line feature, or any other type, keeps area 0 and the
                                     // field is not written.
-                                    if (pRegeion.Type == GeometryType.Region3DType)//3d region
+                                    if (pRegeion.Type == GeometryType.GeoRegion3D)//3d region
                                     {
                                         GeoRegion3D pRegion3d = pRegeion as GeoRegion3D;
                                         area=pRegion3d.GetArea(pVecLay.CoordSys);
@@ -378,13 +376,13 @@ namespace MilaVo
                                         // "1234.568".
                                         pFeature.SetFieldValue("应税面积", area.ToString("F3"));
                                     }
-                                    else if (pRegeion.Type == GeometryType.Region6DType)//6d region
+                                    else if (pRegeion.Type == GeometryType.GeoRegion6D)//6d region
                                     {
                                         GeoRegion6D pRegion6d = pRegeion as GeoRegion6D;
                                         area = pRegion6d.GetArea(pVecLay.CoordSys);
                                         pFeature.SetFieldValue("应税面积", area.ToString("F3"));
                                     }
-                                    else if (pRegeion.Type == GeometryType.regionType)//2d region
+                                    else if (pRegeion.Type == GeometryType.GeoRegion)//2d region
                                     {
                                         GeoRegion pRegion2d = pRegeion as GeoRegion;
                                         area = pRegion2d.GetArea(pVecLay.CoordSys);
@@ -536,7 +534,7 @@ namespace MilaVo
                         // GeometryType check would then throw.
                         VectorLayer pVecLayer = pLayer as VectorLayer;
                         // Point layers have no nodes, so node editing is turned off for them.
-                        if (pVecLayer.GeometryType == GeometryType.pointType || pVecLayer.GeometryType == GeometryType.Point3DType || pVecLayer.GeometryType ==GeometryType.Point6DType)
+                        if (pVecLayer.GeometryType == GeometryType.GeoPoint || pVecLayer.GeometryType == GeometryType.GeoPoint3D || pVecLayer.GeometryType ==GeometryType.GeoPoint6D)
                         {
                             this.EditNodeRBar.Enabled = false;
                         }
@@ -573,13 +571,13 @@ namespace MilaVo
         }
         private void EditAddNoteBtn_Click(object sender, EventArgs e)
         {
-            mainMV.SetAction(MapAction.EditAddNode);
+            mainMV.SetAction(MapAction.AddVertex);
             userAction = CUserAction.USERACTION_ADD_VECTOR;
             mainMV.Cursor = new Cursor(_strAppPath + "Resource/Select.ico");
         }
         private void EditMoveNoteBtn_Click(object sender, EventArgs e)
         {
-            mainMV.SetAction(MapAction.EditMoveVertex);
+            mainMV.SetAction(MapAction.EditVertex);
             userAction = CUserAction.USERACTION_EDIT_VECTOR;
             mainMV.Cursor = new Cursor(_strAppPath + "Resource/Select.ico");
         }
@@ -589,7 +587,7 @@ namespace MilaVo
             Selection pSelct = mainProject.Map.Selection;
             if (null != pSelct && pSelct.Count > 0)
             {
-                VectorLayer pVecLay = pSelct.Layer;
+                VectorLayer pVecLay = pSelct.Layer as VectorLayer;
                 // Deletion happens only when the selected features belong to the layer named in
                 // the edit combo.
                 if (pVecLay.Name == EdiLayerListCmb.Text)
@@ -603,7 +601,7 @@ namespace MilaVo
         private void EditDrawBtn_Click(object sender, EventArgs e)
         {
             SetTrackingLayerStyle();
-            mainMV.SetAction(MapAction.Edit);
+            mainMV.SetAction(MapAction.Null);
             string layerName = this.EdiLayerListCmb.Text;
             Layer pLayer = mainProject.Map.GetLayer(layerName);
             if (null != pLayer)
@@ -613,39 +611,39 @@ namespace MilaVo
                 // sets the null action with the select cursor.
                 switch (pVecLayer.GeometryType)
                 {
-                    case GeometryType.pointType:
+                    case GeometryType.GeoPoint:
                         userAction = CUserAction.USERACTION_ADD_POINT;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Point.ico");
                         break;
-                    case GeometryType.lineType:
+                    case GeometryType.GeoLine:
                         userAction = CUserAction.USERACTION_ADD_LINE;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Line.ico");
                         break;
-                    case GeometryType.regionType:
+                    case GeometryType.GeoRegion:
                         userAction = CUserAction.USERACTION_ADD_REGION;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Region.ico");
                         break;
-                    case GeometryType.Point3DType:
+                    case GeometryType.GeoPoint3D:
                         userAction = CUserAction.USERACTION_ADD_POINT3D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Point.ico");
                         break;
-                    case GeometryType.Line3DType:
+                    case GeometryType.GeoLine3D:
                         userAction = CUserAction.USERACTION_ADD_LINE3D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Line.ico");
                         break;
-                    case GeometryType.Region3DType:
+                    case GeometryType.GeoRegion3D:
                         userAction = CUserAction.USERACTION_ADD_REGION3D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Region.ico");
                         break;
-                    case GeometryType.Point6DType:
+                    case GeometryType.GeoPoint6D:
                         userAction = CUserAction.USERACTION_ADD_POINT6D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Point.ico");
                         break;
-                    case GeometryType.Line6DType:
+                    case GeometryType.GeoLine6D:
                         userAction = CUserAction.USERACTION_ADD_LINE6D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Line.ico");
                         break;
-                    case GeometryType.Region6DType:
+                    case GeometryType.GeoRegion6D:
                         userAction = CUserAction.USERACTION_ADD_REGION6D;
                         mainMV.Cursor = new Cursor(_strAppPath + "Resource/Region.ico");
                         break;
@@ -660,7 +658,7 @@ namespace MilaVo
         {
             mainMV.Cursor = new Cursor(_strAppPath + "Resource/Select.ico");
             userAction = CUserAction.USERACTION_DELECT_VECTOR;
-            mainMV.SetAction(MapAction.Edit);
+            mainMV.SetAction(MapAction.Null);
         }
         
         private void EditUnionBtn_Click(object sender, EventArgs e)
@@ -668,7 +666,7 @@ namespace MilaVo
             Selection pSelct = mainProject.Map.Selection;
             if (null != pSelct && null != pSelct.Layer)
             {
-                if (pSelct.Layer.GeometryType == GeometryType.regionType || pSelct.Layer.GeometryType == GeometryType.Region3DType || pSelct.Layer.GeometryType == GeometryType.Region6DType)
+                if ((pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion3D || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion6D)
                 {
                     _geoOperator = CGeoOperator.OPERATOR_UNION;
                     // A union needs at least two selected regions.
@@ -721,7 +719,7 @@ namespace MilaVo
             Selection pSelct = mainProject.Map.Selection;
             if (pSelct != null && pSelct.Layer != null)
             {
-                if (pSelct.Layer.GeometryType == GeometryType.regionType || pSelct.Layer.GeometryType == GeometryType.Region3DType || pSelct.Layer.GeometryType == GeometryType.Region6DType)
+                if ((pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion3D || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion6D)
                 {
                     _geoOperator = CGeoOperator.OPERATOR_CLIP_GEO;
                     // Clipping needs at least two selected regions; which one clips the others is
@@ -756,7 +754,7 @@ namespace MilaVo
             Selection pSelct = mainProject.Map.Selection;
             if (pSelct != null && pSelct.Layer != null)
             {
-                if (pSelct.Layer.GeometryType == GeometryType.regionType || pSelct.Layer.GeometryType == GeometryType.Region3DType || pSelct.Layer.GeometryType == GeometryType.Region6DType)
+                if ((pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion3D || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion6D)
                 {
                     // Intersect needs exactly two regions.
                     if (pSelct.Count != 2)
@@ -804,11 +802,11 @@ namespace MilaVo
             // applies it to the selection as it stands at that moment.
             if (pSelct != null && pSelct.Count > 0)
             {
-                if (pSelct.Layer.GeometryType == GeometryType.regionType || pSelct.Layer.GeometryType == GeometryType.Region3DType || pSelct.Layer.GeometryType == GeometryType.Region6DType)
+                if ((pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion3D || (pSelct.Layer as VectorLayer).GeometryType == GeometryType.GeoRegion6D)
                 {
                     DataCursor pCursor = pSelct.ToCursor();
                     userAction = CUserAction.USERACTION_GEOOPERATOR;
-                    mainMV.SetAction(MapAction.Edit);
+                    mainMV.SetAction(MapAction.Null);
                     mainMV.Cursor = new Cursor(_strAppPath + "Resource/Line.ico");
                     _geoOperator = CGeoOperator.OPERATOR_SPLIT;
                 }
@@ -828,7 +826,7 @@ namespace MilaVo
             // Starting a length measure always clears the previous measure drawing and its points,
             // so each session starts fresh.
             SetMeasureLayerStyle();
-            mainMV.SetAction(MapAction.Edit);
+            mainMV.SetAction(MapAction.Null);
             userAction = CUserAction.USERACTION_MEASUER_LENGTH;
             mainMV.Cursor = new Cursor(_strAppPath + "Resource/Length.ico");
             mainProject.Map.TrackingLayer.RemoveElment("Measure");

@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using JalvoVik.Objects;
+using MilaVo;
+using Xunit;
+
+namespace Tests
+{
+	// MilaVo's project, layer, style, field and legend forms, created as their callers create them.
+	public class FormsPart1Tests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "forms1-" + Guid.NewGuid().ToString("N"));
+		private readonly Timer closer = new Timer { Interval = 50 };
+		// Message boxes the forms showed; each is closed as soon as it opens
+		private int messages;
+
+		public FormsPart1Tests()
+		{
+			Directory.CreateDirectory(dir);
+			closer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f.GetType().Name == "MessageBoxForm") { messages++; f.Close(); }
+			};
+			closer.Start();
+		}
+
+		public void Dispose()
+		{
+			closer.Dispose();
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			try { Directory.Delete(dir, true); } catch (IOException) { }
+		}
+
+		private static T Get<T>(Control owner, string name) where T : Control
+		{
+			return (T)owner.Controls.Find(name, true).Single();
+		}
+
+		private static void Click(Control owner, string button)
+		{
+			Get<ButtonX>(owner, button).PerformClick();
+		}
+
+		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
+		private static void WhenShown<T>(Action<T> act) where T : Form
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (shown == null) return;
+				timer.Dispose();
+				act(shown);
+			};
+			timer.Start();
+		}
+
+		private Project NewProjectWithPointLayer()
+		{
+			Project project = new Project();
+			Assert.True(project.Create(Path.Combine(dir, "p.emp")));
+			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoPoint, Path.Combine(dir, "pts.emd"));
+			layer.AddField(new FieldInfo { strName = "name", nType = FieldType.Text, strDescription = "label" });
+			DataCursor cursor = layer.Query(new QueryDef());
+			for (int i = 0; i < 3; i++)
+			{
+				Feature feature = new Feature();
+				feature.PrepareField(cursor);
+				feature.SetGeometry(new GeoPoint { Point = new Point2D(i, i) });
+				feature.SetFieldValue("name", i == 1 ? "b" : "a");
+				Assert.True(cursor.AddFeature(feature) > 0);
+			}
+			return project;
+		}
+
+		[Fact]
+		public void CreateFieldFromNewLayerRefusesAnEmptyOrUsedNameAndAddsTheField()
+		{
+			FrmCreateNewLayer newLayer = new FrmCreateNewLayer();
+			newLayer.Show();
+			Action addField = () => typeof(FrmCreateNewLayer).GetMethod("btnAddField_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(newLayer, new object[] { null, EventArgs.Empty });
+			FieldType chosen = FieldType.UnKnown;
+			WhenShown<FrmCreateField>(frm =>
+			{
+				Click(frm, "btnOk");
+				Get<Control>(frm, "txtFieldName").Text = " height ";
+				ComboBox type = Get<ComboBox>(frm, "cmbFieldType");
+				type.SelectedIndex = 2;
+				chosen = CTypeConver.StringToFieldType(type.Text);
+				Get<Control>(frm, "txtSelections").Text = "1.5,2";
+				Click(frm, "btnOk");
+			});
+			addField();
+			WhenShown<FrmCreateField>(frm =>
+			{
+				Get<Control>(frm, "txtFieldName").Text = "height";
+				Click(frm, "btnOk");
+				Click(frm, "btnCancel");
+			});
+			addField();
+			Assert.Equal(2, messages);
+			CLayerConfigInfo config = (CLayerConfigInfo)typeof(FrmCreateNewLayer).GetField("m_layerConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(newLayer);
+			FieldInfo added = config.FieldInfos.Single();
+			Assert.Equal("height", added.strName);
+			Assert.Equal(chosen, added.nType);
+			Assert.Equal("1.5,2", added.strSelections);
+
+			// Editing a field may keep its own name
+			FrmCreateField edit = new FrmCreateField(config.FieldInfos, added);
+			edit.Show();
+			Assert.Equal("height", Get<Control>(edit, "txtFieldName").Text);
+			Get<Control>(edit, "txtDescription").Text = "label";
+			Click(edit, "btnOk");
+			Assert.Equal(DialogResult.OK, edit.DialogResult);
+			Assert.Same(added, edit.FieldInfo);
+			Assert.Equal(chosen, added.nType);
+			Assert.Equal("label", added.strDescription);
+			Assert.Equal(2, messages);
+		}
+
+		[Fact]
+		public void PointStyleFromTheUniqueThemeEditsTheValuesStyleOnlyOnOk()
+		{
+			Project project = NewProjectWithPointLayer();
+			VectorLayer layer = (VectorLayer)project.Map.GetLayer("pts");
+			FrmThemeUnqiue theme = new FrmThemeUnqiue(layer) { Project = project };
+			theme.Show();
+			Get<ComboBox>(theme, "cmbField").SelectedIndex = 0;
+			ListView values = Get<ListView>(theme, "lsvFieldValue");
+			Assert.Equal(new[] { "a", "b" }, values.Items.Cast<ListViewItem>().Select(i => i.Text));
+			values.Items[1].Focused = true;
+			Action doubleClick = () => typeof(FrmThemeUnqiue).GetMethod("picView_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(theme, new object[] { null, EventArgs.Empty });
+
+			WhenShown<FrmPointStyle>(frm =>
+			{
+				Get<NumericUpDown>(frm, "numSize").Value = 10;
+				Click(frm, "btnCancel");
+			});
+			doubleClick();
+			Assert.Equal(24, Get<NumericUpDown>(theme, "numSize").Value);
+
+			bool preselected = false;
+			WhenShown<FrmPointStyle>(frm =>
+			{
+				ListView symbols = Get<ListView>(frm, "lsvSymbol");
+				preselected = symbols.Items[0].Selected;
+				symbols.Items[3].Selected = true;
+				Get<NumericUpDown>(frm, "numSize").Value = 10;
+				Get<DevComponents.Editors.DoubleInput>(frm, "dnumAngle").Value = 45;
+				Get<ColorPickerButton>(frm, "btnColor").SelectedColor = Color.Red;
+				Click(frm, "btnOk");
+			});
+			doubleClick();
+			Assert.True(preselected);
+			Click(theme, "btnOK");
+			string[] names;
+			Style[] styles;
+			theme.ThemeUnique.GetStyle(out names, out styles);
+			Assert.Equal(new[] { 24, 10 }, styles.Select(st => st.nMarkerSize));
+			Assert.Equal(3, styles[1].nMarkerStyle);
+			Assert.Equal(45, styles[1].dMarkerAngle);
+			Assert.Equal(Color.Red.ToArgb(), styles[1].clrLine.ToArgb());
+		}
+
+		[Fact]
+		public void LineStyleSetsSymbolWidthAndColour()
+		{
+			Project project = NewProjectWithPointLayer();
+			Style style = new Style();
+			FrmLineStyle frm = new FrmLineStyle(ref style);
+			frm.Project = project;
+			frm.Show();
+			ListView symbols = Get<ListView>(frm, "lsvSymbol");
+			symbols.Items[1].Selected = true;
+			Get<NumericUpDown>(frm, "numWidth").Value = 3;
+			Get<ColorPickerButton>(frm, "btnColor").SelectedColor = Color.Blue;
+			Click(frm, "btnOk");
+			Assert.Equal(DialogResult.OK, frm.DialogResult);
+			Assert.Equal(int.Parse(symbols.Items[1].Text), style.nLineStyle);
+			Assert.Equal(3, style.nLineWidth);
+			Assert.Equal(Color.Blue.ToArgb(), style.clrLine.ToArgb());
+		}
+
+		[Fact]
+		public void CreatProjectCreatesTheProjectAndRefusesAnExistingOne()
+		{
+			Project project = new Project();
+			FrmCreatProject frm = new FrmCreatProject(0);
+			frm.Project = project;
+			frm.Show();
+			Get<Control>(frm, "txtFolder").Text = Path.Combine(dir, "new");
+			Click(frm, "btnOk");
+			Assert.Equal(1, messages);
+			Get<Control>(frm, "txtProjectName").Text = "demo";
+			Click(frm, "btnOk");
+			Assert.Equal(DialogResult.OK, frm.DialogResult);
+			Assert.True(project.IsOpen);
+			Assert.True(File.Exists(Path.Combine(dir, "new", "demo.emp")));
+
+			frm = new FrmCreatProject(0);
+			frm.Project = project;
+			frm.Show();
+			Get<Control>(frm, "txtFolder").Text = Path.Combine(dir, "new");
+			Get<Control>(frm, "txtProjectName").Text = "demo";
+			Click(frm, "btnOk");
+			Assert.Equal(2, messages);
+			Assert.Equal(DialogResult.None, frm.DialogResult);
+		}
+
+		[Fact]
+		public void ProjectPropertyShowsTheProjectsMapAndLayers()
+		{
+			Project project = NewProjectWithPointLayer();
+			Form frm = new FrmProjectProperty() { Project = project };
+			frm.Show();
+			Assert.Equal(project.Path, Get<Control>(frm, "txtPath").Text);
+			Assert.Equal(project.Map.Name, Get<Control>(frm, "txtMapName").Text);
+			Assert.Equal(new object[] { "pts" }, Get<ListBox>(frm, "lstLayers").Items.Cast<object>());
+		}
+
+		[Fact]
+		public void LayerPropertyShowsTheLayerAndAppliesVisibilityAndScales()
+		{
+			Project project = NewProjectWithPointLayer();
+			using (MapView view = new MapView())
+			{
+				Assert.True(view.Attach(project));
+				FrmLayerProperty frm = new FrmLayerProperty();
+				frm.MapView = view;
+				frm.Layer = project.Map.GetLayer("pts");
+				frm.Show();
+				Assert.Equal("3", Get<Control>(frm, "txtFeatureCount").Text);
+				ListViewItem field = Get<ListView>(frm, "lsvFields").Items.Cast<ListViewItem>().Single();
+				Assert.Equal("name", field.Text);
+				Assert.Equal("label", field.SubItems[2].Text);
+
+				Get<CheckBox>(frm, "chkVisible").Checked = false;
+				Get<Control>(frm, "txtScaleMin").Text = "1:abc";
+				Click(frm, "btnOk");
+				Assert.Equal(1, messages);
+				Assert.True(project.Map.GetLayer("pts").IsVisible);
+
+				Get<Control>(frm, "txtScaleMin").Text = "1:5000";
+				Click(frm, "btnOk");
+				Assert.Equal(DialogResult.OK, frm.DialogResult);
+				Layer layer = project.Map.GetLayer("pts");
+				Assert.False(layer.IsVisible);
+				Assert.Equal(1 / 5000.0, layer.VisibleScaleMin, 9);
+			}
+		}
+
+		[Fact]
+		public void LegendIsAddedResizedInPlaceAndRemoved()
+		{
+			Project project = NewProjectWithPointLayer();
+			using (Form host = new Form())
+			{
+				LayoutView layoutView = new LayoutView();
+				UCLegend legend = new UCLegend();
+				host.Controls.Add(layoutView);
+				host.Controls.Add(legend);
+				host.Show();
+				Assert.True(layoutView.Attach(project));
+				legend.layoutView = layoutView;
+				legend.LoadLegendStyle();
+				Get<Control>(legend, "txtWidth").Text = "500";
+				Get<Control>(legend, "txtHeight").Text = "0";
+				Click(legend, "btnXOK");
+				Assert.Equal(1, messages);
+				Func<LayoutElement[]> legends = () => Enumerable.Range(0, layoutView.MapLayout.LayoutElementCount)
+					.Select(i => layoutView.MapLayout.GetLayoutElementAt(i)).Where(e => e.Type == LayoutElementType.LayoutLegend).ToArray();
+				Assert.Empty(legends());
+				Get<Control>(legend, "txtHeight").Text = "250";
+				Click(legend, "btnXOK");
+				Rectangle2D added = legends().Single().Bounds;
+				Get<Control>(legend, "txtWidth").Text = "600";
+				Click(legend, "btnXOK");
+				Rectangle2D bounds = legends().Single().Bounds;
+				Assert.Equal(new[] { added.Left, added.Bottom, 600, 250 }, new[] { bounds.Left, bounds.Bottom, bounds.Width, bounds.Height });
+
+				UCLegend reloaded = new UCLegend();
+				reloaded.layoutView = layoutView;
+				reloaded.LoadLegendStyle();
+				Assert.Equal("600", Get<Control>(reloaded, "txtWidth").Text);
+
+				Click(legend, "btnXRemove");
+				Assert.Empty(legends());
+			}
+		}
+	}
+}
