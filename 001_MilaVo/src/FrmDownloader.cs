@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -78,7 +79,10 @@ namespace MilaVo
         private ButtonX btnGetProxy;
         private RadioButton rdbUseProxy;
         private RadioButton rdbNoProxy;
-        private string TileSource = @"https://mts{0}.google.com/vt/lyrs=m@207000000&hl={5}&gl=CN&src=app&x={1}&y={2}&z={3}&s={4}";
+        // 瓦片服务地址 (appSettings "TileServer", 原为 https://mts{0}.google.com), 检查代理的网页 (appSettings "ProxyCheckUrl")
+        private static readonly string TileServer = ConfigurationManager.AppSettings["TileServer"] ?? "http://127.0.0.1:8765";
+        private static readonly string ProxyCheckUrl = ConfigurationManager.AppSettings["ProxyCheckUrl"] ?? "http://127.0.0.1:8765/";
+        private string TileSource = TileServer + @"/vt/lyrs=m@207000000&hl={5}&gl=CN&src=app&x={1}&y={2}&z={3}&s={4}";
         private string _langtype = "zh-CN";
         private System.ComponentModel.IContainer components = null;
 
@@ -245,7 +249,7 @@ namespace MilaVo
                         if (stream != null)
                         {
                             Image image = Image.FromStream(stream);
-                            image.Save(_dir + "\\" + name);
+                            image.Save(Path.Combine(_dir, name));
                             stream.Dispose();
                         }
                         if (OnSetStatus != null)
@@ -314,7 +318,7 @@ namespace MilaVo
                             string name = string.Format(NameFormat, (j + y), (i + x), leave);
                             if (File.Exists(_dir + "\\" + name))
                             {
-                                Image image = new Bitmap(_dir + "\\" + name);
+                                Image image = new Bitmap(Path.Combine(_dir, name));
                                 g.DrawImage(image, x * 256, y * 256);
                                 image.Dispose();
                                 File.Delete(_dir + "\\" + name);
@@ -372,7 +376,7 @@ namespace MilaVo
             try
             {
                 string stDir = _dir;
-                string fn = stDir + "\\" + filename;
+                string fn = Path.Combine(stDir, filename);
                 geImage.Save(fn, ImageFormat.Bmp);
                 geImage.Dispose();
                 GC.Collect();
@@ -503,11 +507,11 @@ namespace MilaVo
             int pleave = Convert.ToInt32(cmbLevel.Text);
             if (cmbType.SelectedIndex == 0)
             {
-                TileSource = @"https://mt{0}.google.com/vt/lyrs=m@253000000&hl={5}&gl=CN&src=app&x={1}&y={2}&z={3}&s={4}";
+                TileSource = TileServer + @"/vt/lyrs=m@253000000&hl={5}&gl=CN&src=app&x={1}&y={2}&z={3}&s={4}";
             }
             else
             {
-                TileSource = @"http://mt{0}.google.com/vt/lyrs=s@145&hl={5}&gl=cn&src=app&x={1}&y={2}&z={3}&s={4}";
+                TileSource = TileServer + @"/vt/lyrs=s@145&hl={5}&gl=cn&src=app&x={1}&y={2}&z={3}&s={4}";
             }
             DoLoad(blat, tlon, blon, rlon, pleave);
 
@@ -597,7 +601,7 @@ namespace MilaVo
         /// </summary>
         private void GetCenter(ref double dLon, ref double dLat)
         {
-            object obj = _web.Document.InvokeScript("getGMapCenter");
+            object obj = _web.Document != null ? _web.Document.InvokeScript("getGMapCenter") : null;
             if (obj != null)
             {
                 string str = obj.ToString();
@@ -618,7 +622,7 @@ namespace MilaVo
         private int GetType()
         {
             int ntype = 0;
-            object obj = _web.Document.InvokeScript("getGMapType", new string[] { "1" });
+            object obj = _web.Document != null ? _web.Document.InvokeScript("getGMapType", new string[] { "1" }) : null;
             if (obj != null)
             {
                 string str = obj.ToString();
@@ -764,7 +768,7 @@ namespace MilaVo
         {
             CheckProxyWeb web = new CheckProxyWeb();
             web.CnProxy = true;
-            ProxyTools tools = new ProxyTools(300, 1, "http://www.baidu.com/", web);
+            ProxyTools tools = new ProxyTools(300, 1, ProxyCheckUrl, web);
             tools.Start();
             ProxyConfig.SetProxys(tools.proxyResultList);
             _getproxyed = true;

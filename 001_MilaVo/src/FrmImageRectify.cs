@@ -556,9 +556,7 @@ namespace MilaVo
             try
             {
                 SaveFileDialog pSaveFileDlg = new SaveFileDialog();
-                // The filter comes from the same resource key that btnAdd_Click uses as its
-                // format-error message.
-                pSaveFileDlg.Filter = _resource.GetLangString("0D16");
+                pSaveFileDlg.Filter = _resource.GetLangString("0D15");
                 pSaveFileDlg.Title = _resource.GetLangString("0D18");
                 if (pSaveFileDlg.ShowDialog()==DialogResult.OK)
                 {

@@ -188,6 +188,7 @@ namespace MilaVo
             // 
             this.LayerLableMap.Image = ((System.Drawing.Image)(resources.GetObject("LayerLableMap.Image")));
             this.LayerLableMap.Name = "LayerLableMap";
+            resources.ApplyResources(this.LayerLableMap, "LayerLableMap");
             this.LayerLableMap.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.LayerNewLabel,
             this.LayerEditTabel,
@@ -217,6 +218,7 @@ namespace MilaVo
             // 
             this.LayerSingleMap.Image = ((System.Drawing.Image)(resources.GetObject("LayerSingleMap.Image")));
             this.LayerSingleMap.Name = "LayerSingleMap";
+            resources.ApplyResources(this.LayerSingleMap, "LayerSingleMap");
             this.LayerSingleMap.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.LayerNewUnique,
             this.LayerEditUnique,
@@ -245,6 +247,7 @@ namespace MilaVo
             // 
             this.LayerRangeMap.Image = ((System.Drawing.Image)(resources.GetObject("LayerRangeMap.Image")));
             this.LayerRangeMap.Name = "LayerRangeMap";
+            resources.ApplyResources(this.LayerRangeMap, "LayerRangeMap");
             this.LayerRangeMap.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.LayerNewRange,
             this.LayerEditRange,

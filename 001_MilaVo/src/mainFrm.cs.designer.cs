@@ -881,6 +881,7 @@ namespace MilaVo
             this.ToolsSelectBtn.ImagePaddingHorizontal = 0;
             this.ToolsSelectBtn.ImagePaddingVertical = 16;
             this.ToolsSelectBtn.Name = "ToolsSelectBtn";
+            resources.ApplyResources(this.ToolsSelectBtn, "ToolsSelectBtn");
             // 
             // ToolsRSelectBtn
             // 
@@ -888,6 +889,7 @@ namespace MilaVo
             this.ToolsRSelectBtn.Image = global::MilaVo.Properties.Resources.多边形选择;
             this.ToolsRSelectBtn.ImagePaddingVertical = 16;
             this.ToolsRSelectBtn.Name = "ToolsRSelectBtn";
+            resources.ApplyResources(this.ToolsRSelectBtn, "ToolsRSelectBtn");
             // 
             // ToolsZoomInBtn
             // 
@@ -911,6 +913,7 @@ namespace MilaVo
             this.ToolsFreeZoomBtn.Image = global::MilaVo.Properties.Resources.自由缩放;
             this.ToolsFreeZoomBtn.ImagePaddingVertical = 16;
             this.ToolsFreeZoomBtn.Name = "ToolsFreeZoomBtn";
+            resources.ApplyResources(this.ToolsFreeZoomBtn, "ToolsFreeZoomBtn");
             // 
             // ToolsPanBtn
             // 
@@ -935,6 +938,7 @@ namespace MilaVo
             this.ToolAttributeBtn.ImagePaddingVertical = 16;
             this.ToolAttributeBtn.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
             this.ToolAttributeBtn.Name = "ToolAttributeBtn";
+            resources.ApplyResources(this.ToolAttributeBtn, "ToolAttributeBtn");
             // 
             // ToolsRefreshBtn
             // 

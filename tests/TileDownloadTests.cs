@@ -1,0 +1,90 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using MilaVo;
+using Xunit;
+
+namespace Tests
+{
+	// The offline map download (FrmDownloader) against the tile server stand-in on the setting's default address.
+	public class TileDownloadTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "tiles-" + Guid.NewGuid().ToString("N"));
+		private readonly TileServer.Host server = new TileServer.Host("127.0.0.1", 8765);
+
+		public TileDownloadTests()
+		{
+			Directory.CreateDirectory(dir);
+			server.Start();
+		}
+
+		public void Dispose()
+		{
+			server.Stop();
+			Directory.Delete(dir, true);
+		}
+
+		private static T Get<T>(Control owner, string name) where T : Control
+		{
+			return (T)owner.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void TilesOfTheAreaAreDownloadedAndMosaickedIntoTheOutputImage()
+		{
+			string message = null;
+			Timer closer = new Timer { Interval = 50 };
+			closer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+				{
+					message = "shown";
+					f.Close();
+				}
+			};
+			closer.Start();
+			CGlobalVariables.strLanguageType = "en-US";
+			// The web map has no engine under Mono: the form starts at its centre 0, 0, road map, level 16
+			FrmDownloader frm = new FrmDownloader { _web = new WebBrowser() };
+			frm.Show();
+			Assert.Equal("0", Get<TextBox>(frm, "txtCenterLon").Text);
+			Get<RadioButton>(frm, "rdbDefiendPos").Checked = true;
+			Get<TextBox>(frm, "txtCenterLon").Text = "114.3";
+			Get<TextBox>(frm, "txtCenterLat").Text = "30.6";
+			Get<TextBox>(frm, "txtPtah").Text = dir;
+			Get<ButtonX>(frm, "btnDownLoad").PerformClick();
+			string[] output = new string[0];
+			for (int i = 0; i < 600 && (output.Length == 0 || message == null); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(50);
+				output = Directory.GetFiles(dir, "*.tif");
+			}
+			closer.Dispose();
+			frm.Dispose();
+
+			// 1000 m around the centre at level 16, tile numbers as the form rounds them
+			Func<double, int> tx = lon => (int)((lon + 180) / 360 * 65536 + 0.5);
+			Func<double, int> ty = lat => (int)((0.5 - Math.Log(Math.Tan(Math.PI / 4 + lat * Math.PI / 360)) / (2 * Math.PI)) * 65536 + 0.5);
+			double dLon = 500 / (111320 * Math.Cos(30.6 * Math.PI / 180)), dLat = 500 / 110574.0;
+			int x1 = tx(114.3 - dLon), x2 = tx(114.3 + dLon), y1 = ty(30.6 + dLat), y2 = ty(30.6 - dLat);
+			Assert.Equal(new[] { Path.Combine(dir, x1 + "-" + y1 + ".tif") }, output);
+			Assert.Empty(Directory.GetFiles(dir, "*.png"));
+			using (Bitmap mosaic = new Bitmap(output[0]))
+			{
+				Assert.Equal(new Size(256 * (x2 - x1 + 1), 256 * (y2 - y1 + 1)), mosaic.Size);
+				Assert.True(x2 > x1 && y2 > y1);
+				for (int x = x1; x <= x2; x++)
+					for (int y = y1; y <= y2; y++)
+						Assert.Equal(TileServer.Host.Colour(x, y).ToArgb(), mosaic.GetPixel((x - x1) * 256 + 128, (y - y1) * 256 + 128).ToArgb());
+			}
+			// its world file puts the upper left pixel at the west edge of tile x1
+			string[] world = File.ReadAllLines(Path.ChangeExtension(output[0], ".tfw"));
+			Assert.Equal(x1 / 65536.0 * 360 - 180, double.Parse(world[4]), 4);
+			Assert.Equal("shown", message);
+		}
+	}
+}
