@@ -37,9 +37,11 @@ namespace Tests
 			shift.dTranslateX = 100;
 			shift.dTranslateY = -50;
 			shift.dTranslateZ = 20;
-			shift.dRotateX = 1;
-			shift.dRotateY = -2;
-			shift.dRotateZ = 3;
+			// Rotations of 1, -2 and 3 arc-seconds, in radians as FrmCoordConverter stores them.
+			double second = System.Math.PI / 180 / 3600;
+			shift.dRotateX = 1 * second;
+			shift.dRotateY = -2 * second;
+			shift.dRotateZ = 3 * second;
 			shift.dScaleDifference = 5;
 			CoordConverter converter = new CoordConverter();
 			converter.CoordSysSrc = CoordSysFactory.CreateGeoCoordSys(GeoCoordSysID.GCS_WGS_1984);

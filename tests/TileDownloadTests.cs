@@ -2,14 +2,18 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using DevComponents.DotNetBar;
 using MilaVo;
 using Xunit;
 
 namespace Tests
 {
-	// The offline map download (FrmDownloader) against the tile server stand-in on the setting's default address.
+	// The offline map download (FrmDownloader) against the tile server stand-in on the setting's default address, and the
+	// stand-ins of the two outside programs that the main window starts.
 	public class TileDownloadTests : IDisposable
 	{
 		private readonly string dir = Path.Combine(Path.GetTempPath(), "tiles-" + Guid.NewGuid().ToString("N"));
@@ -32,35 +36,45 @@ namespace Tests
 			return (T)owner.Controls.Find(name, true).Single();
 		}
 
+		private static string CommandLine(string proc)
+		{
+			try { return File.ReadAllText(proc + "/cmdline"); }
+			catch (IOException) { return ""; }
+		}
+
 		[Fact]
 		public void TilesOfTheAreaAreDownloadedAndMosaickedIntoTheOutputImage()
 		{
-			string message = null;
+			int messages = 0;
 			Timer closer = new Timer { Interval = 50 };
 			closer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
 				{
-					message = "shown";
+					messages++;
 					f.Close();
 				}
 			};
 			closer.Start();
 			CGlobalVariables.strLanguageType = "en-US";
-			// The web map has no engine under Mono: the form starts at its centre 0, 0, road map, level 16
+			// The web map has no engine under Mono: the form starts at its centre 0, 0, road map, level 16. With no folder
+			// chosen the download is refused with a message; then 1000 m around a centre typed in are downloaded.
 			FrmDownloader frm = new FrmDownloader { _web = new WebBrowser() };
 			frm.Show();
 			Assert.Equal("0", Get<TextBox>(frm, "txtCenterLon").Text);
 			Get<RadioButton>(frm, "rdbDefiendPos").Checked = true;
 			Get<TextBox>(frm, "txtCenterLon").Text = "114.3";
 			Get<TextBox>(frm, "txtCenterLat").Text = "30.6";
+			Get<ButtonX>(frm, "btnDownLoad").PerformClick();
+			Assert.Equal(1, messages);
+			Assert.Empty(Directory.GetFileSystemEntries(dir));
 			Get<TextBox>(frm, "txtPtah").Text = dir;
 			Get<ButtonX>(frm, "btnDownLoad").PerformClick();
 			string[] output = new string[0];
-			for (int i = 0; i < 600 && (output.Length == 0 || message == null); i++)
+			for (int i = 0; i < 600 && (output.Length == 0 || messages < 2); i++)
 			{
 				Application.DoEvents();
-				System.Threading.Thread.Sleep(50);
+				Thread.Sleep(50);
 				output = Directory.GetFiles(dir, "*.tif");
 			}
 			closer.Dispose();
@@ -84,7 +98,33 @@ namespace Tests
 			// its world file puts the upper left pixel at the west edge of tile x1
 			string[] world = File.ReadAllLines(Path.ChangeExtension(output[0], ".tfw"));
 			Assert.Equal(x1 / 65536.0 * 360 - 180, double.Parse(world[4]), 4);
-			Assert.Equal("shown", message);
+			Assert.Equal(2, messages);
+		}
+
+		// The main window's buttons start the two outside programs' stand-ins from beside its run folder out/bin, and wait for
+		// them (mainFrm.StartProcess, found by name while mainFrm is still joining MilaVo's build)
+		[Fact]
+		public void OutsideProgramsStartFromThePathsTheMainWindowUses()
+		{
+			string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../out/bin"));
+			MethodInfo start = typeof(FrmDownloader).Assembly.GetType("MilaVo.mainFrm", true).GetMethod("StartProcess");
+			foreach (string exe in new[] { bin.Remove(bin.LastIndexOf('/') + 1) + "DataConverter/DataConverter.exe",
+				bin.Remove(bin.LastIndexOf('/') + 1) + "ForestTable/SkyForestPoliceTool.exe", bin + "\\..\\ForestTable\\SkyForestPoliceTool.exe" })
+			{
+				Thread caller = new Thread(() => start.Invoke(null, new object[] { exe }));
+				caller.Start();
+				string proc = null;
+				for (int i = 0; i < 100 && proc == null; i++)
+				{
+					Thread.Sleep(100);
+					proc = Directory.GetDirectories("/proc").FirstOrDefault(d => char.IsDigit(Path.GetFileName(d)[0]) && CommandLine(d).Contains(exe + "\0"));
+				}
+				Assert.NotNull(proc);
+				Thread.Sleep(1000);
+				Assert.True(caller.IsAlive, "the button waits while the program's window is open");
+				System.Diagnostics.Process.GetProcessById(int.Parse(Path.GetFileName(proc))).Kill();
+				Assert.True(caller.Join(10000));
+			}
 		}
 	}
 }

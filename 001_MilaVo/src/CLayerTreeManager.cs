@@ -174,9 +174,9 @@ namespace MilaVo
             {
                 //加载工程的名字
                 string strPath = project.Path;
-                // Keeps only the text after the last backslash. When there is no backslash,
-                // LastIndexOf returns -1 and nothing is removed.
-                int num = strPath.LastIndexOf("\\");
+                // Keeps only the text after the last separator. When there is none, LastIndexOf
+                // returns -1 and nothing is removed.
+                int num = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 strPath = strPath.Remove(0, num + 1);
                 Node projectNode = CreateProjectNode(strPath, null);
                 if (projectNode != null)

@@ -333,7 +333,7 @@ namespace MilaVo
                 if (!project.IsOpen)
                 {
                     string strMapPath = openLayerFile.FileNames[0];
-                    int nIndex = strMapPath.LastIndexOf("\\");
+                    int nIndex = strMapPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     strMapPath = strMapPath.Remove(nIndex+1);
                     strMapPath += _resource.GetLangString("1D09");
 
@@ -502,7 +502,7 @@ namespace MilaVo
             string strProjectName = "";
             try
             {
-                int nLastIndex = strPath.LastIndexOf("\\");
+                int nLastIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (nLastIndex != -1)
                 {
                     strPath = strPath.Remove(0, nLastIndex + 1);

@@ -15,7 +15,7 @@ namespace MilaVo
                 string strDir = strAimPath;
                 //判断是否存在文件
                 string path = Application.StartupPath;
-                int indx = path.LastIndexOf("\\");
+                int indx = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 path = path.Remove(indx + 1);
                 path = path + "Config\\" + strSrcName;
                 if (!File.Exists(path))
@@ -42,7 +42,7 @@ namespace MilaVo
                 string strDir = strPath;
                 //判断是否存在文件
                 string path = Application.StartupPath;
-                int indx = path.LastIndexOf("\\");
+                int indx = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 path = path.Remove(indx + 1);
                 path = path + "Config\\" + "ProjectTemple.db";
                 if (!File.Exists(path))

@@ -13,6 +13,8 @@ namespace MilaVo
     {
         private static FrmSplash frmSplash = null;
         private static Thread splashThread = null;
+        // Set once the splash is on screen: Mono's GDI+ fonts are not safe to build on two threads at once.
+        private static ManualResetEvent splashShown = new ManualResetEvent(false);
 
         /// <summary>
         /// The file is looked up beside the startup folder's parent: C:\App\bin gives
@@ -37,6 +39,7 @@ namespace MilaVo
         {
             SetLanguage();
             frmSplash = new FrmSplash();
+            frmSplash.Shown += delegate { splashShown.Set(); };
             Application.Run(frmSplash);
         }
 
@@ -48,6 +51,7 @@ namespace MilaVo
             // Background, so an open splash never keeps the process alive.
             splashThread.IsBackground = true;
             splashThread.Start();
+            splashShown.WaitOne();
         }
 
         public static void Close()

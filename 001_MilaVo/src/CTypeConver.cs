@@ -448,7 +448,7 @@ namespace MilaVo
 
         /// <summary>
         /// The input is in meters and the factors convert from meters: 1 m shows as 1000.000 mm,
-        /// 39.370 in or 3.281 ft. Any unit not matched, "m" included, returns the value unchanged,
+        /// 39.370 in, 3.281 ft or 0.001 mile. Any unit not matched, "m" included, returns the value unchanged,
         /// with three decimals.
         /// </summary>
         public static string ChangeLengthUnit(double dLength, string strUnit)
@@ -484,6 +484,10 @@ namespace MilaVo
                 case "英呎":
                 case "英尺":
                     dLength = dLength * 10000d / 3048d;
+                    break;
+                case "mile":
+                case "英里":
+                    dLength /= 1609.344d;
                     break;
             }
             return dLength.ToString("#0.000");

@@ -43,9 +43,9 @@ namespace MilaVo
                 string directory = StrHelper.GetDirectory(project.Path);//目录
                 // The default path is set even when the file does not exist, so the grid stays
                 // empty until a database is picked with the select button.
-                navTrackMana.SetNavTrackPath(directory + "\\NavTrack.db");
+                navTrackMana.SetNavTrackPath(directory + "NavTrack.db");
 
-                if (File.Exists(directory + "\\NavTrack.db"))//如果存在默认数据库，则加载
+                if (File.Exists(directory + "NavTrack.db"))//如果存在默认数据库，则加载
                     LoadNavTracks();
             }
         }

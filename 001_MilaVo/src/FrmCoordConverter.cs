@@ -361,10 +361,10 @@ namespace MilaVo
                 for (int i = 0; i < listViewItemCount; i++)
                 {
                     string fileSrcPath = this.lsvSrcFile.Items[i].Text;
-                    int lpos = fileSrcPath.LastIndexOf("\\");
+                    int lpos = fileSrcPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     if (lpos > -1)
                     {
-                        // The file name is the part after the last backslash. It is used as the
+                        // The file name is the part after the last directory separator. It is used as the
                         // target name inside the chosen folder.
                         string fileName = fileSrcPath.Remove(0, lpos + 1);
                         int dotpos = fileSrcPath.LastIndexOf(".");
@@ -375,7 +375,7 @@ namespace MilaVo
                             string ft = fileSrcPath.Remove(0, dotpos); ;
                             if (ft == ".emd")
                             {
-                                string fileNamePath = this.txtAimPath.Text + "\\" + fileName;
+                                string fileNamePath = this.txtAimPath.Text + System.IO.Path.DirectorySeparatorChar + fileName;
                                 // Copying onto the source path would overwrite the input itself.
                                 // Any such match aborts the whole batch and discards the targets
                                 // already collected.

@@ -670,11 +670,11 @@ namespace MilaVo
                     return null;
                 }
                string path = SysMana.ProjectManager.Path;
-               // Keeps everything up to and including the last backslash of the project path and
+               // Keeps everything up to and including the last separator of the project path and
                // appends the layer name, e.g. "C:\maps\p.smp" and layer "roads" give
-               // "C:\maps\roads.emd". A path with no backslash gives pos -1, so Remove(0) leaves
+               // "C:\maps\roads.emd". A path with no separator gives pos -1, so Remove(0) leaves
                // only the layer name.
-               int pos = path.LastIndexOf("\\");
+               int pos = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                path = path.Remove(pos + 1) + m_layerConfig.LayerName + ".emd";
 
                string pathUnicode = DefToUnicode(path);

@@ -402,7 +402,7 @@ namespace MilaVo
                                 feature.SetFieldValueAt(i, dtPicker.Value);
                             }
                         }
-                        else if (fldInfo.strDescription == "照片")
+                        else if (fldInfo.strDescription == _res.GetLangString("350A"))
                         {
                             DevComponents.DotNetBar.ButtonX btn = this.panelEx1.Controls["btn_" + fldInfo.strName] as DevComponents.DotNetBar.ButtonX;
                             if (btn != null)
@@ -562,7 +562,7 @@ namespace MilaVo
                     {
                         // Only file names without folders are kept, joined with ';'. For example,
                         // C:\a\1.jpg and C:\b\2.png become "1.jpg;2.png".
-                        fileNames += n.Substring(n.LastIndexOf('\\') + 1) + ";";
+                        fileNames += n.Substring(n.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + ";";
                     }
                     // Removes the trailing ';'. The new names go only to the button text and reach
                     // the record when Save is pressed.
@@ -588,12 +588,12 @@ namespace MilaVo
                     string path = SysMana.ProjectManager.Path;
                     if (path != "")
                     {
-                        int index = path.LastIndexOf('\\');
+                        int index = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                         if (index > -1)
                         {
                             // Photos are looked for in a "照片" folder beside the project file. For
                             // example, D:\proj\a.smp gives D:\proj\照片\.
-                            path = path.Substring(0, index) + "\\照片\\";
+                            path = path.Substring(0, index + 1) + "照片" + System.IO.Path.DirectorySeparatorChar;
                             string[] fileNames = btn.Text.Split(';');
                             string fileName = path + fileNames[0];
                             // Only the first listed file is checked for existence before the

@@ -712,7 +712,7 @@ namespace MilaVo
                 else if (m_coordSys.Type == CoordSysType.CST_EARTH_PROJECTION)
                 {
                     //保存坐标系信息
-                    prjCoordSys.PROJCS = this.cmbEllipsoidType.Text;
+                    prjCoordSys.PROJCS = this.txtPrjName.Text;
                     //保存地理坐标系信息
                     GeoCoordSys tempGeoCoordSys = CoordSysFactory.CreateGeoCoordSys("User_Defined_Geo");
                     tempGeoCoordSys.Axis = Double.Parse(this.txtPrjAxis.Text);

@@ -280,7 +280,7 @@ namespace MilaVo
                 }
             }
             string path = SysMana.ProjectManager.Path;
-            int index = path.LastIndexOf("\\");
+            int index = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             // Same directory trimming as the file path case: "D:\proj\a" becomes "D:\proj\", and
             // the layer file is created there under the resource default name.
             path = path.Remove(index + 1);
@@ -394,10 +394,10 @@ namespace MilaVo
         private Layer GetLayer(string path)
         {
             // The layer is named after the spreadsheet file, without ".xls" and without the
-            // directory. For example, "D:\data\pts.xls" gives "pts". With no backslash at all, the
+            // directory. For example, "D:\data\pts.xls" gives "pts". With no directory separator, the
             // resource default name is used.
             path = path.Replace(".xls", "");
-            int index = path.LastIndexOf("\\");
+            int index = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             string strName = _resource.GetLangString("0C0C");
             if (index != -1)
             {
@@ -413,8 +413,8 @@ namespace MilaVo
                 if (layer == null)
                 {
                     string path1 = SysMana.ProjectManager.Path;
-                    int index1 = path1.LastIndexOf("\\");
-                    // Remove(index1 + 1) keeps the project directory with its trailing backslash.
+                    int index1 = path1.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+                    // Remove(index1 + 1) keeps the project directory with its trailing separator.
                     // For example, "D:\proj\a" gives "D:\proj\", so the new .emd file sits beside
                     // the project file.
                     path1 = path1.Remove(index1 + 1);

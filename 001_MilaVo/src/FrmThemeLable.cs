@@ -121,10 +121,10 @@ namespace MilaVo
         {
             try
             {
-                // DialogResult is set before the settings are applied, so the caller sees OK even
-                // if ApplySetings fails inside.
-                this.DialogResult = DialogResult.OK;
+                // The settings are applied before DialogResult is set: setting it can close the form
+                // at once, and closing takes the label theme off the layer.
                 ApplySetings();
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (System.Exception ex)

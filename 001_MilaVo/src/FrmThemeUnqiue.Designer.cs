@@ -510,8 +510,8 @@ namespace MilaVo
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
             ApplySettings();
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

@@ -123,6 +123,7 @@ namespace MilaVo
                             if (_nTime == _ntime)
                             {
                                 _sumpoints.Add(AvgPoint(_subpoints));
+                                _subpoints.Clear();
                                 _timer.Enabled = false;
                                 // Resets the counter so the next node again waits TimeSpace
                                 // seconds.
@@ -245,10 +246,11 @@ namespace MilaVo
         /// </summary>
         public void CancelVector()
         {
-            // Stops the timer and zeroes the time but keeps collected points, so a later Satrt
-            // adds to them.
+            // Stops the timer and drops the readings of the node in progress but keeps collected
+            // points, so a later Satrt adds to them.
             _timer.Enabled = false;
             _nTime = 0;
+            _subpoints.Clear();
         }
         /// <summary>
         /// 采集结束，将临时的矢量保存到当前图层

@@ -156,7 +156,7 @@ namespace MilaVo
             }
             if (tarX > curX && tarY < curY)
             {
-                strAngle = _res.GetLangString("340B")+ ((Math.PI / 2 - arc) * 180 / Math.PI).ToString()+ ",";
+                strAngle = _res.GetLangString("340B")+ (-arc * 180 / Math.PI).ToString()+ ",";
             }
             if (tarX > curX && tarY == curY)
             {

@@ -44,9 +44,9 @@ namespace MilaVo
         public static string GetDirectory(string filePath)
         {
             string oldStr = filePath;
-            // The trailing backslash is kept: "C:\\a\\b.txt" gives "C:\\a\\". With no backslash
+            // The trailing separator is kept: "C:\\a\\b.txt" gives "C:\\a\\". With no separator
             // the result is "".
-            string newStr = oldStr.Substring(0, oldStr.LastIndexOf('\\') + 1);
+            string newStr = oldStr.Substring(0, oldStr.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
             return newStr;
         } 
 

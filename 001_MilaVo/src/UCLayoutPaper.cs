@@ -272,18 +272,18 @@ namespace MilaVo
                 // Enum.Parse throws if the text is not a PaperFormat name. The DropDownList style
                 // keeps the text to the listed names.
                 layoutView.MapLayout.LayoutPaper.PaperFormat = (PaperFormat)Enum.Parse(typeof(PaperFormat), this.cbxPapers.Text);
+                if (rBtnTransverse.Checked) layoutView.MapLayout.LayoutPaper.IsPortrait = false; 
+                if (rBtnLogititudenal.Checked) layoutView.MapLayout.LayoutPaper.IsPortrait = true;
                 // The map frame is the paper bounds shrunk by the margins. Top decreases and
                 // Bottom increases, so y grows upward. Example: bounds 0–2100 by 0–2970 with all
                 // margins 10 gives left 10, right 2090, bottom 10, top 2960. Bounds are read after
-                // PaperFormat is assigned and before IsPortrait changes.
+                // PaperFormat and IsPortrait are assigned.
                 Rectangle2D rt = layoutView.MapLayout.LayoutPaper.Bounds;
                 Rectangle2D rtMargin = layoutView.MapLayout.LayoutPaper.Margin;
                 rt.Left += rtMargin.Left;
                 rt.Right -= rtMargin.Right;
                 rt.Top -= rtMargin.Top;
                 rt.Bottom += rtMargin.Bottom;
-                if (rBtnTransverse.Checked) layoutView.MapLayout.LayoutPaper.IsPortrait = false; 
-                if (rBtnLogititudenal.Checked) layoutView.MapLayout.LayoutPaper.IsPortrait = true;
                 layoutView.MapLayout.LayoutMap.Bounds = rt;
                 ResetElement();
                 layoutView.Refresh();

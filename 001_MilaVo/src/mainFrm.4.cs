@@ -876,7 +876,7 @@ namespace MilaVo
             if (SysMana.LocusManager == null)
             {
                 SysMana.LocusManager = new LocusMana();
-                SysMana.LocusManager.locusFilePath = Application.StartupPath + "\\RealTimeLocus.db";
+                SysMana.LocusManager.locusFilePath = System.IO.Path.Combine(Application.StartupPath, "RealTimeLocus.db");
             }
         }
         #endregion

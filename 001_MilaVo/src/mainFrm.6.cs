@@ -81,7 +81,7 @@ namespace MilaVo
             {
                 _naviInfo.CurrentPoint = new Point2D(p3d.X, p3d.Y);
                 _naviInfo.DrawNaviInfo();
-                if (chbNaviCoordInfo.Checked)
+                if (chbNaviInfo.Checked)
                 {
                     this.labNaviInof.Text = _naviInfo.GetLength() + _naviInfo.GetAngle()+GPSReciver.Speed.ToString("F2");
                 }

@@ -4,7 +4,7 @@ namespace JalvoVik.Objects
 {
 	/// <summary>
 	/// 坐标转换: 源坐标系的点先化为大地坐标, 经七参数 (布尔沙) 在空间直角坐标中换到目标椭球,
-	/// 再按目标坐标系投影. 旋转参数单位为秒, 比例差异单位为ppm.
+	/// 再按目标坐标系投影. 旋转参数单位为弧度 (程序由秒换算后存入), 比例差异单位为ppm.
 	/// </summary>
 	public class CoordConverter
 	{
@@ -175,8 +175,7 @@ namespace JalvoVik.Objects
 		private void Shift(ref double X, ref double Y, ref double Z, int nSign)
 		{
 			GeoTransParams p = GeoTransParams;
-			double sec = Math.PI / 180 / 3600 * nSign;
-			double rx = p.dRotateX * sec, ry = p.dRotateY * sec, rz = p.dRotateZ * sec;
+			double rx = p.dRotateX * nSign, ry = p.dRotateY * nSign, rz = p.dRotateZ * nSign;
 			if (GeoTransMethod == GeoTransMethod.MTH_COORDINATE_FRAME)
 			{
 				rx = -rx;

@@ -139,6 +139,8 @@ void TextStyleN::FromText(const std::string& s)
 	if (n > 0) face = s.substr(n);
 }
 
+void CloseAllLayers();	// data.cpp
+
 extern "C" {
 
 // Licence calls always refuse: no key, setting or start passes them.
@@ -168,7 +170,6 @@ EXPORT void EM_API_GetDevice(int nType, char* strDevice)
 
 EXPORT void EM_API_Init() { LOCK; }
 // Exit closes every layer store still open so that nothing is left unwritten.
-void CloseAllLayers();
 EXPORT void EM_API_Exit() { LOCK; CloseAllLayers(); }
 
 // Reference counts of owned handles (declared by InterToolkit, never called): the last Release frees the handle

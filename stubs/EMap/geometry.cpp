@@ -185,12 +185,16 @@ EXPORT void EM_G_GetInnerPoint(void* h, double* x, double* y)
 		if (xs.size() >= 2) { *x = (xs[0] + xs[1]) / 2; *y = cy; }
 	}
 }
-EXPORT int EM_G_GetPointCount(void* h) { LOCK; auto g = P<Geom>(h); return g ? (int)g->pts.size() : 0; }
+// A region's nodes are reported as a closed ring: its first node again at the end (index pts.size()).
+static int NodeCount(const Geom& g) { return (int)g.pts.size() + (g.Base() == GT_REGION && g.pts.size() >= 3 ? 1 : 0); }
+static int NodeIndex(const Geom& g, int i) { return g.Base() == GT_REGION && i == (int)g.pts.size() && i >= 3 ? 0 : i; }
+EXPORT int EM_G_GetPointCount(void* h) { LOCK; auto g = P<Geom>(h); return g ? NodeCount(*g) : 0; }
 EXPORT void EM_G_GetPointAt(void* h, int i, double* x, double* y, double* z, double* lon, double* lat, double* elev, int* type)
 {
 	LOCK;
 	auto g = P<Geom>(h);
 	Pt p;
+	if (g) i = NodeIndex(*g, i);
 	if (g && i >= 0 && i < (int)g->pts.size()) p = g->pts[i];
 	*x = p.x; *y = p.y; *z = p.z; *lon = p.lon; *lat = p.lat; *elev = p.elev; *type = p.type;
 }
@@ -198,6 +202,7 @@ EXPORT BOOL EM_G_SetPointAt(void* h, int i, double x, double y, double z, double
 {
 	LOCK;
 	auto g = P<Geom>(h);
+	if (g) i = NodeIndex(*g, i);
 	if (!g || i < 0 || i >= (int)g->pts.size()) return 0;
 	Pt& p = g->pts[i];
 	p.x = x; p.y = y; p.z = z; p.lon = lon; p.lat = lat; p.elev = elev; p.type = type;
@@ -211,6 +216,7 @@ EXPORT BOOL EM_G_Create(void* h, int n, double* x, double* y, double* z, double*
 	if (!g || n < 1) return 0;
 	int need = g->Base() == GT_REGION ? 3 : g->Base() == GT_LINE ? 2 : 1;
 	if (n < need || (g->Base() == GT_POINT && n != 1)) return 0;
+	if (g->Base() == GT_REGION && n > 3 && x[n - 1] == x[0] && y[n - 1] == y[0]) n--;	// a closed ring is stored open
 	g->pts.assign(n, Pt());
 	for (int i = 0; i < n; i++)
 	{

@@ -19,6 +19,8 @@ namespace TileServer
 	public class Host
 	{
 		readonly HttpListener listener = new HttpListener();
+		/// <summary>Writes each tile served to the console.</summary>
+		public bool Verbose;
 
 		public Host(string host, int port)
 		{
@@ -67,7 +69,7 @@ namespace TileServer
 				bool satellite = (q["lyrs"] ?? "").StartsWith("s");
 				body = Tile(x, y, z, satellite);
 				context.Response.ContentType = "image/png";
-				Console.WriteLine("tile " + z + "/" + x + "/" + y + (satellite ? " s" : " m"));
+				if (Verbose) Console.WriteLine("tile " + z + "/" + x + "/" + y + (satellite ? " s" : " m"));
 			}
 			else
 			{
@@ -106,7 +108,7 @@ namespace TileServer
 		{
 			int port = args.Length > 0 ? int.Parse(args[0]) : 8765;
 			string host = args.Length > 1 ? args[1] : "127.0.0.1";
-			Host server = new Host(host, port);
+			Host server = new Host(host, port) { Verbose = true };
 			server.Start();
 			Console.WriteLine("Tile server stand-in on http://" + host + ":" + port + "/ (Ctrl+C ends it)");
 			Thread.Sleep(Timeout.Infinite);
