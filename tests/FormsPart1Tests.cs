@@ -12,55 +12,10 @@ using Xunit;
 namespace Tests
 {
 	// MilaVo's project, layer, style, field and legend forms, created as their callers create them.
-	public class FormsPart1Tests : IDisposable
+	public class FormsPart1Tests : FormTests
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "forms1-" + Guid.NewGuid().ToString("N"));
-		private readonly Timer closer = new Timer { Interval = 50 };
-		// Message boxes the forms showed; each is closed as soon as it opens
-		private int messages;
-
-		public FormsPart1Tests()
+		public FormsPart1Tests() : base("forms1-")
 		{
-			Directory.CreateDirectory(dir);
-			closer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-					if (f.GetType().Name == "MessageBoxForm") { messages++; f.Close(); }
-			};
-			closer.Start();
-		}
-
-		public void Dispose()
-		{
-			closer.Dispose();
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			try { Directory.Delete(dir, true); } catch (IOException) { }
-		}
-
-		private static T Get<T>(Control owner, string name) where T : Control
-		{
-			return (T)owner.Controls.Find(name, true).Single();
-		}
-
-		private static void Click(Control owner, string button)
-		{
-			Get<ButtonX>(owner, button).PerformClick();
-		}
-
-		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
-		private static void WhenShown<T>(Action<T> act) where T : Form
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (shown == null) return;
-				timer.Dispose();
-				act(shown);
-			};
-			timer.Start();
 		}
 
 		private Project NewProjectWithPointLayer()
@@ -107,7 +62,7 @@ namespace Tests
 				Click(frm, "btnCancel");
 			});
 			addField();
-			Assert.Equal(2, messages);
+			Assert.Equal(2, messages.Count);
 			CLayerConfigInfo config = (CLayerConfigInfo)typeof(FrmCreateNewLayer).GetField("m_layerConfig", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(newLayer);
 			FieldInfo added = config.FieldInfos.Single();
 			Assert.Equal("height", added.strName);
@@ -124,7 +79,7 @@ namespace Tests
 			Assert.Same(added, edit.FieldInfo);
 			Assert.Equal(chosen, added.nType);
 			Assert.Equal("label", added.strDescription);
-			Assert.Equal(2, messages);
+			Assert.Equal(2, messages.Count);
 		}
 
 		[Fact]
@@ -200,7 +155,7 @@ namespace Tests
 			frm.Show();
 			Get<Control>(frm, "txtFolder").Text = Path.Combine(dir, "new");
 			Click(frm, "btnOk");
-			Assert.Equal(1, messages);
+			Assert.Equal(1, messages.Count);
 			Get<Control>(frm, "txtProjectName").Text = "demo";
 			Click(frm, "btnOk");
 			Assert.Equal(DialogResult.OK, frm.DialogResult);
@@ -213,7 +168,7 @@ namespace Tests
 			Get<Control>(frm, "txtFolder").Text = Path.Combine(dir, "new");
 			Get<Control>(frm, "txtProjectName").Text = "demo";
 			Click(frm, "btnOk");
-			Assert.Equal(2, messages);
+			Assert.Equal(2, messages.Count);
 			Assert.Equal(DialogResult.None, frm.DialogResult);
 		}
 
@@ -247,7 +202,7 @@ namespace Tests
 				Get<CheckBox>(frm, "chkVisible").Checked = false;
 				Get<Control>(frm, "txtScaleMin").Text = "1:abc";
 				Click(frm, "btnOk");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				Assert.True(project.Map.GetLayer("pts").IsVisible);
 
 				Get<Control>(frm, "txtScaleMin").Text = "1:5000";
@@ -276,7 +231,7 @@ namespace Tests
 				Get<Control>(legend, "txtWidth").Text = "500";
 				Get<Control>(legend, "txtHeight").Text = "0";
 				Click(legend, "btnXOK");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				Func<LayoutElement[]> legends = () => Enumerable.Range(0, layoutView.MapLayout.LayoutElementCount)
 					.Select(i => layoutView.MapLayout.GetLayoutElementAt(i)).Where(e => e.Type == LayoutElementType.LayoutLegend).ToArray();
 				Assert.Empty(legends());

@@ -11,11 +11,8 @@ namespace Tests
 {
 	// The map view, measuring, editing, query and rectify jobs of the main window, driven through CMapEvent,
 	// CTypeConver and the forms as mainFrm's handlers join them, over the engine stand-in.
-	public class MapEditJobsTests : IDisposable
+	public class MapEditJobsTests : FormTests
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "mapjobs-" + Guid.NewGuid().ToString("N"));
-		private readonly Timer closer = new Timer { Interval = 50 };
-		private readonly List<string> messages = new List<string>();
 		private readonly Project project = new Project();
 		private readonly MouseView view = new MouseView { Size = new System.Drawing.Size(400, 300) };
 		private readonly CMapEvent mapEvent = new CMapEvent();
@@ -32,20 +29,8 @@ namespace Tests
 			public void Click(int x, int y) { Drag(x, y, x, y); }
 		}
 
-		public MapEditJobsTests()
+		public MapEditJobsTests() : base("mapjobs-")
 		{
-			Directory.CreateDirectory(dir);
-			// Message boxes are read and closed as soon as they open
-			closer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-					if (f.GetType().Name == "MessageBoxForm")
-					{
-						messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
-						f.Close();
-					}
-			};
-			closer.Start();
 			// As mainFrm's constructor and InitaialzeMapEvent join them
 			Assert.True(project.Create(Path.Combine(dir, "jobs.emp")));
 			view.Attach(project);
@@ -55,38 +40,10 @@ namespace Tests
 			mapEvent.Project = project;
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
-			closer.Dispose();
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
 			view.Dispose();
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			try { Directory.Delete(dir, true); } catch (IOException) { }
-		}
-
-		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
-		private static void WhenShown<T>(Action<T> act) where T : Form
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
-				if (shown == null) return;
-				timer.Dispose();
-				act(shown);
-			};
-			timer.Start();
-		}
-
-		private static T Find<T>(Control owner, string name) where T : Control
-		{
-			return (T)owner.Controls.Find(name, true).Single();
-		}
-
-		private static void Press(Control form, string button)
-		{
-			Find<DevComponents.DotNetBar.ButtonX>(form, button).PerformClick();
+			base.Dispose();
 		}
 
 		private VectorLayer Layer(GeometryType type, string name)
@@ -347,18 +304,18 @@ namespace Tests
 			using (FrmEditAttributeEx form = new FrmEditAttributeEx(project.Map.Selection))
 			{
 				form.Show();
-				Assert.Equal("10.00000000", Find<Control>(form, "txt_sys_Longitude").Text);
-				Assert.Equal("oak", Find<Control>(form, "txt_kind").Text);
+				Assert.Equal("10.00000000", Get<Control>(form, "txt_sys_Longitude").Text);
+				Assert.Equal("oak", Get<Control>(form, "txt_kind").Text);
 				// The photo button opens the viewer on the picture in the project's photo folder
 				System.Drawing.Size shown = System.Drawing.Size.Empty;
-				WhenShown<FrmShowPicture>(f => { shown = Find<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke((Action)f.Close); });
-				Press(form, "btn_pic");
+				WhenShown<FrmShowPicture>(f => { shown = Get<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke((Action)f.Close); });
+				Click(form, "btn_pic");
 				Assert.Equal(new System.Drawing.Size(4, 3), shown);
 				// Next record, a new kind and photo name, saved into the layer
-				Press(form, "btnDown");
-				Find<Control>(form, "txt_kind").Text = "ash";
-				Find<Control>(form, "btn_pic").Text = "b.png";
-				Press(form, "btnSave");
+				Click(form, "btnDown");
+				Get<Control>(form, "txt_kind").Text = "ash";
+				Get<Control>(form, "btn_pic").Text = "b.png";
+				Click(form, "btnSave");
 			}
 			DataCursor cursor = layer.Query(new QueryDef());
 			cursor.MoveLast();
@@ -388,19 +345,19 @@ namespace Tests
 			using (FrmAttributeTableEx form = new FrmAttributeTableEx { LayerName = "税源地块" })
 			{
 				form.Show();
-				DataGridView grid = Find<DataGridView>(form, "dgvAttributes");
+				DataGridView grid = Get<DataGridView>(form, "dgvAttributes");
 				Assert.Equal(2, grid.Rows.Count);
-				Assert.Equal("Page 1/1", Find<Control>(form, "labInfo").Text);
+				Assert.Equal("Page 1/1", Get<Control>(form, "labInfo").Text);
 				// Calculate: area, tax due (area x 2.5) and the balance against 400 paid, for both parcels
-				Press(form, "btnCalculate");
+				Click(form, "btnCalculate");
 				Assert.Equal(new[] { "400", "1000", "600" }, new[] { "应税面积", "应纳税额", "补退税额" }.Select(c => grid.Rows[1].Cells[c].Value.ToString()));
 				// Locate the second parcel: it becomes the selection and the map centres on it
 				grid.CurrentCell = grid.Rows[1].Cells[1];
-				Press(form, "btnLocation");
+				Click(form, "btnLocation");
 				Assert.Equal(Convert.ToInt32(grid.Rows[1].Cells[2].Value), project.Map.Selection.ToCursor().GetID());
 				Assert.InRange(view.MapCenter.Y, 10, 30);
 				// Export with no parcel ticked is refused before the folder dialog
-				Press(form, "btnExport");
+				Click(form, "btnExport");
 				Application.DoEvents();
 				Assert.Equal("请先选择要导出的地块信息", messages.Last());
 				// Export of a record into a copy of the program's template (btnExport's folder dialog is skipped)
@@ -450,24 +407,24 @@ namespace Tests
 			{
 				form.Show();
 				// No field chosen yet: refused with the code's message
-				Press(form, "btnQuerry");
+				Click(form, "btnQuerry");
 				Application.DoEvents();
 				Assert.Contains("Please choose a field.", messages);
 				// lanes >= 2, the value typed after the built field and operator
-				ComboBox fields = Find<ComboBox>(form, "cmbFields"), filters = Find<ComboBox>(form, "cmbFilter");
+				ComboBox fields = Get<ComboBox>(form, "cmbFields"), filters = Get<ComboBox>(form, "cmbFilter");
 				fields.SelectedIndex = 0;
 				filters.SelectedIndex = 3;
-				Control sql = Find<Control>(form, "rtxtSql");
+				Control sql = Get<Control>(form, "rtxtSql");
 				Assert.Equal("lanes   >=  ", sql.Text);
 				sql.Text += "2";
-				Press(form, "btnQuerry");
-				Assert.Equal("2", Find<Control>(form, "txtResult").Text);
+				Click(form, "btnQuerry");
+				Assert.Equal("2", Get<Control>(form, "txtResult").Text);
 				DataCursor selected = project.Map.Selection.ToCursor();
 				Assert.Equal(new object[] { 2, 3 }, new[] { selected.GetFeature().GetFieldValue("lanes"), selected.MoveNext() ? selected.GetFeature().GetFieldValue("lanes") : null }.Select(v => (object)Convert.ToInt32(v)));
 				// Last and Previous centre the map on the found features
-				Press(form, "btnEOF");
+				Click(form, "btnEOF");
 				Assert.Equal(200, project.Map.Center.X, 9);
-				Press(form, "btnUp");
+				Click(form, "btnUp");
 				Assert.Equal(100, project.Map.Center.X, 9);
 			}
 		}
@@ -481,18 +438,18 @@ namespace Tests
 				excel.Show();
 				WhenShown<FrmInputPoint>(f =>
 				{
-					Find<Control>(f, "txtLat").Text = "121.5";
-					Find<Control>(f, "txtLon").Text = "";
-					Press(f, "btnOK");
-					Find<Control>(f, "txtLon").Text = "north";
-					Find<Control>(f, "txtVer").Text = "12";
-					Press(f, "btnOK");
+					Get<Control>(f, "txtLat").Text = "121.5";
+					Get<Control>(f, "txtLon").Text = "";
+					Click(f, "btnOK");
+					Get<Control>(f, "txtLon").Text = "north";
+					Get<Control>(f, "txtVer").Text = "12";
+					Click(f, "btnOK");
 					Assert.True(f.Visible);
-					Find<Control>(f, "txtLon").Text = "25.25";
-					Press(f, "btnOK");
+					Get<Control>(f, "txtLon").Text = "25.25";
+					Click(f, "btnOK");
 				});
-				Press(excel, "btnAdd");
-				ListViewItem row = Find<ListView>(excel, "lsvPoints").Items.Cast<ListViewItem>().Single();
+				Click(excel, "btnAdd");
+				ListViewItem row = Get<ListView>(excel, "lsvPoints").Items.Cast<ListViewItem>().Single();
 				Assert.Equal(new[] { "121.5", "25.25", "12" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text));
 			}
 			Application.DoEvents();
@@ -502,11 +459,11 @@ namespace Tests
 			{
 				WhenShown<FrmInputRectifyPoint>(f =>
 				{
-					Find<Control>(f, "txtLon").Text = "1e400";
-					Press(f, "btnOK");
-					Find<Control>(f, "txtLon").Text = "500010";
-					Find<Control>(f, "txtLat").Text = "3000020";
-					Press(f, "btnOK");
+					Get<Control>(f, "txtLon").Text = "1e400";
+					Click(f, "btnOK");
+					Get<Control>(f, "txtLon").Text = "500010";
+					Get<Control>(f, "txtLat").Text = "3000020";
+					Click(f, "btnOK");
 				});
 				Assert.Equal(DialogResult.OK, input.ShowDialog());
 				Assert.Equal(new[] { 500010.0, 3000020 }, new[] { input.Point2D.X, input.Point2D.Y });
@@ -543,15 +500,15 @@ namespace Tests
 			{
 				form.Show();
 				// Two pairs are too few for the affine fit
-				Press(form, "btnCalculation");
+				Click(form, "btnCalculation");
 				Application.DoEvents();
 				Assert.Equal("The affine method needs at least 3 pairs of control points.", messages.Last());
 				form.UpdataCoordList(ref points);
-				Press(form, "btnCalculation");
-				DataGridView grid = Find<DataGridView>(form, "dgvCoords");
+				Click(form, "btnCalculation");
+				DataGridView grid = Get<DataGridView>(form, "dgvCoords");
 				Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(0.1, (double)r.Cells[5].Value, 9));
 				// Rectify: the question about a new file is closed, so the image itself takes the new bounds
-				Press(form, "btnOk");
+				Click(form, "btnOk");
 			}
 			Rectangle2D bounds = project.Map.GetLayer("scan").Bounds;
 			// The affine fit by hand: x' = 99.9 + 2.005 x + y / 150, y' = 200 + 2 y

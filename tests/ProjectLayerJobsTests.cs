@@ -14,11 +14,8 @@ namespace Tests
 {
 	// The project, layer, layer style and theme jobs of the main window, driven through CMapEvent, CLayerTreeManager,
 	// CLayerToExcel and the forms the way mainFrm's handlers join them, over the engine stand-in.
-	public class ProjectLayerJobsTests : IDisposable
+	public class ProjectLayerJobsTests : FormTests
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "prjjobs-" + Guid.NewGuid().ToString("N"));
-		private readonly Timer closer = new Timer { Interval = 50 };
-		private readonly List<string> messages = new List<string>();
 		private Project project = new Project();
 		private readonly MapView view = new MapView { Size = new Size(400, 300) };
 		private readonly CMapEvent mapEvent = new CMapEvent();
@@ -26,20 +23,8 @@ namespace Tests
 		private readonly object tree = Activator.CreateInstance(typeof(CMapEvent).Assembly.GetType("MilaVo.CLayerTreeManager"), true);
 		private readonly AdvTree advTree = new AdvTree();
 
-		public ProjectLayerJobsTests()
+		public ProjectLayerJobsTests() : base("prjjobs-")
 		{
-			Directory.CreateDirectory(dir);
-			// Message boxes are read and closed as soon as they open
-			closer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-					if (f.GetType().Name == "MessageBoxForm")
-					{
-						messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
-						f.Close();
-					}
-			};
-			closer.Start();
 			// As mainFrm's constructor, InitaializeLayerTreeManager and InitaialzeMapEvent join them
 			view.Attach(project);
 			SysMana.MapViewManager = view;
@@ -51,19 +36,10 @@ namespace Tests
 			Member(tree, "set_Project", project);
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
-			closer.Dispose();
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
 			view.Dispose();
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			try { Directory.Delete(dir, true); } catch (IOException) { }
-		}
-
-		private static T Find<T>(Control owner, string name) where T : Control
-		{
-			return (T)owner.Controls.Find(name, true).Single();
+			base.Dispose();
 		}
 
 		// Runs act on the first shown form that matches, e.g. a dialog the code under test opens modally
@@ -177,20 +153,20 @@ namespace Tests
 			// StartNewLayer: the wizard's pages are name and type, fields (FrmCreateField), coordinate system
 			FrmCreateNewLayer frm = new FrmCreateNewLayer();
 			frm.Show();
-			Control wizard = Find<Control>(frm, "wizCreatLayer");
+			Control wizard = Get<Control>(frm, "wizCreatLayer");
 			Func<string, Button> button = text => wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == text);
 			button("Next >").PerformClick();
 			Assert.Equal(new[] { "Please enter a layer name." }, messages);
-			Find<Control>(frm, "txtLayerName").Text = " roads ";
-			Find<ComboBox>(frm, "cmbLayerType").SelectedIndex = 1;
+			Get<Control>(frm, "txtLayerName").Text = " roads ";
+			Get<ComboBox>(frm, "cmbLayerType").SelectedIndex = 1;
 			button("Next >").PerformClick();
 			WhenShown(f => f is FrmCreateField, f =>
 			{
-				Find<Control>(f, "txtFieldName").Text = "lanes";
-				Find<ComboBox>(f, "cmbFieldType").SelectedIndex = 2;
-				Find<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
+				Get<Control>(f, "txtFieldName").Text = "lanes";
+				Get<ComboBox>(f, "cmbFieldType").SelectedIndex = 2;
+				Get<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
 			});
-			Find<DevComponents.DotNetBar.ButtonX>(frm, "btnAddField").PerformClick();
+			Get<DevComponents.DotNetBar.ButtonX>(frm, "btnAddField").PerformClick();
 			button("Next >").PerformClick();
 			button("Finish").PerformClick();
 			Assert.Equal(DialogResult.OK, frm.DialogResult);
@@ -209,14 +185,14 @@ namespace Tests
 			// Copy layer (FrmCopyLayer from the layer's menu): an empty name and an existing file are refused
 			FrmCopyLayer copy = new FrmCopyLayer("wells");
 			copy.Show();
-			Assert.Equal("wells_copy", Find<Control>(copy, "txtAimLayer").Text);
-			Find<Control>(copy, "txtAimLayer").Text = " ";
-			Find<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
-			Find<Control>(copy, "txtAimLayer").Text = "wells";
-			Find<Control>(copy, "txtPath").Text = dir;
-			Find<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
-			Find<Control>(copy, "txtAimLayer").Text = "wells2";
-			Find<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
+			Assert.Equal("wells_copy", Get<Control>(copy, "txtAimLayer").Text);
+			Get<Control>(copy, "txtAimLayer").Text = " ";
+			Get<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
+			Get<Control>(copy, "txtAimLayer").Text = "wells";
+			Get<Control>(copy, "txtPath").Text = dir;
+			Get<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
+			Get<Control>(copy, "txtAimLayer").Text = "wells2";
+			Get<DevComponents.DotNetBar.ButtonX>(copy, "copyOkBtn").PerformClick();
 			Assert.Equal(new[] { "Please enter a name for the new layer.", "A file with this name already exists in that folder.", "The layer was copied." }, messages);
 			// Add layers (its file dialog answered with the copy) adds it to the map with the features
 			ChooseFile(Path.Combine(dir, "wells2.emd"));
@@ -349,8 +325,8 @@ namespace Tests
 				Assert.Equal(new[] { Color.Red.ToArgb(), 5 }, new[] { style("a").clrLine.ToArgb(), style("a").nMarkerSize });
 				WhenShown(f => f is FrmPointStyle, f =>
 				{
-					Find<NumericUpDown>(f, "numSize").Value = 9;
-					Find<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
+					Get<NumericUpDown>(f, "numSize").Value = 9;
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
 				});
 				Member(form, "LayerPointStyle_DialogLauncherMouseDown", null, null);
 				Assert.Equal(9, style("a").nMarkerSize);
@@ -363,8 +339,8 @@ namespace Tests
 				Assert.Equal(new[] { Color.Blue.ToArgb(), 3 }, new[] { style("b").clrLine.ToArgb(), style("b").nLineWidth });
 				WhenShown(f => f is FrmLineStyle, f =>
 				{
-					Find<NumericUpDown>(f, "numWidth").Value = 6;
-					Find<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
+					Get<NumericUpDown>(f, "numWidth").Value = 6;
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOk").PerformClick();
 				});
 				Member(form, "LayerLineStyleRBar_DialogLauncherMouseDown", null, null);
 				Assert.Equal(6, style("b").nLineWidth);
@@ -395,17 +371,17 @@ namespace Tests
 				// Label theme: new on "kind", edited to "depth", deleted; the menu offers new or edit and delete
 				WhenShown(f => f is FrmThemeLable, f =>
 				{
-					Find<ComboBox>(f, "cmbFieldName").SelectedItem = "kind";
-					Find<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
+					Get<ComboBox>(f, "cmbFieldName").SelectedItem = "kind";
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
 				});
 				Click(form, "LayerNewLabel_Click");
 				Assert.Equal("kind", ((ThemeLabel)themes(ThemeType.ttLabel).Single()).FieldName);
 				Assert.True(((DevComponents.DotNetBar.ButtonItem)Member(form, "LayerDelTabel")).Enabled);
 				WhenShown(f => f is FrmThemeLable, f =>
 				{
-					Assert.Equal("kind", Find<ComboBox>(f, "cmbFieldName").Text);
-					Find<ComboBox>(f, "cmbFieldName").SelectedItem = "depth";
-					Find<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
+					Assert.Equal("kind", Get<ComboBox>(f, "cmbFieldName").Text);
+					Get<ComboBox>(f, "cmbFieldName").SelectedItem = "depth";
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
 				});
 				Click(form, "LayerEditTabel_Click");
 				Assert.Equal("depth", ((ThemeLabel)themes(ThemeType.ttLabel).Single()).FieldName);
@@ -414,7 +390,7 @@ namespace Tests
 				Assert.True(((DevComponents.DotNetBar.ButtonItem)Member(form, "LayerNewLabel")).Enabled);
 
 				// Range theme on the only number field, depth (10, 20, 30): three classes of equal width up to the maximum
-				WhenShown(f => f is FrmThemeRange, f => Find<Button>(f, "btnOk").PerformClick());
+				WhenShown(f => f is FrmThemeRange, f => Get<Button>(f, "btnOk").PerformClick());
 				Click(form, "LayerNewRange_Click");
 				ThemeRange range = (ThemeRange)themes(ThemeType.ttRange).Single();
 				Assert.Equal("depth", range.FieldName);
@@ -425,8 +401,8 @@ namespace Tests
 				// Unique theme on kind: one style a value, from red towards white
 				WhenShown(f => f is FrmThemeUnqiue, f =>
 				{
-					Find<ComboBox>(f, "cmbField").SelectedItem = "kind";
-					Find<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
+					Get<ComboBox>(f, "cmbField").SelectedItem = "kind";
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
 				});
 				Click(form, "LayerNewUnique_Click");
 				string[] values;

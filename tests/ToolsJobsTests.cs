@@ -20,60 +20,15 @@ using Timer = System.Windows.Forms.Timer;
 namespace Tests
 {
 	// The jobs of the Tools and layout tabs (issue 11), run through MilaVo's own classes as mainFrm's handlers call them.
-	public class ToolsJobsTests : IDisposable
+	public class ToolsJobsTests : FormTests
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "tools-" + Guid.NewGuid().ToString("N"));
-		private readonly Timer closer = new Timer { Interval = 50 };
-		// Message boxes the code showed; each is closed as soon as it opens
-		private int messages;
-
-		public ToolsJobsTests()
+		public ToolsJobsTests() : base("tools-")
 		{
-			Directory.CreateDirectory(dir);
-			closer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-					if (f.GetType().Name == "MessageBoxForm") { messages++; f.Close(); }
-			};
-			closer.Start();
-		}
-
-		public void Dispose()
-		{
-			closer.Dispose();
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
-			try { Directory.Delete(dir, true); } catch (IOException) { }
-		}
-
-		private static T Get<T>(Control owner, string name) where T : Control
-		{
-			return (T)owner.Controls.Find(name, true).Single();
-		}
-
-		private static void Click(Control owner, string button)
-		{
-			Get<ButtonX>(owner, button).PerformClick();
 		}
 
 		private static object Call(object target, string method, params object[] args)
 		{
 			return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-		}
-
-		// Runs act on the form of type T once it is shown (a dialog the code under test opens modally)
-		private static void WhenShown<T>(Action<T> act) where T : Form
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (shown == null) return;
-				timer.Dispose();
-				act(shown);
-			};
-			timer.Start();
 		}
 
 		private Project NewProject()
@@ -138,7 +93,7 @@ namespace Tests
 				Get<Control>(title, "txtTitleContent").Text = "Roads";
 				Get<ComboBox>(title, "cbxFontSize").Text = "0";
 				Click(title, "btnXOK");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				Assert.Equal("LayoutPaper,LayoutMap", types());
 				Get<ComboBox>(title, "cbxFontSize").Text = "40";
 				Get<CheckBox>(title, "cbxBold").Checked = true;
@@ -163,7 +118,7 @@ namespace Tests
 				Get<Control>(paper, "txtRight").Text = "-30";
 				Get<Control>(paper, "txtMarginBottom").Text = "40";
 				Click(paper, "btnXOK");
-				Assert.Equal(2, messages);
+				Assert.Equal(2, messages.Count);
 				Get<Control>(paper, "txtRight").Text = "30";
 				Click(paper, "btnXOK");
 				page = view.MapLayout.LayoutPaper.Bounds;
@@ -214,7 +169,7 @@ namespace Tests
 			{
 				frm.Show();
 				Click(frm, "btnConverter");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				ListView files = Get<ListView>(frm, "lsvSrcFile");
 				files.Items.Add(Path.Combine(dir, "pts.emd"));
 				files.Items.Add(Path.Combine(dir, "road.emd"));
@@ -240,7 +195,7 @@ namespace Tests
 					Application.DoEvents();
 					Thread.Sleep(50);
 				}
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 			}
 			Project result = new Project();
 			Assert.True(result.Create(Path.Combine(dir, "check.emp")));
@@ -283,7 +238,7 @@ namespace Tests
 					Click(edit, "btnOk");
 				});
 				Click(frm, "btnEditPrj");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				// as the project menu's "import projection" gives it to every layer
 				for (int i = 0; i < project.Map.LayerCount; i++)
 				{
@@ -343,7 +298,7 @@ namespace Tests
 				Get<Control>(frm, "txtLayerName").Text = "road";
 				Get<ComboBox>(frm, "cmbLayerType").SelectedIndex = 0;
 				Click(frm, "btnOk");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				Assert.NotEqual(DialogResult.OK, frm.DialogResult);
 			}
 		}
@@ -377,14 +332,14 @@ namespace Tests
 				Get<Control>(frm, "txtPath").Text = xls;
 				Call(frm, "InitializeLonLatCmb", xls);
 				Click(frm, "btnOk");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				// X is read from cmbLat, the box labelled for the longitude column
 				Assert.Equal("Longitude column:", Get<Control>(frm, "labelX3").Text);
 				Get<ComboBox>(frm, "cmbLat").SelectedIndex = 2;
 				Get<ComboBox>(frm, "cmbLon").SelectedIndex = 1;
 				Get<ComboBox>(frm, "cmbVer").SelectedIndex = 3;
 				Click(frm, "btnOk");
-				Assert.Equal(2, messages);
+				Assert.Equal(2, messages.Count);
 			}
 			VectorLayer nav = (VectorLayer)project.Map.GetLayer("nav");
 			Assert.Equal(GeometryType.GeoPoint6D, nav.GeometryType);
@@ -411,7 +366,7 @@ namespace Tests
 			{
 				frm.Show();
 				Click(frm, "btnConvert");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 			}
 			// as the form's Convert: layer files in list order, each feature in its own style; then a sheet's rows as one line
 			XNamespace k = "http://www.opengis.net/kml/2.2";
@@ -445,7 +400,7 @@ namespace Tests
 				FormExportNavTrack empty = new FormExportNavTrack { project = project, mapview = view };
 				empty.Show();
 				Click(empty, "btnAllExport");
-				Assert.Equal(1, messages);
+				Assert.Equal(1, messages.Count);
 				empty.Close();
 
 				// The handheld's track database, filled through the program's own writer

@@ -45,23 +45,7 @@ namespace MilaVo
             numWidth.Value = Math.Max(numWidth.Minimum, Math.Min(numWidth.Maximum, m_style.nLineWidth));
             btnColor.SelectedColor = m_style.clrLine;
 
-            LineSymbolLib symbolLib = m_project.Resource.LineSymbolLib;
-            // The library has no count: IDs are read upwards until one is missing. ID 0 may be
-            // absent, since 0 also stands for the plain line.
-            for (int nID = 0; ; nID++)
-            {
-                Symbol symbol = symbolLib.GetSymbolByID(nID);
-                if (symbol == null)
-                {
-                    if (nID == 0) continue;
-                    break;
-                }
-                imgSymbols.Images.Add(symbol.GetBitmap(64, 16, m_style.clrLine));
-                ListViewItem item = new ListViewItem(nID.ToString(), imgSymbols.Images.Count - 1);
-                item.Tag = symbol;
-                lsvSymbol.Items.Add(item);
-                item.Selected = nID == m_style.nLineStyle;
-            }
+            FrmPointStyle.FillSymbols(m_project.Resource.LineSymbolLib, lsvSymbol, imgSymbols, new Size(64, 16), m_style.clrLine, m_style.nLineStyle);
             UpdatePreview();
         }
 

@@ -38,17 +38,13 @@ namespace MilaVo
         }
         #endregion
 
-        #region Events
-
-        private void FrmPointStyle_Load(object sender, EventArgs e)
+        #region Methods
+        /// <summary>
+        /// Lists the symbols of a library with their images (also for FrmLineStyle). The library has no count: IDs
+        /// are read upwards until one is missing. ID 0 may be absent, since 0 also stands for the plain marker or line.
+        /// </summary>
+        internal static void FillSymbols(SymbolLib symbolLib, ListView lsvSymbol, ImageList imgSymbols, Size size, Color clr, int nSelected)
         {
-            numSize.Value = Math.Max(numSize.Minimum, Math.Min(numSize.Maximum, m_style.nMarkerSize));
-            dnumAngle.Value = m_style.dMarkerAngle;
-            btnColor.SelectedColor = m_style.clrLine;
-
-            MarkerSymbolLib symbolLib = m_project.Resource.MarkerSymbolLib;
-            // The library has no count: IDs are read upwards until one is missing. ID 0 may be
-            // absent, since 0 also stands for the plain marker.
             for (int nID = 0; ; nID++)
             {
                 Symbol symbol = symbolLib.GetSymbolByID(nID);
@@ -57,12 +53,24 @@ namespace MilaVo
                     if (nID == 0) continue;
                     break;
                 }
-                imgSymbols.Images.Add(symbol.GetBitmap(32, 32, m_style.clrLine));
+                imgSymbols.Images.Add(symbol.GetBitmap(size.Width, size.Height, clr));
                 ListViewItem item = new ListViewItem(nID.ToString(), imgSymbols.Images.Count - 1);
                 item.Tag = symbol;
                 lsvSymbol.Items.Add(item);
-                item.Selected = nID == m_style.nMarkerStyle;
+                item.Selected = nID == nSelected;
             }
+        }
+        #endregion
+
+        #region Events
+
+        private void FrmPointStyle_Load(object sender, EventArgs e)
+        {
+            numSize.Value = Math.Max(numSize.Minimum, Math.Min(numSize.Maximum, m_style.nMarkerSize));
+            dnumAngle.Value = m_style.dMarkerAngle;
+            btnColor.SelectedColor = m_style.clrLine;
+
+            FillSymbols(m_project.Resource.MarkerSymbolLib, lsvSymbol, imgSymbols, new Size(32, 32), m_style.clrLine, m_style.nMarkerStyle);
             UpdatePreview();
         }
 

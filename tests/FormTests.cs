@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace Tests
+{
+	// Shared by the tests that drive MilaVo's forms: a temporary folder, the texts of the message boxes the code shows (each
+	// is closed as soon as it opens), and finding or pressing a named control.
+	public abstract class FormTests : IDisposable
+	{
+		protected readonly string dir;
+		protected readonly List<string> messages = new List<string>();
+		private readonly Timer closer = new Timer { Interval = 50 };
+
+		protected FormTests(string prefix)
+		{
+			dir = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			closer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+						f.Close();
+					}
+			};
+			closer.Start();
+		}
+
+		public virtual void Dispose()
+		{
+			closer.Dispose();
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			try { Directory.Delete(dir, true); } catch (IOException) { }
+		}
+
+		protected static T Get<T>(Control owner, string name) where T : Control
+		{
+			return (T)owner.Controls.Find(name, true).Single();
+		}
+
+		protected static void Click(Control owner, string button)
+		{
+			Get<ButtonX>(owner, button).PerformClick();
+		}
+
+		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
+		protected static void WhenShown<T>(Action<T> act) where T : Form
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
+				if (shown == null) return;
+				timer.Dispose();
+				act(shown);
+			};
+			timer.Start();
+		}
+	}
+}
