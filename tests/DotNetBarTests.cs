@@ -51,5 +51,33 @@ namespace Tests
 				Assert.Equal(1, clicks);
 			}
 		}
+
+		[Fact]
+		public void ItemsGivenTextAndWidthAfterJoiningANestedContainerShowWhole()
+		{
+			using (Form form = new Form())
+			{
+				RibbonBar bar = new RibbonBar { Dock = DockStyle.Left, Width = 230 };
+				form.Controls.Add(bar);
+				ItemContainer rows = new ItemContainer(), row1 = new ItemContainer(), row2 = new ItemContainer();
+				TextBoxItem lon = new TextBoxItem(), lat = new TextBoxItem();
+				CheckBoxItem check = new CheckBoxItem();
+				bar.Items.AddRange(new BaseItem[] { rows, check });
+				rows.SubItems.AddRange(new BaseItem[] { row1, row2 });
+				row1.SubItems.AddRange(new BaseItem[] { new LabelItem { Text = "Longitude" }, lon });
+				row2.SubItems.AddRange(new BaseItem[] { new LabelItem { Text = "Latitude" }, lat });
+				// as the designer does: texts and widths after the items joined their containers
+				lon.TextBoxWidth = lat.TextBoxWidth = 100;
+				check.Text = "Navigation info";
+				form.Show();
+				Application.DoEvents();
+
+				ToolStripItem[] shown = bar.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().ToArray();
+				Assert.Equal(new[] { 100, 100 }, shown.OfType<ToolStripTextBox>().Select(i => i.Width));
+				Assert.False(shown[1].Bounds.IntersectsWith(shown[2].Bounds));
+				ToolStripControlHost box = shown.OfType<ToolStripControlHost>().Single(i => i.Control is CheckBox);
+				Assert.Equal(box.Control.PreferredSize.Width, box.Control.Width);
+			}
+		}
 	}
 }

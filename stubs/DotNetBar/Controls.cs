@@ -450,12 +450,21 @@ namespace DevComponents.DotNetBar
             _pageArea.Controls.Clear();
             foreach (WizardPage page in WizardPages)
             {
+                // A page's text is applied after it is added, so the header follows it
+                page.TextChanged -= PageTextChanged;
+                page.TextChanged += PageTextChanged;
                 page.Dock = DockStyle.Fill;
                 _pageArea.Controls.Add(page);
             }
             if (_selectedPageIndex < 0 || _selectedPageIndex >= WizardPages.Count)
                 _selectedPageIndex = WizardPages.Count > 0 ? 0 : -1;
             ShowSelected();
+        }
+
+        private void PageTextChanged(object sender, EventArgs e)
+        {
+            if (_selectedPageIndex >= 0 && sender == WizardPages[_selectedPageIndex])
+                _header.Text = WizardPages[_selectedPageIndex].Text;
         }
 
         private void ShowSelected()

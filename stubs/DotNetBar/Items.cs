@@ -241,7 +241,11 @@ namespace DevComponents.DotNetBar
             if (_view == null)
                 return;
             _view.Enabled = _enabled;
+            bool shown = _view.Available;
             _view.Available = _visible;
+            // Mono lays a strip out again only for the items it shows, so an item coming back asks for it
+            if (_visible && !shown && _view.Owner != null)
+                _view.Owner.PerformLayout();
             if (!_foreColor.IsEmpty)
                 _view.ForeColor = _foreColor;
             UpdateViewText(_view);
@@ -510,6 +514,8 @@ namespace DevComponents.DotNetBar
         internal override ToolStripItem CreateView(bool menu)
         {
             ToolStripTextBox box = new ToolStripTextBox();
+            // Mono's flow layout measures a text box as 0 wide, so the box keeps the width it is given
+            box.AutoSize = false;
             box.TextChanged += delegate { text = box.Text; };
             return box;
         }
@@ -625,12 +631,28 @@ namespace DevComponents.DotNetBar
 
         internal override ToolStripItem CreateView(bool menu)
         {
-            return new ToolStripControlHost(_box);
+            return new BoxHost(_box);
         }
 
         internal override void UpdateViewText(ToolStripItem view)
         {
             _box.Text = text;
+        }
+
+        /// <summary>Keeps the box as large as its item, which the strip sizes to the text in the strip's font;
+        /// Mono's host resizes its control only when the item's bounds change, and the box shrinks to its text when it is set.</summary>
+        private class BoxHost : ToolStripControlHost
+        {
+            internal BoxHost(Control box) : base(box)
+            {
+            }
+
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                if (Control != null)
+                    Control.Size = Size;
+                base.OnLayout(e);
+            }
         }
     }
 

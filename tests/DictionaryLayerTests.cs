@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using MilaVo;
+using Xunit;
+
+namespace Tests
+{
+	// A new layer from a data dictionary: the Tools tab's "create data dictionary" (FrmCreateDataDictionary with FrmCreateLayer and
+	// FrmCreateField) saves it as a .ddic made from Config/ProjectTemple.db, and the same screen imports it back.
+	public class DictionaryLayerTests : FormTests
+	{
+		public DictionaryLayerTests() : base("ddic-") { }
+
+		// Answers the next file dialog with path
+		private static void ChooseFile(string path)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "DialogForm" && o.Visible);
+				if (f == null) return;
+				timer.Dispose();
+				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void LayerWithFieldsIsSavedToADictionaryAndImportedBackAndALayerWithoutTypeIsRefused()
+		{
+			// CreateConfigFile copies <parent of the program's folder>\Config\ProjectTemple.db; the runner stands for the program
+			string config = Path.Combine(Path.GetDirectoryName(Application.StartupPath), "Config");
+			string template = Path.Combine(config, "ProjectTemple.db");
+			bool placedConfig = !Directory.Exists(config), placedTemplate = !File.Exists(template);
+			Directory.CreateDirectory(config);
+			if (placedTemplate)
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Config/ProjectTemple.db"), template);
+			try
+			{
+				string ddic = Path.Combine(dir, "survey.ddic");
+				FrmCreateDataDictionary screen = new FrmCreateDataDictionary();
+				screen.Show();
+				WhenShown<FrmCreateLayer>(frm =>
+				{
+					Get<Control>(frm, "txtLayerName").Text = "wells";
+					Click(frm, "btnOk");
+					Get<ComboBox>(frm, "cmbLayerType").SelectedIndex = 2;
+					Click(frm, "btnOk");
+				});
+				Click(screen, "btnAddLayer");
+				Assert.Equal(new[] { "Please choose the layer type." }, messages);
+				Get<AdvTree>(screen, "advLayer").SelectedIndex = 0;
+				foreach (string[] field in new[] { new[] { "depth", "2" }, new[] { "owner", "0" } })
+				{
+					WhenShown<FrmCreateField>(frm =>
+					{
+						Get<Control>(frm, "txtFieldName").Text = field[0];
+						Get<ComboBox>(frm, "cmbFieldType").SelectedIndex = int.Parse(field[1]);
+						Click(frm, "btnOk");
+					});
+					Click(screen, "btnAddField");
+				}
+				ChooseFile(ddic);
+				Click(screen, "btnOK");
+				Assert.Equal("The data dictionary was saved.", messages.Last());
+
+				// A new dictionary screen imports the file: the layer and its fields with their types
+				FrmCreateDataDictionary imported = new FrmCreateDataDictionary();
+				imported.Show();
+				ChooseFile(ddic);
+				Click(imported, "btnImport");
+				AdvTree layers = Get<AdvTree>(imported, "advLayer");
+				Assert.Equal(new[] { "wells Polygon" }, layers.Nodes.Cast<Node>().Select(n => n.Text + " " + n.Cells.Cast<Cell>().Last().Text));
+				layers.SelectedIndex = 0;
+				Assert.Equal(new[] { "depth Double", "owner Text" }, Get<AdvTree>(imported, "advFields").Nodes.Cast<Node>().Select(n => n.Text + " " + n.Cells.Cast<Cell>().Last().Text));
+				Assert.Equal(2, messages.Count);
+			}
+			finally
+			{
+				if (placedTemplate) File.Delete(template);
+				if (placedConfig) Directory.Delete(config);
+			}
+		}
+	}
+}
