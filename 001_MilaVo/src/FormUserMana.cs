@@ -68,6 +68,15 @@ namespace MilaVo
                 return;
             }
             SysMana.UserMana.Add(user);
+            //在 RealTimeLocus.db 中为新用户建轨迹表；用户删除后再添加时表已存在，沿用
+            try
+            {
+                SysMana.LocusManager.CreatLocusTable(user.UserName);
+                SysMana.LocusManager.CreatLocusTableBMap(user.UserName);
+            }
+            catch (Exception)
+            {
+            }
             LoadUsers();
         }
 

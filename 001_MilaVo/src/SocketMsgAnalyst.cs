@@ -72,10 +72,13 @@ namespace MilaVo
                     strRecvMsg = strRecvMsg.Substring(2, strRecvMsg.Length - 2);
                     OnNewMessage(strRecvMsg, strUserId, MsgType.点坐标); 
                 } 
+                else
+                {
+                    OnNewMessage(strRecvMsg, strUserId, MsgType.消息);
+                }
             }
             else
             {
-                strRecvMsg = strRecvMsg.Substring(2, strRecvMsg.Length - 2);
                 OnNewMessage(strRecvMsg, strUserId, MsgType.消息);  
             }
     

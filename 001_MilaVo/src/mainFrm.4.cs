@@ -545,8 +545,9 @@ namespace MilaVo
                 Thread thread = new Thread(new ThreadStart(ManagerLogin));
                 thread.IsBackground = true;
                 thread.Start();
+                //网页地图没有浏览器引擎时（如 Mono）Document 为 null，对网页的调用略过
                 HtmlDocument doc = webBrowserGE.Document;
-                doc.InvokeScript("setIconServerInfo", new object[] { strIP + ":" + strPort });
+                doc?.InvokeScript("setIconServerInfo", new object[] { strIP + ":" + strPort });
             }
         }
 
@@ -581,7 +582,7 @@ namespace MilaVo
         private void ManagerLoginOK()
         {
             MessageBox.Show(_resource.GetLangString("0029"));
-            sockMsgAnalyst.NewMessage += new NewMessageHandler(
+            sockMsgAnalyst.NewMessage = new NewMessageHandler(
                                          DisplayNewMessage);
 
             sockMsgAnalyst.ListenMessage();// 开始监听
@@ -623,6 +624,8 @@ namespace MilaVo
         {
             INI ini = CreateIni();
             string strIP = ini.ReadValue("ServerInfo", "IPAdress");
+            //保存的服务地址不是本机网卡地址时（如 127.0.0.1）也列出
+            if (strIP != "" && !cbxItemIPs.Items.Contains(strIP)) cbxItemIPs.Items.Add(strIP);
             foreach (object ip in cbxItemIPs.Items)
             {
                 if (ip.Equals(strIP)) cbxItemIPs.Text = ip.ToString();
@@ -701,16 +704,16 @@ namespace MilaVo
                 switch (OnlineMap)
                 {
                     case MapTypeEnum.GoogleEarth:
-                        doc.InvokeScript("addPlacemark", new object[] { lat, lon, userId + "_P", html });
+                        doc?.InvokeScript("addPlacemark", new object[] { lat, lon, userId + "_P", html });
                         break;
                     case MapTypeEnum.GoogleMap:
-                        doc.InvokeScript("addGMarker", new object[] { lat, lon, userId + "_P", html });
+                        doc?.InvokeScript("addGMarker", new object[] { lat, lon, userId + "_P", html });
                         break;
                     case MapTypeEnum.BMap:
-                        doc.InvokeScript("addMarker", new object[] { lat, lon, userId + "_P", html });
+                        doc?.InvokeScript("addMarker", new object[] { lat, lon, userId + "_P", html });
                         break;
                     case MapTypeEnum.TMap:
-                        doc.InvokeScript("addMarkerT", new object[] { lat, lon, userId + "_P", html });
+                        doc?.InvokeScript("addMarkerT", new object[] { lat, lon, userId + "_P", html });
                         break;
                 }
                 //在SkyMap中添加用户位置显示
@@ -740,7 +743,7 @@ namespace MilaVo
 
 
             SysMana.LocusManager.RecordLocus(lon, lat, userId);
-            doc.InvokeScript("recordBmapLocus", new object[] { lon, lat, userId });
+            doc?.InvokeScript("recordBmapLocus", new object[] { lon, lat, userId });
         }
 
         public void RecordBMapLocus(string lon, string lat, string userid)
@@ -773,6 +776,7 @@ namespace MilaVo
         }
         private void DisplayMsg(string message, string userId)
         {
+            MessageBox.Show(message, userId);
         }
 
         private void DisplayUserLst(string message, string userId)
@@ -808,10 +812,10 @@ namespace MilaVo
                 if (!UserIds.Contains(ol.UserId))
                 {
                     HtmlDocument doc = webBrowserGE.Document;
-                    doc.InvokeScript("removePlacemark", new object[] { ol.UserId + "_P" });
-                    doc.InvokeScript("removeGMapMarker", new object[] { ol.UserId + "_P" });
-                    doc.InvokeScript("removeMarker", new object[] { ol.UserId + "_P" });
-                    doc.InvokeScript("removeMarkerT", new object[] { ol.UserId + "_P" });
+                    doc?.InvokeScript("removePlacemark", new object[] { ol.UserId + "_P" });
+                    doc?.InvokeScript("removeGMapMarker", new object[] { ol.UserId + "_P" });
+                    doc?.InvokeScript("removeMarker", new object[] { ol.UserId + "_P" });
+                    doc?.InvokeScript("removeMarkerT", new object[] { ol.UserId + "_P" });
                 }
             }
 
@@ -851,10 +855,10 @@ namespace MilaVo
                     if (!UserIds.Contains(ol.UserId))
                     {
                         HtmlDocument doc = webBrowserGE.Document;
-                        doc.InvokeScript("removePlacemark", new object[] { ol.UserId + "_P" });
-                        doc.InvokeScript("removeGMapMarker", new object[] { ol.UserId + "_P" });
-                        doc.InvokeScript("removeMarker", new object[] { ol.UserId + "_P" });
-                        doc.InvokeScript("removeMarkerT", new object[] { ol.UserId + "_P" });
+                        doc?.InvokeScript("removePlacemark", new object[] { ol.UserId + "_P" });
+                        doc?.InvokeScript("removeGMapMarker", new object[] { ol.UserId + "_P" });
+                        doc?.InvokeScript("removeMarker", new object[] { ol.UserId + "_P" });
+                        doc?.InvokeScript("removeMarkerT", new object[] { ol.UserId + "_P" });
                     }
                 }
             }

@@ -27,6 +27,7 @@ namespace MilaVo
             {
                 String userId = frm.UserName;
 
+                //网页地图没有浏览器引擎时（如 Mono）Document 为 null，对网页的调用略过
                 //定義GE par
                 HtmlDocument GEhtmlDoc = webBrowserGE.Document;
                 DataTable dt = frm.QueryResultDt;
@@ -43,11 +44,11 @@ namespace MilaVo
                 {
                     case MapTypeEnum.GoogleEarth:
                         //移除所有當前線
-                        GEhtmlDoc.InvokeScript("RemoveLinePlacemark", new object[] { userId });
+                        GEhtmlDoc?.InvokeScript("RemoveLinePlacemark", new object[] { userId });
                         //畫出第一個條GPS線
-                        GEhtmlDoc.InvokeScript("AddKmlObject", new object[] { CreateLineStringKml(dt, userId, frm.StartDateTime.ToString("yyyy-MM-dd HH:mm:ss"), frm.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")), userId });
+                        GEhtmlDoc?.InvokeScript("AddKmlObject", new object[] { CreateLineStringKml(dt, userId, frm.StartDateTime.ToString("yyyy-MM-dd HH:mm:ss"), frm.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss")), userId });
                         //將GE場景閃至當前GPS線
-                        GEhtmlDoc.InvokeScript("viewToMap", new object[] { LocusLat, LocusLon });
+                        GEhtmlDoc?.InvokeScript("viewToMap", new object[] { LocusLat, LocusLon });
                         break;
                     case MapTypeEnum.GoogleMap:
                         String tabledatas = DatatableToJson.DataTable2Json(dt);
@@ -56,8 +57,8 @@ namespace MilaVo
                         // the bottom of the popup. Each map type calls its own remove function, so
                         // the helper must match the branch it is used in.
                         addEndGLocusHtml(ref tableinfo, userId);
-                        Object res = GEhtmlDoc.InvokeScript("addGLocusPolyline", new object[] { tabledatas, userId, tableinfo });
-                        GEhtmlDoc.InvokeScript("viewToGMap", new object[] { LocusLat, LocusLon });
+                        Object res = GEhtmlDoc?.InvokeScript("addGLocusPolyline", new object[] { tabledatas, userId, tableinfo });
+                        GEhtmlDoc?.InvokeScript("viewToGMap", new object[] { LocusLat, LocusLon });
                         break;
                     case MapTypeEnum.BMap:
                         // Only the BMap branch serialises QueryResultDtBMap; the centre point
@@ -67,15 +68,15 @@ namespace MilaVo
                         String tabledatasBMap = DatatableToJson.DataTable2Json(frm.QueryResultDtBMap);
                         String tableinfoBMap = CreateUserInfoHtml(entityUser);
                         addEndLocusHtml(ref tableinfoBMap, userId);
-                        GEhtmlDoc.InvokeScript("addLocusPolyline", new object[] { tabledatasBMap, userId, tableinfoBMap });
-                        GEhtmlDoc.InvokeScript("viewToBDMap", new object[] { LocusLat, LocusLon });
+                        GEhtmlDoc?.InvokeScript("addLocusPolyline", new object[] { tabledatasBMap, userId, tableinfoBMap });
+                        GEhtmlDoc?.InvokeScript("viewToBDMap", new object[] { LocusLat, LocusLon });
                         break;
                     case MapTypeEnum.TMap:
                         String tabledatasTMap = DatatableToJson.DataTable2Json(dt);
                         String tableinfoTMap = CreateUserInfoHtml(entityUser);
                         addEndTLocusHtml(ref tableinfoTMap, userId, true);
-                        GEhtmlDoc.InvokeScript("addLocusPolylineT", new object[] { tabledatasTMap, userId, tableinfoTMap });
-                        GEhtmlDoc.InvokeScript("viewToTMap", new object[] { LocusLat, LocusLon });
+                        GEhtmlDoc?.InvokeScript("addLocusPolylineT", new object[] { tabledatasTMap, userId, tableinfoTMap });
+                        GEhtmlDoc?.InvokeScript("viewToTMap", new object[] { LocusLat, LocusLon });
                         break;
 
                 }
@@ -188,10 +189,10 @@ namespace MilaVo
                             // All four map scripts are called because the page may host any one of
                             // the map types. This assumes the page tolerates calls to functions
                             // for map types that are not active.
-                            mDocGE.InvokeScript("viewToMap", new object[] { p.Lat, p.Lon });
-                            mDocGE.InvokeScript("viewToGMap", new object[] { p.Lat, p.Lon });
-                            mDocGE.InvokeScript("viewToBDMap", new object[] { p.Lat, p.Lon });
-                            mDocGE.InvokeScript("viewToTMap", new object[] { p.Lat, p.Lon });
+                            mDocGE?.InvokeScript("viewToMap", new object[] { p.Lat, p.Lon });
+                            mDocGE?.InvokeScript("viewToGMap", new object[] { p.Lat, p.Lon });
+                            mDocGE?.InvokeScript("viewToBDMap", new object[] { p.Lat, p.Lon });
+                            mDocGE?.InvokeScript("viewToTMap", new object[] { p.Lat, p.Lon });
                             // Point2D takes (x, y), that is longitude first, which is the reverse
                             // of the script calls above.
                             JalvoVik.Objects.Point2D ps = new JalvoVik.Objects.Point2D(p.Lon,p.Lat);
@@ -399,7 +400,7 @@ namespace MilaVo
                 FileStream fs = new FileStream(filename, System.IO.FileMode.Open);
                 StreamReader sr = new StreamReader(fs);
                 string contents = sr.ReadToEnd();
-                webBrowserGE.Document.InvokeScript("AddKmlObject", new object[] { contents });
+                webBrowserGE.Document?.InvokeScript("AddKmlObject", new object[] { contents });
             }
         }
 
