@@ -59,6 +59,9 @@ namespace Tests
 			CGlobalVariables.strLanguageType = "en-US";
 			// The web map has no engine under Mono: the form starts at its centre 0, 0, road map, level 16. With no folder
 			// chosen the download is refused with a message; then 1000 m around a centre typed in are downloaded.
+			// The form caps the thread pool at 20; start that many at once, as in the program's own fresh process, so that the
+			// tiles' requests do not wait for the pool to grow behind threads that earlier tests left.
+			ThreadPool.SetMinThreads(20, 20);
 			FrmDownloader frm = new FrmDownloader { _web = new WebBrowser() };
 			frm.Show();
 			Assert.Equal("0", Get<TextBox>(frm, "txtCenterLon").Text);
