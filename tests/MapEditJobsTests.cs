@@ -336,8 +336,12 @@ namespace Tests
 				f.PrepareField(add);
 				f.SetGeometry(mapEvent.CreateGeomerty(Points(0, 10 * i, 20, 10 * i, 20, 10 * i + 10 * (i + 1), 0, 10 * i + 10 * (i + 1), 0, 10 * i), CUserAction.USERACTION_ADD_REGION));
 				f.SetFieldValue("识别号", "P" + i);
-				f.SetFieldValue("单位税额", 2.5);
-				f.SetFieldValue("已缴税额", 400.0);
+				// The first parcel has no rate and nothing paid yet: its values stay empty
+				if (i == 1)
+				{
+					f.SetFieldValue("单位税额", 2.5);
+					f.SetFieldValue("已缴税额", 400.0);
+				}
 				add.AddFeature(f);
 			}
 			string template = Path.Combine(Application.StartupPath, "ExcelTemple.xls");
@@ -348,8 +352,12 @@ namespace Tests
 				DataGridView grid = Get<DataGridView>(form, "dgvAttributes");
 				Assert.Equal(2, grid.Rows.Count);
 				Assert.Equal("Page 1/1", Get<Control>(form, "labInfo").Text);
-				// Calculate: area, tax due (area x 2.5) and the balance against 400 paid, for both parcels
+				// Calculate: the area of both parcels; tax due (area x 2.5) and the balance against 400 paid for the
+				// second, while the first, with empty values, keeps empty cells
 				Click(form, "btnCalculate");
+				Assert.Empty(messages);
+				Assert.Equal(new[] { "200", "", "" }, new[] { "应税面积", "应纳税额", "补退税额" }.Select(c => grid.Rows[0].Cells[c].Value.ToString()));
+				Assert.Null(layer.Query(new QueryDef()).GetFeature().GetFieldValue("应纳税额"));
 				Assert.Equal(new[] { "400", "1000", "600" }, new[] { "应税面积", "应纳税额", "补退税额" }.Select(c => grid.Rows[1].Cells[c].Value.ToString()));
 				// Locate the second parcel: it becomes the selection and the map centres on it
 				grid.CurrentCell = grid.Rows[1].Cells[1];

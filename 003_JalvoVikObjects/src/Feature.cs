@@ -134,13 +134,13 @@ namespace JalvoVik.Objects
 		}
 
 		/// <summary>
-		/// 按字段类型返回属性值: 整数、实数、日期或文本; 空值为DBNull.
+		/// 按字段类型返回属性值: 整数、实数、日期或文本; 空值为null.
 		/// </summary>
 		public object GetFieldValueAt(int nIndex)
 		{
 			string strValue = GetFieldStringValueAt(nIndex);
 			if (strValue.Length == 0)
-				return DBNull.Value;
+				return null;
 			long lValue;
 			double dValue;
 			DateTime dtValue;
