@@ -32,13 +32,8 @@ namespace Tests
 		[Fact]
 		public void LayerWithFieldsIsSavedToADictionaryAndImportedBackAndALayerWithoutTypeIsRefused()
 		{
-			// CreateConfigFile copies <parent of the program's folder>\Config\ProjectTemple.db; the runner stands for the program
-			string config = Path.Combine(Path.GetDirectoryName(Application.StartupPath), "Config");
-			string template = Path.Combine(config, "ProjectTemple.db");
-			bool placedConfig = !Directory.Exists(config), placedTemplate = !File.Exists(template);
-			Directory.CreateDirectory(config);
-			if (placedTemplate)
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Config/ProjectTemple.db"), template);
+			// CreateConfigFile copies <parent of the program's folder>\Config\ProjectTemple.db
+			Action removeConfig = PlaceConfigFile("ProjectTemple.db");
 			try
 			{
 				string ddic = Path.Combine(dir, "survey.ddic");
@@ -81,8 +76,7 @@ namespace Tests
 			}
 			finally
 			{
-				if (placedTemplate) File.Delete(template);
-				if (placedConfig) Directory.Delete(config);
+				removeConfig();
 			}
 		}
 	}

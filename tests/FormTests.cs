@@ -51,6 +51,23 @@ namespace Tests
 			Get<ButtonX>(owner, button).PerformClick();
 		}
 
+		// Places 001_MilaVo/Config/<name> in <parent of the program's folder>/Config, where the program reads it and the build
+		// lays it out; the runner stands for the program. The returned action removes what was placed.
+		public static Action PlaceConfigFile(string name)
+		{
+			string config = Path.Combine(Path.GetDirectoryName(Application.StartupPath), "Config");
+			string file = Path.Combine(config, name);
+			bool placedConfig = !Directory.Exists(config), placedFile = !File.Exists(file);
+			Directory.CreateDirectory(config);
+			if (placedFile)
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Config", name), file);
+			return delegate
+			{
+				if (placedFile) File.Delete(file);
+				if (placedConfig) Directory.Delete(config);
+			};
+		}
+
 		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
 		protected static void WhenShown<T>(Action<T> act) where T : Form
 		{

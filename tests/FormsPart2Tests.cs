@@ -125,12 +125,22 @@ namespace Tests
 			project.Save();
 			project.Close();
 			// point 0 as measured, point 1 the midpoint of two offset measurements (method 1)
-			Sql(Path.Combine(dir, "CoordTransforParameter.db"), "create table TRANSPARAMS(NAME, TYPE, DRX, DRY, DRZ, DSC, DTX, DTY, DTZ)");
 			Sql(emd, "create table track(ID, Point_Index, IsOffset, PPLat, PPLon, PPEllHgt, Offset_Method, Target_Side)");
 			Sql(emd, "insert into track values(" + id + ", 0, 0, 25.01, 121.02, 10, 0, 0), (" + id + ", 1, 1, 0, 0, 0, 1, 0)");
 			Sql(emd, "create table OffsetMeasurement(ID, Point_Index, PPLat, PPLon, PPEllHgt, HDistance, VDistance, Azimuth)");
 			Sql(emd, "insert into OffsetMeasurement values(" + id + ", 1, 25.2, 121.2, 20, 0, 0, 0), (" + id + ", 1, 25.4, 121.4, 40, 0, 0, 0)");
 
+			// Opening the project, as the main window does, gives its folder the transformation parameters from Config/
+			Action removeConfig = FormTests.PlaceConfigFile("CoordTransforParameter.db");
+			try
+			{
+				SysMana.ProjectManager = project;
+				Assert.True(new CMapEvent { Project = project }.OpenProject(Path.Combine(dir, "track.emp")));
+			}
+			finally
+			{
+				removeConfig();
+			}
 			using (FrmDataPostProcess form = new FrmDataPostProcess())
 			{
 				form.Show();
@@ -138,6 +148,7 @@ namespace Tests
 				Click(form, "btnRun");
 				Assert.Equal("Post-processing finished.", Find<Label>(form, "labStatus").Text);
 			}
+			project.Close();
 			Project opened = new Project();
 			opened.Create(Path.Combine(dir, "check.emp"));
 			DataCursor pp = ((VectorLayer)opened.Map.AddLayer(Path.Combine(dir, "track_pp.emd"))).Query(new QueryDef());

@@ -60,8 +60,8 @@ namespace Tests
 		}
 
 		// The receiver stand-in at lat/lon moving at km/h on a course; the port opened as the GPS manager dialog opens it
-		// (btnGPSSet_Click), then a project with a map view as mainFrm's constructor joins them.
-		private Project Start(double lat, double lon, double speed, double course)
+		// (btnGPSSet_Click), then a project with a map view as mainFrm's constructor joins them, or the main window's own.
+		private Project Start(double lat, double lon, double speed, double course, Project project = null)
 		{
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 			Directory.CreateDirectory(dir);
@@ -83,12 +83,15 @@ namespace Tests
 			GPSReciver.GPS.GpsPort.PortName = Port;
 			Assert.True(GPSReciver.GPS.Open());
 			Pump(() => GPSReciver.IsReadly);
-			view = new MapView();
-			Project project = new Project();
-			view.Attach(project);
+			if (project == null)
+			{
+				view = new MapView();
+				project = new Project();
+				view.Attach(project);
+				SysMana.MapViewManager = view;
+				SysMana.ProjectManager = project;
+			}
 			Assert.True(project.Create(Path.Combine(dir, "gps.emp")));
-			SysMana.MapViewManager = view;
-			SysMana.ProjectManager = project;
 			return project;
 		}
 
@@ -212,35 +215,44 @@ namespace Tests
 		{
 			if (!HasShim(nameof(NavigationGivesTheDistanceAndBearingToTheTarget)))
 				return;
-			// Near zone 20's central meridian (117 E), where grid north is true north
-			Project project = Start(39.9, 117.0, 3.6, 0);
-			NewLayer(project, GeometryType.GeoPoint, "nav");
-			Type naviType = typeof(GPSCollectOperate).Assembly.GetType("MilaVo.NaviInfo");
-			object navi = Activator.CreateInstance(naviType, true);
-			Func<string, object> call = name => naviType.GetMethod(name).Invoke(navi, null);
-			// btnInputNavi_Click, then a tick of timerGPS_Tick
-			foreach (Point2D target in new[] { new Point2D(117.012, 39.893), new Point2D(116.998, 39.903) })
+			CGlobalVariables.softInfo = new SoftInfo();
+			using (mainFrm form = new mainFrm())
 			{
-				naviType.GetProperty("TargetPoint").SetValue(navi, target);
-				Point3D p3d = GPSReciver.GetGPSPoint(project.Map.CoordSys);
-				naviType.GetProperty("CurrentPoint").SetValue(navi, new Point2D(p3d.X, p3d.Y));
-				call("DrawNaviInfo");
-				string text = (string)call("GetLength") + call("GetAngle");
-				// Own calculation: haversine distance on the WGS 84 major axis; the bearing from the ellipsoid's meridian and
-				// prime vertical radii of curvature
-				double lat = p3d.Y * Math.PI / 180, dLat = (target.Y - p3d.Y) * Math.PI / 180, dLon = (target.X - p3d.X) * Math.PI / 180;
-				double h = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat) * Math.Cos(target.Y * Math.PI / 180) * Math.Pow(Math.Sin(dLon / 2), 2);
-				double distance = 2 * 6378137 * Math.Asin(Math.Sqrt(h));
-				double e2 = 0.00669437999014, w = 1 - e2 * Math.Sin(lat) * Math.Sin(lat);
-				double east = dLon * Math.Cos(lat) / Math.Sqrt(w), north = dLat * (1 - e2) / Math.Pow(w, 1.5);
-				double bearing = Math.Abs(Math.Atan(east / north)) * 180 / Math.PI;
-				double[] numbers = System.Text.RegularExpressions.Regex.Matches(text, @"\d+\.\d+").Cast<System.Text.RegularExpressions.Match>().Select(m => double.Parse(m.Value)).ToArray();
-				// 1.29 km south-east, then 370 m north-west
-				Assert.Contains(target.X > 117 ? " km, Direction: south-east" : " m, Direction: north-west", text);
-				Assert.Equal(target.X > 117 ? distance / 1000 : distance, numbers[0], 0.01);
-				Assert.Equal(bearing, numbers[1], 0.05);
+				System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+				Func<string, object> field = name => typeof(mainFrm).GetField(name, flags).GetValue(form);
+				Action<string> click = name => typeof(mainFrm).GetMethod(name, flags).Invoke(form, new object[] { null, EventArgs.Empty });
+				// Near zone 20's central meridian (117 E), where grid north is true north
+				Project project = Start(39.9, 117.0, 3.6, 0, (Project)field("mainProject"));
+				NewLayer(project, GeometryType.GeoPoint, "nav");
+				// The program's root folder as mainFrm_Load takes it; here the source tree's, which holds Resource/ as out/ does
+				typeof(mainFrm).GetField("_strAppPath", flags).SetValue(form, Path.Combine(Root, "001_MilaVo") + Path.DirectorySeparatorChar);
+				((DevComponents.DotNetBar.CheckBoxItem)field("chbNaviInfo")).Checked = true;
+				// btnInputNavi_Click on the typed target, then a tick of timerGPS_Tick, which draws the arrow from Resource/Navi.png
+				foreach (Point2D target in new[] { new Point2D(117.012, 39.893), new Point2D(116.998, 39.903) })
+				{
+					((DevComponents.DotNetBar.TextBoxItem)field("txtNaviLon")).Text = target.X.ToString(CultureInfo.InvariantCulture);
+					((DevComponents.DotNetBar.TextBoxItem)field("txtNaviLat")).Text = target.Y.ToString(CultureInfo.InvariantCulture);
+					click("btnInputNavi_Click");
+					click("timerGPS_Tick");
+					object navi = field("_naviInfo");
+					Point2D p3d = (Point2D)navi.GetType().GetProperty("CurrentPoint").GetValue(navi);
+					string text = ((Control)field("labNaviInof")).Text;
+					// Own calculation: haversine distance on the WGS 84 major axis; the bearing from the ellipsoid's meridian and
+					// prime vertical radii of curvature
+					double lat = p3d.Y * Math.PI / 180, dLat = (target.Y - p3d.Y) * Math.PI / 180, dLon = (target.X - p3d.X) * Math.PI / 180;
+					double h = Math.Pow(Math.Sin(dLat / 2), 2) + Math.Cos(lat) * Math.Cos(target.Y * Math.PI / 180) * Math.Pow(Math.Sin(dLon / 2), 2);
+					double distance = 2 * 6378137 * Math.Asin(Math.Sqrt(h));
+					double e2 = 0.00669437999014, w = 1 - e2 * Math.Sin(lat) * Math.Sin(lat);
+					double east = dLon * Math.Cos(lat) / Math.Sqrt(w), north = dLat * (1 - e2) / Math.Pow(w, 1.5);
+					double bearing = Math.Abs(Math.Atan(east / north)) * 180 / Math.PI;
+					double[] numbers = System.Text.RegularExpressions.Regex.Matches(text, @"\d+\.\d+").Cast<System.Text.RegularExpressions.Match>().Select(m => double.Parse(m.Value)).ToArray();
+					// 1.29 km south-east, then 370 m north-west
+					Assert.Contains(target.X > 117 ? " km, Direction: south-east" : " m, Direction: north-west", text);
+					Assert.Equal(target.X > 117 ? distance / 1000 : distance, numbers[0], 0.01);
+					Assert.Equal(bearing, numbers[1], 0.05);
+				}
+				Assert.Equal(1, project.Map.TrackingLayer.RemoveElment("Navi"));
 			}
-			Assert.Equal(1, project.Map.TrackingLayer.RemoveElment("Navi"));
 		}
 	}
 }

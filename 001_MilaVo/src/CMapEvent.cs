@@ -168,7 +168,7 @@ namespace MilaVo
             if (SysMana.ProjectManager.IsOpen)
             {
                 string strPath = SysMana.ProjectManager.Path;//获取工程文件地址
-                int nIndex = strPath.LastIndexOf("\\");
+                int nIndex = strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (nIndex != -1)
                 {
                     strPath = strPath.Substring(0, nIndex + 1) + "CoordTransforParameter.db";
@@ -176,12 +176,12 @@ namespace MilaVo
                     if (!File.Exists(strPath))
                     {
                         string str = Application.StartupPath;
-                        int index = str.LastIndexOf("\\");
-                        // If the startup path has no backslash, str stays the bare startup path
+                        int index = str.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+                        // If the startup path has no separator, str stays the bare startup path
                         // and is used as the copy source.
                         if (index > -1)
                         {
-                            str = str.Substring(0, index) + "\\Config\\CoordTransforParameter.db";
+                            str = Path.Combine(str.Substring(0, index), "Config", "CoordTransforParameter.db");
                         }
                         File.Copy(str, strPath);
                     }

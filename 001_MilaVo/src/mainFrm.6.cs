@@ -112,7 +112,7 @@ namespace MilaVo
                 // This stops the layer from being redrawn twice.
                 if (!chbCurrentPosition.Checked)
                     mainMV.RefreshTrackingLayer();
-                string bmpPath = _strAppPath + "\\Resource\\Navi.png";
+                string bmpPath = _strAppPath + @"Resource/Navi.png";
                 Graphics g = mainMV.CreateGraphics();
                 Point p=mainMV.MPToDP(_naviInfo.CurrentPoint);
                 GDIDrawEx.DrawImage(bmpPath, g, p);
