@@ -70,15 +70,14 @@ namespace Tests
 		}
 
 		[Fact]
-		public void GeoOperatorUnionClipDifferenceAndSplitOfOverlappingSquares()
+		public void GeoOperatorUnionClipAndSplitOfOverlappingSquares()
 		{
 			GeoRegion first = Square(0, 0, 2), second = Square(1, 1, 2);
 
 			Assert.Equal(7, GeoOperator.Union(first, second).GetArea(null), 6);
-			Assert.Equal(1, GeoOperator.Clip(first, second).GetArea(null), 6);
-			Geometry difference = GeoOperator.Difference(first, second);
-			Assert.Equal(GeometryType.GeoRegion, difference.Type);
-			Assert.Equal(3, difference.GetArea(null), 6);
+			Geometry clip = GeoOperator.Clip(first, second);
+			Assert.Equal(GeometryType.GeoRegion, clip.Type);
+			Assert.Equal(1, clip.GetArea(null), 6);
 
 			GeoLine cut = new GeoLine();
 			cut.Create(new Point2D[] { new Point2D(0.5, -1), new Point2D(0.5, 3) });

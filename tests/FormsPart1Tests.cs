@@ -22,14 +22,15 @@ namespace Tests
 		{
 			Project project = new Project();
 			Assert.True(project.Create(Path.Combine(dir, "p.emp")));
-			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoPoint, Path.Combine(dir, "pts.emd"));
+			// a 6-D point layer, as New Layer makes it
+			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoPoint6D, Path.Combine(dir, "pts.emd"));
 			layer.AddField(new FieldInfo { strName = "name", nType = FieldType.Text, strDescription = "label" });
 			DataCursor cursor = layer.Query(new QueryDef());
 			for (int i = 0; i < 3; i++)
 			{
 				Feature feature = new Feature();
 				feature.PrepareField(cursor);
-				feature.SetGeometry(new GeoPoint { Point = new Point2D(i, i) });
+				feature.SetGeometry(new GeoPoint6D { Point = CTypeConver.P2DToP6D(new Point2D(i, i)) });
 				feature.SetFieldValue("name", i == 1 ? "b" : "a");
 				Assert.True(cursor.AddFeature(feature) > 0);
 			}

@@ -155,7 +155,7 @@ namespace Tests
 			Select(layer);
 			Assert.True(mapEvent.GeometryOperation(project.Map.Selection.ToCursor(), CGeoOperator.OPERATOR_CLIP_GEO));
 			Assert.Equal(50, Geometries(layer)[3].GetArea(null), 9);
-			// EditInIntersectBtn (exactly two) cuts the second out of the first: its right half goes
+			// EditInIntersectBtn (exactly two) keeps the overlap of the two: the first's right half
 			project.Map.Selection.RemoveAll();
 			project.Map.Selection.Layer = layer;
 			DataCursor all = layer.Query(new QueryDef());
@@ -163,7 +163,7 @@ namespace Tests
 			all.MoveNext(); project.Map.Selection.Add(all.GetID());
 			Assert.True(mapEvent.GeometryOperation(project.Map.Selection.ToCursor(), CGeoOperator.OPERATOR_INTERSECT));
 			Rectangle2D cut = Geometries(layer)[4].Bounds;
-			Assert.Equal(new[] { 0.0, 5.0 }, new[] { cut.Left, cut.Right });
+			Assert.Equal(new[] { 5.0, 10.0 }, new[] { cut.Left, cut.Right });
 			// Two squares that do not touch give no clip, and nothing is added
 			VectorLayer apart = Layer(GeometryType.GeoRegion, "apart");
 			AddSquare(apart, 0, 0, 1);

@@ -22,6 +22,8 @@ namespace Tests
 		// CLayerTreeManager is internal to MilaVo, so it is driven by reflection
 		private readonly object tree = Activator.CreateInstance(typeof(CMapEvent).Assembly.GetType("MilaVo.CLayerTreeManager"), true);
 		private readonly AdvTree advTree = new AdvTree();
+		// Opening a project copies Config/CoordTransforParameter.db into its folder
+		private readonly Action removeConfig = PlaceConfigFile("CoordTransforParameter.db");
 
 		public ProjectLayerJobsTests() : base("prjjobs-")
 		{
@@ -39,6 +41,7 @@ namespace Tests
 		public override void Dispose()
 		{
 			view.Dispose();
+			removeConfig();
 			base.Dispose();
 		}
 
@@ -66,12 +69,12 @@ namespace Tests
 			});
 		}
 
-		// A project survey.emp in dir (as FrmCreatProject makes it) holding a point layer "wells" with a text and a
-		// number field and three features
+		// A project survey.emp in dir (as FrmCreatProject makes it) holding a 6-D point layer "wells", as New Layer makes
+		// it, with a text and a number field and three features
 		private VectorLayer NewProjectWithWells()
 		{
 			Assert.True(mapEvent.CreateProject(dir, "survey"));
-			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoPoint, Path.Combine(dir, "wells.emd"));
+			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoPoint6D, Path.Combine(dir, "wells.emd"));
 			layer.AddField(new FieldInfo { strName = "kind", nType = FieldType.Text });
 			layer.AddField(new FieldInfo { strName = "depth", nType = FieldType.Double });
 			DataCursor cursor = layer.Query(new QueryDef());
@@ -79,7 +82,7 @@ namespace Tests
 			{
 				Feature f = new Feature();
 				f.PrepareField(cursor);
-				f.SetGeometry(new GeoPoint { Point = new Point2D(100 + 10 * i, 50 + 5 * i) });
+				f.SetGeometry(new GeoPoint6D { Point = CTypeConver.P2DToP6D(new Point2D(100 + 10 * i, 50 + 5 * i)) });
 				f.SetFieldValue("kind", i == 1 ? "dry" : "wet");
 				f.SetFieldValue("depth", 10.0 * (i + 1));
 				Assert.True(cursor.AddFeature(f) > 0);
@@ -239,7 +242,8 @@ namespace Tests
 		}
 
 		// The main window as Program.Main makes it, with the layer tree and the map events Load would set up, holding the
-		// project of NewProjectWithWells and point, line and region layers a, b and c; each test disposes it
+		// project of NewProjectWithWells and 6-D point, line and region layers a, b and c, as New Layer makes them; each
+		// test disposes it
 		private mainFrm MainWindow()
 		{
 			CGlobalVariables.softInfo = new SoftInfo();
@@ -252,7 +256,7 @@ namespace Tests
 			mapEvent.Project = project;
 			mapEvent.MapView = (MapView)Member(form, "mainMV");
 			NewProjectWithWells();
-			GeometryType[] types = { GeometryType.GeoPoint, GeometryType.GeoLine, GeometryType.GeoRegion };
+			GeometryType[] types = { GeometryType.GeoPoint6D, GeometryType.GeoLine6D, GeometryType.GeoRegion6D };
 			for (int i = 0; i < 3; i++)
 				project.Map.CreateLayer(types[i], Path.Combine(dir, (char)('a' + i) + ".emd"));
 			Member(Member(form, "_layerTreeManager"), "UpDataTreeLayerManager");
@@ -317,12 +321,14 @@ namespace Tests
 			using (mainFrm form = MainWindow())
 			{
 				Func<string, Style> style = name => ((VectorLayer)project.Map.GetLayer(name)).Style;
-				// Point: colour and size from the bar, then the point style dialog
-				Select(form, "a");
+				// Point: colour and size from the bar (the tree shows its symbol, which the engine draws), then the point style
+				// dialog
+				Node point = Select(form, "a");
 				Assert.True(((DevComponents.DotNetBar.RibbonBar)Member(form, "LayerPointStyleRBar")).Enabled);
 				((DevComponents.DotNetBar.ColorPickerDropDown)Member(form, "LayerPointColor")).SelectedColor = Color.Red;
 				((DevComponents.DotNetBar.ComboBoxItem)Member(form, "LayerPointSize")).SelectedIndex = 4;
 				Assert.Equal(new[] { Color.Red.ToArgb(), 5 }, new[] { style("a").clrLine.ToArgb(), style("a").nMarkerSize });
+				Assert.NotNull(point.Nodes[0].Image);
 				WhenShown(f => f is FrmPointStyle, f =>
 				{
 					Get<NumericUpDown>(f, "numSize").Value = 9;
@@ -357,6 +363,79 @@ namespace Tests
 				Assert.Equal(new[] { Color.Green.ToArgb(), 2, Color.Yellow.ToArgb(), fill.Value ? 1 : 0, fill.Value ? 0 : 1 },
 					new[] { style("c").clrLine.ToArgb(), style("c").nLineWidth, style("c").clrFillFore.ToArgb(), style("c").nFillStyle, first });
 				Assert.Contains(Color.Yellow.ToArgb(), Pixels(node.Nodes[0].Image));
+				// The saved project holds the styles
+				Assert.True(mapEvent.SaveMapProject());
+				Project saved = new Project();
+				Assert.True(saved.Open(project.Path));
+				Style savedPoint = ((VectorLayer)saved.Map.GetLayer("a")).Style;
+				Assert.Equal(new[] { Color.Red.ToArgb(), 9 }, new[] { savedPoint.clrLine.ToArgb(), savedPoint.nMarkerSize });
+			}
+		}
+
+		[Fact]
+		public void PointsOfASixDLayerConvertToALineOfTheEditLayerAndTakeOneGpsCollectType()
+		{
+			using (mainFrm form = MainWindow())
+			{
+				// Two wells selected, the line layer b chosen in the edit list (as UpdataLayerSelect fills it)
+				VectorLayer wells = (VectorLayer)project.Map.GetLayer("wells");
+				project.Map.Selection.RemoveAll();
+				project.Map.Selection.Layer = wells;
+				DataCursor all = wells.Query(new QueryDef());
+				all.MoveFirst(); project.Map.Selection.Add(all.GetID());
+				all.MoveNext(); project.Map.Selection.Add(all.GetID());
+				DevComponents.DotNetBar.ComboBoxItem editLayers = (DevComponents.DotNetBar.ComboBoxItem)Member(form, "EdiLayerListCmb");
+				editLayers.Items.AddRange(new object[] { "wells", "b" });
+				editLayers.SelectedItem = "b";
+				// Opening the conversion menu enables point to line alone; it adds the line through both wells
+				Member(form, "EditTypeConverBtn_PopupOpen", null, null);
+				string[] buttons = { "EditPToLBtn", "EditPToRBtn", "EditLToPBtn", "EditLToRBtn", "EditRToLBtn", "EditRToPBtn" };
+				Assert.Equal(new[] { "EditPToLBtn" }, buttons.Where(b => ((DevComponents.DotNetBar.ButtonItem)Member(form, b)).Enabled));
+				Click(form, "EditPToLBtn_Click");
+				DataCursor lines = ((VectorLayer)project.Map.GetLayer("b")).Query(new QueryDef());
+				Assert.Equal(1, lines.RecordCount);
+				lines.MoveFirst();
+				Assert.Equal(Math.Sqrt(125), lines.GetFeature().GetGeometry().GetLength(null), 9);
+				// GPS collection on the point layer offers the point collect type alone, on the line layer two
+				DevComponents.DotNetBar.ComboBoxItem collectLayers = (DevComponents.DotNetBar.ComboBoxItem)Member(form, "cmbGpsCollectLayer");
+				collectLayers.Items.AddRange(new object[] { "wells", "b" });
+				DevComponents.DotNetBar.ComboBoxItem collectTypes = (DevComponents.DotNetBar.ComboBoxItem)Member(form, "cmbGpsCollectType");
+				collectLayers.SelectedItem = "wells";
+				Assert.Single(collectTypes.Items);
+				collectLayers.SelectedItem = "b";
+				Assert.Equal(2, collectTypes.Items.Count);
+			}
+		}
+
+		[Fact]
+		public void CopyLayerAttributesAndNewLayerDialogsGiveTheMainWindowBackWhenClosed()
+		{
+			NewProjectWithWells();
+			project.Map.Selection.FromCursor(((VectorLayer)project.Map.GetLayer("wells")).Query(new QueryDef()));
+			using (Form main = new Form())
+			{
+				main.Show();
+				// Copy layer's Cancel (CMapEvent.CopyLayer, from the layer's menu)
+				WhenShown(f => f is FrmCopyLayer, f => Get<DevComponents.DotNetBar.ButtonX>(f, "coypCancelBtn").PerformClick());
+				mapEvent.CopyLayer("wells");
+				Assert.True(main.Enabled);
+				// The attribute editor's Close (ToolAttributeBtn_Click)
+				WhenShown(f => f is FrmEditAttributeEx, f => Get<DevComponents.DotNetBar.ButtonX>(f, "btnCancel").PerformClick());
+				new FrmEditAttributeEx(project.Map.Selection).ShowDialog();
+				Assert.True(main.Enabled);
+				// New Layer's Finish (StartNewLayer_Click)
+				WhenShown(f => f is FrmCreateNewLayer, f =>
+				{
+					Control wizard = Get<Control>(f, "wizCreatLayer");
+					Func<string, Button> button = text => wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == text);
+					Get<Control>(f, "txtLayerName").Text = "roads";
+					Get<ComboBox>(f, "cmbLayerType").SelectedIndex = 1;
+					button("Next >").PerformClick();
+					button("Next >").PerformClick();
+					button("Finish").PerformClick();
+				});
+				Assert.Equal(DialogResult.OK, new FrmCreateNewLayer().ShowDialog());
+				Assert.True(main.Enabled);
 			}
 		}
 

@@ -66,7 +66,7 @@ namespace MilaVo
             // This cast assumes vLayer is not null. CreateStyleNode passes the result of an "as"
             // cast, so a non-vector layer that is not a theme layer would fail here.
             JalvoVik.Objects.Style style = (JalvoVik.Objects.Style)vLayer.Style;
-            if (vLayer.GeometryType == GeometryType.GeoPoint)
+            if (vLayer.GeometryType == GeometryType.GeoPoint || vLayer.GeometryType == GeometryType.GeoPoint3D || vLayer.GeometryType == GeometryType.GeoPoint6D)
             {
                 //点符号
                 JalvoVik.Objects.MarkerSymbolLib symbolLib = this.project.Resource.MarkerSymbolLib;
@@ -87,7 +87,7 @@ namespace MilaVo
                 return bm;
 
             }
-            else if (vLayer.GeometryType == GeometryType.GeoLine)
+            else if (vLayer.GeometryType == GeometryType.GeoLine || vLayer.GeometryType == GeometryType.GeoLine3D || vLayer.GeometryType == GeometryType.GeoLine6D)
             {
                 //线符号
                 JalvoVik.Objects.LineSymbolLib symbolLib = this.project.Resource.LineSymbolLib;
@@ -109,7 +109,7 @@ namespace MilaVo
                 return bm;
 
             }
-            else if (vLayer.GeometryType == GeometryType.GeoRegion)
+            else if (vLayer.GeometryType == GeometryType.GeoRegion || vLayer.GeometryType == GeometryType.GeoRegion3D || vLayer.GeometryType == GeometryType.GeoRegion6D)
             {
                 //单元符号
                 Bitmap bm = new Bitmap(16, 16);

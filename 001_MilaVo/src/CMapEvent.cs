@@ -900,10 +900,10 @@ namespace MilaVo
                                 geo = GeoOperator.Clip(geometrySour, geometryOld);
                                 break;
                             }
-                        // OPERATOR_INTERSECT is mapped to GeoOperator.Difference here.
+                        // OPERATOR_INTERSECT keeps the overlap of the two regions.
                         case CGeoOperator.OPERATOR_INTERSECT:
                             {
-                                geo = GeoOperator.Difference(geometrySour, geometryOld);
+                                geo = GeoOperator.Clip(geometrySour, geometryOld);
                                 break;
                             }
                         default:

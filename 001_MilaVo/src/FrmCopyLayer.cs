@@ -159,7 +159,7 @@ namespace MilaVo
         //取消按扭
         private void coypCancelBtn_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void btnPath_Click(object sender, EventArgs e)

@@ -598,7 +598,7 @@ namespace MilaVo
             {
                 throw;
             }
-            this.Dispose();
+            this.Close();
         }
         /// <summary>
         /// 空间坐标系树选择事件  -- 更新m_coordSys

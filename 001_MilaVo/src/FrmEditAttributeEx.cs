@@ -686,8 +686,8 @@ namespace MilaVo
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Closes the form by disposing it, without saving, so unsaved edits are discarded.
-            this.Dispose();
+            // Closes the form without saving, so unsaved edits are discarded.
+            this.Close();
         }
 
         /// <summary>

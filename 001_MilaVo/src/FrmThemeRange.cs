@@ -394,7 +394,7 @@ namespace MilaVo
             {
                 // Point-like layers show marker colour and size, line layers show line colour and
                 // width, and every other type shows only the fill colour.
-                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D)
                 {
                     labColor.BackColor = style.clrLine;
                     numSize.Value = style.nMarkerSize;
@@ -418,7 +418,7 @@ namespace MilaVo
                         picView.Image = bmp;
                     }
                 }
-                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                 {
                     labColor.BackColor = style.clrLine;
                     numSize.Value = style.nLineWidth;
@@ -591,7 +591,7 @@ namespace MilaVo
                     // Only point and line layers open a symbol editor here.
                     // Other geometry types ignore the double-click.
                     Style style;
-                    if (m_vLayer.GeometryType == GeometryType.GeoPoint)
+                    if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D)
                     {
                         style = m_listStyles[nRowIndex];
                         // The style is passed by ref, and the preview is redrawn from it once the
@@ -602,7 +602,7 @@ namespace MilaVo
 
                         UpDataStyle(style);
                     }
-                    if (m_vLayer.GeometryType == GeometryType.GeoLine)
+                    if (m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                     {
                         style = m_listStyles[nRowIndex];
                         FrmLineStyle setFrm = new FrmLineStyle(ref style);

@@ -84,12 +84,12 @@ namespace MilaVo
         {
             try
             {
-                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D)
                 {
                     numSize.Enabled = true;
                     dnumAngle.Enabled = true;
                 }
-                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                 {
                     numSize.Enabled = true;
                     dnumAngle.Enabled = false ;
@@ -292,8 +292,8 @@ namespace MilaVo
                         lsvFieldValue.Items.Add(fieldValues[i]);
                         // 产生颜色
                         Style style = m_vLayer.Style;
-                        if (m_vLayer.GeometryType == GeometryType.GeoPoint ||
-                            m_vLayer.GeometryType == GeometryType.GeoLine)
+                        if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D ||
+                            m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                         {
                             style.clrLine = colors[i];
                         }
@@ -351,7 +351,7 @@ namespace MilaVo
             try
             {
                 int markerSymbolIndex;
-                if (m_vLayer.GeometryType == GeometryType.GeoPoint)
+                if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D)
                 {
                     this.labColor.BackColor = style.clrLine;
                     this.numSize.Value = style.nMarkerSize;
@@ -372,7 +372,7 @@ namespace MilaVo
                     }
 
                 }
-                else if (m_vLayer.GeometryType == GeometryType.GeoLine)
+                else if (m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                 {
                     this.labColor.BackColor = style.clrLine;
                     this.numSize.Value = style.nLineWidth;
@@ -481,7 +481,7 @@ namespace MilaVo
                 if (nPos > -1)
                 {
                     Style tempStyle;
-                    if (m_vLayer.GeometryType == GeometryType.GeoPoint)
+                    if (m_vLayer.GeometryType == GeometryType.GeoPoint || m_vLayer.GeometryType == GeometryType.GeoPoint3D || m_vLayer.GeometryType == GeometryType.GeoPoint6D)
                     {
                         tempStyle = m_listStyle[nPos];
                         FrmPointStyle frmsetpoint = new FrmPointStyle(ref tempStyle);
@@ -490,7 +490,7 @@ namespace MilaVo
 
                         UpDataStyle(tempStyle);
                     }
-                    if (m_vLayer.GeometryType == GeometryType.GeoLine)
+                    if (m_vLayer.GeometryType == GeometryType.GeoLine || m_vLayer.GeometryType == GeometryType.GeoLine3D || m_vLayer.GeometryType == GeometryType.GeoLine6D)
                     {
                         tempStyle = m_listStyle[nPos];
                         FrmLineStyle frmSetLine = new FrmLineStyle(ref tempStyle);

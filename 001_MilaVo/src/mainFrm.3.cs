@@ -445,7 +445,7 @@ namespace MilaVo
         {
             Style style = vLayer.Style;
             // 点图层菜单控制
-            if (vLayer.GeometryType == GeometryType.GeoPoint)
+            if (vLayer.GeometryType == GeometryType.GeoPoint || vLayer.GeometryType == GeometryType.GeoPoint3D || vLayer.GeometryType == GeometryType.GeoPoint6D)
             {
                 // The handlers are detached while the controls are filled from the layer style.
                 // Otherwise, setting SelectedColor or Text would raise the change events and write
@@ -462,7 +462,7 @@ namespace MilaVo
             }
 
             // 线图层菜单控制
-            else if (vLayer.GeometryType == GeometryType.GeoLine)
+            else if (vLayer.GeometryType == GeometryType.GeoLine || vLayer.GeometryType == GeometryType.GeoLine3D || vLayer.GeometryType == GeometryType.GeoLine6D)
             {
                 this.LayerLineColor.SelectedColorChanged -= new EventHandler(this.LayerLineColor_SelectedColorChanged);
                 this.LayerLineWide.SelectedIndexChanged -= new EventHandler(this.LayerLineWide_SelectedIndexChanged);
@@ -475,7 +475,7 @@ namespace MilaVo
             }
 
             // 面图层菜单控制
-            else if (vLayer.GeometryType == GeometryType.GeoRegion)
+            else if (vLayer.GeometryType == GeometryType.GeoRegion || vLayer.GeometryType == GeometryType.GeoRegion3D || vLayer.GeometryType == GeometryType.GeoRegion6D)
             {
                 // All four area-style handlers are detached before the controls are loaded and
                 // reattached afterwards, for the same reason as the point and line branches.

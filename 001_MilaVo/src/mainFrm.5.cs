@@ -692,6 +692,8 @@ namespace MilaVo
                     switch (vl.GeometryType)
                     {
                         case GeometryType.GeoPoint:
+                        case GeometryType.GeoPoint3D:
+                        case GeometryType.GeoPoint6D:
                             {
                                 cmbGpsCollectType.Items.Add(_resource.GetLangString("003D"));
                                 break;

@@ -396,7 +396,7 @@ namespace MilaVo
                 var type = vecLayer.GeometryType;
                 // The point style dialog opens only for point layers; other
                 // layers ignore the launcher.
-                if (type == GeometryType.GeoPoint)
+                if (type == GeometryType.GeoPoint || type == GeometryType.GeoPoint3D || type == GeometryType.GeoPoint6D)
                 {
                     Style curStyle = vecLayer.Style;
                     // The style is passed by ref, so the dialog edits curStyle directly; it is
@@ -428,7 +428,7 @@ namespace MilaVo
                 VectorLayer vecLayer = mainProject.Map.GetLayer(curNode.Text) as VectorLayer;
                 var type = vecLayer.GeometryType;
                 // The line style dialog opens only for line layers.
-                if (type == GeometryType.GeoLine)
+                if (type == GeometryType.GeoLine || type == GeometryType.GeoLine3D || type == GeometryType.GeoLine6D)
                 {
                     Style curStyle = vecLayer.Style;
                     // The dialog edits curStyle by ref, and the layer takes it only on OK.
@@ -836,15 +836,15 @@ namespace MilaVo
                         int ptntsSelectType = 0;
                         // 当前图层定义
                         VectorLayer curSelectLayer = selection.Layer as VectorLayer;
-                        if (curSelectLayer.GeometryType == GeometryType.GeoPoint)
+                        if (curSelectLayer.GeometryType == GeometryType.GeoPoint || curSelectLayer.GeometryType == GeometryType.GeoPoint3D || curSelectLayer.GeometryType == GeometryType.GeoPoint6D)
                         {
                             ptntsSelectType = 1;
                         }
-                        else if (curSelectLayer.GeometryType == GeometryType.GeoLine)
+                        else if (curSelectLayer.GeometryType == GeometryType.GeoLine || curSelectLayer.GeometryType == GeometryType.GeoLine3D || curSelectLayer.GeometryType == GeometryType.GeoLine6D)
                         {
                             ptntsSelectType = 3;
                         }
-                        else if (curSelectLayer.GeometryType == GeometryType.GeoRegion)
+                        else if (curSelectLayer.GeometryType == GeometryType.GeoRegion || curSelectLayer.GeometryType == GeometryType.GeoRegion3D || curSelectLayer.GeometryType == GeometryType.GeoRegion6D)
                         {
                             ptntsSelectType = 5;
                         }
@@ -852,7 +852,7 @@ namespace MilaVo
                         // The target is the layer chosen in the edit list; a conversion is enabled
                         // only when source and target types differ, such as a line selection into
                         // a point layer.
-                        if (pCurLayer.GeometryType == GeometryType.GeoPoint)
+                        if (pCurLayer.GeometryType == GeometryType.GeoPoint || pCurLayer.GeometryType == GeometryType.GeoPoint3D || pCurLayer.GeometryType == GeometryType.GeoPoint6D)
                         {
                             if (ptntsSelectType == 3)
                             {
@@ -863,7 +863,7 @@ namespace MilaVo
                                 this.EditRToPBtn.Enabled = true;
                             }
                         }
-                        else if (pCurLayer.GeometryType == GeometryType.GeoLine)
+                        else if (pCurLayer.GeometryType == GeometryType.GeoLine || pCurLayer.GeometryType == GeometryType.GeoLine3D || pCurLayer.GeometryType == GeometryType.GeoLine6D)
                         {
                             if (ptntsSelectType == 1)
                             {
@@ -874,7 +874,7 @@ namespace MilaVo
                                 this.EditRToLBtn.Enabled = true;
                             }
                         }
-                        else if (pCurLayer.GeometryType == GeometryType.GeoRegion)
+                        else if (pCurLayer.GeometryType == GeometryType.GeoRegion || pCurLayer.GeometryType == GeometryType.GeoRegion3D || pCurLayer.GeometryType == GeometryType.GeoRegion6D)
                         {
                             if (ptntsSelectType == 1)
                             {

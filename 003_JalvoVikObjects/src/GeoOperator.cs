@@ -6,7 +6,7 @@ using NetTopologySuite.Operation.Polygonize;
 namespace JalvoVik.Objects
 {
 	/// <summary>
-	/// 几何对象的空间运算: 合并、裁剪、求差和分割. 平面运算由NetTopologySuite完成; 结果与第一个
+	/// 几何对象的空间运算: 合并、裁剪和分割. 平面运算由NetTopologySuite完成; 结果与第一个
 	/// 对象同维 (二维、三维或六维), 由多个部分组成或为空的结果返回null.
 	/// </summary>
 	public static class GeoOperator
@@ -27,14 +27,6 @@ namespace JalvoVik.Objects
 		public static Geometry Clip(Geometry geometry1, Geometry geometry2)
 		{
 			return FromNts(ToNts(geometry1).Intersection(ToNts(geometry2)), geometry1);
-		}
-
-		/// <summary>
-		/// 第一个对象减去第二个对象
-		/// </summary>
-		public static Geometry Difference(Geometry geometry1, Geometry geometry2)
-		{
-			return FromNts(ToNts(geometry1).Difference(ToNts(geometry2)), geometry1);
 		}
 
 		/// <summary>
