@@ -1,8 +1,10 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using MilaVo;
 using Xunit;
 
 namespace Tests
@@ -77,6 +79,72 @@ namespace Tests
 				Assert.False(shown[1].Bounds.IntersectsWith(shown[2].Bounds));
 				ToolStripControlHost box = shown.OfType<ToolStripControlHost>().Single(i => i.Control is CheckBox);
 				Assert.Equal(box.Control.PreferredSize.Width, box.Control.Width);
+			}
+		}
+
+		[Fact]
+		public void SwitchShowsItsStateAndAClickTurnsItOnAndOff()
+		{
+			using (Form form = new Form())
+			{
+				RibbonBar bar = new RibbonBar { Dock = DockStyle.Left, Width = 200 };
+				SwitchButtonItem fill = new SwitchButtonItem();
+				int changes = 0;
+				fill.ValueChanged += delegate { changes++; };
+				bar.Items.AddRange(new BaseItem[] { fill });
+				form.Controls.Add(bar);
+				form.Show();
+				Application.DoEvents();
+
+				ToolStrip strip = bar.Controls.OfType<ToolStrip>().Single();
+				ToolStripItem shown = strip.Items.Cast<ToolStripItem>().Single();
+				Assert.Equal("OFF", shown.Text);
+				ClickAt(strip, shown);
+				Assert.Equal(new object[] { true, 1, "ON" }, new object[] { fill.Value, changes, shown.Text });
+				ClickAt(strip, shown);
+				Assert.Equal(new object[] { false, 2, "OFF" }, new object[] { fill.Value, changes, shown.Text });
+			}
+		}
+
+		/// <summary>Sends a left button press and release to the control, as the window system delivers a click.</summary>
+		private static void ClickOn(Control control, int x, int y)
+		{
+			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+			IntPtr at = (IntPtr)((y << 16) | x);
+			wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x201, (IntPtr)1, at) });
+			wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x202, IntPtr.Zero, at) });
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void LayoutElementPanelOpensAtItsWidthOnASplitterClickAndShowsThePapersApply()
+		{
+			CGlobalVariables.softInfo = new SoftInfo();
+			using (mainFrm main = new mainFrm())
+			using (Form host = new Form { ClientSize = new Size(900, 600) })
+			{
+				Func<string, Control> field = name => (Control)typeof(mainFrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+				// The layout tab's area: the layout view, the splitter and the element panel, hosted as the main window lays them out
+				Control area = field("panelEx1"), panel = field("panel1");
+				ExpandableSplitter splitter = (ExpandableSplitter)field("expandableSplitter2");
+				area.Dock = DockStyle.Fill;
+				host.Controls.Add(area);
+				host.Show();
+				// superTabControl1_SelectedTabChanged hides the panel on entering the layout tab
+				panel.Visible = false;
+				splitter.Expanded = false;
+				Application.DoEvents();
+
+				ClickOn(splitter, 1, splitter.Height / 2);
+				Assert.True(panel.Visible);
+				Assert.Equal(302, panel.Width);
+				// The paper editor's Apply lies inside its panel
+				Control paper = field("expandablePanel5"), apply = field("ucLayoutPaper2").Controls.Find("btnXOK", true).Single();
+				Rectangle applyBounds = paper.RectangleToClient(apply.RectangleToScreen(apply.ClientRectangle));
+				Assert.True(paper.ClientRectangle.Contains(applyBounds), applyBounds + " in " + paper.ClientRectangle);
+
+				ClickOn(splitter, 1, splitter.Height / 2);
+				Assert.False(panel.Visible);
 			}
 		}
 	}

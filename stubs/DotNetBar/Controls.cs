@@ -235,17 +235,27 @@ namespace DevComponents.DotNetBar
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            _downAt = Location;
+            _downAt = e.Location;
             base.OnMouseDown(e);
         }
 
-        /// <summary>A click that did not move the splitter raises Click, then toggles Expanded.</summary>
+        /// <summary>A press and release at one point is a click: it raises Click, then toggles Expanded. Mono's splitter
+        /// would end a move on it and size its control from where the splitter stood (a hidden control to nothing), so
+        /// that move is dropped, and Mono's own Click, raised before the release is handled, is not passed on.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            bool click = e.Button == MouseButtons.Left && e.Location == _downAt;
+            if (click)
+                Capture = false;
+            base.OnMouseUp(e);
+            if (!click)
+                return;
+            base.OnClick(EventArgs.Empty);
+            Expanded = !Expanded;
+        }
+
         protected override void OnClick(EventArgs e)
         {
-            if (Location != _downAt)
-                return;
-            base.OnClick(e);
-            Expanded = !Expanded;
         }
     }
 

@@ -656,7 +656,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>An on/off switch.</summary>
+    /// <summary>An on/off switch; it shows its state after its text.</summary>
     public class SwitchButtonItem : BaseItem
     {
         private bool _value;
@@ -687,7 +687,7 @@ namespace DevComponents.DotNetBar
 
         internal override void UpdateViewText(ToolStripItem view)
         {
-            view.Text = text;
+            view.Text = (text + " " + (_value ? "ON" : "OFF")).Trim();
             ((ToolStripButton)view).Checked = _value;
         }
     }
