@@ -557,7 +557,7 @@ namespace MilaVo
         {
             try
             {
-                // Returning here leaves the wizard open so the user can cancel it; Dispose below
+                // Returning here leaves the wizard open so the user can cancel it; Close below
                 // is reached only after the try block finishes without returning.
                 if (!SysMana.ProjectManager.IsOpen)
                 { 
