@@ -112,13 +112,14 @@ namespace Tests
 			string emd = Path.Combine(dir, "track.emd");
 			Project project = new Project();
 			project.Create(Path.Combine(dir, "track.emp"));
-			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoLine3D, emd);
+			// a line layer of the kind New Layer makes
+			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoLine6D, emd);
 			layer.CoordSys = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
 			DataCursor cursor = layer.Query(new QueryDef());
 			Feature feature = new Feature();
 			feature.PrepareField(cursor);
-			GeoLine3D line = new GeoLine3D();
-			line.Create(new[] { new Point3D(121, 25, 0), new Point3D(121.1, 25.1, 0) });
+			GeoLine6D line = new GeoLine6D();
+			line.Create(new[] { new Point6D(121, 25, 0), new Point6D(121.1, 25.1, 0) });
 			feature.SetGeometry(line);
 			int id = cursor.AddFeature(feature);
 			cursor.Close();
@@ -153,7 +154,7 @@ namespace Tests
 			opened.Create(Path.Combine(dir, "check.emp"));
 			DataCursor pp = ((VectorLayer)opened.Map.AddLayer(Path.Combine(dir, "track_pp.emd"))).Query(new QueryDef());
 			pp.MoveFirst();
-			Point3D[] points = ((Geometry3D)pp.GetFeature().GetGeometry()).Points3D;
+			Point6D[] points = ((GeoLine6D)pp.GetFeature().GetGeometry()).Points6D;
 			Assert.Equal(121.02, points[0].X, 9);
 			Assert.Equal(25.01, points[0].Y, 9);
 			Assert.Equal(10, points[0].Z, 6);

@@ -263,6 +263,10 @@ namespace MilaVo
                     {
                         return  new GeoPoint3D() { Point = points[0] };
                     }
+                case GeometryType.GeoPoint6D:
+                    {
+                        return new GeoPoint6D() { Point = CTypeConver.P3DToP6D(points[0]) };
+                    }
                 case GeometryType.GeoLine:
                     {
                         GeoLine geo = new GeoLine();
@@ -282,6 +286,13 @@ namespace MilaVo
 
                         return geo;
                     }
+                case GeometryType.GeoLine6D:
+                    {
+                        GeoLine6D geo = new GeoLine6D();
+                        geo.Create(Array.ConvertAll(points, CTypeConver.P3DToP6D));
+
+                        return geo;
+                    }
                 case GeometryType.GeoRegion:
                     {
                         GeoRegion geo = new GeoRegion();
@@ -298,6 +309,13 @@ namespace MilaVo
                     {
                         GeoRegion3D geo = new GeoRegion3D();
                         geo.Create(points);
+
+                        return geo;
+                    }
+                case GeometryType.GeoRegion6D:
+                    {
+                        GeoRegion6D geo = new GeoRegion6D();
+                        geo.Create(Array.ConvertAll(points, CTypeConver.P3DToP6D));
 
                         return geo;
                     }
