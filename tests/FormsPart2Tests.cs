@@ -111,7 +111,17 @@ namespace Tests
 		{
 			string emd = Path.Combine(dir, "track.emd");
 			Project project = new Project();
-			project.Create(Path.Combine(dir, "track.emp"));
+			SysMana.ProjectManager = project;
+			// New Project gives the new project's folder the transformation parameters from Config/
+			Action removeConfig = FormTests.PlaceConfigFile("CoordTransforParameter.db");
+			try
+			{
+				Assert.True(new CMapEvent { Project = project }.CreateProject(dir, "track"));
+			}
+			finally
+			{
+				removeConfig();
+			}
 			// a line layer of the kind New Layer makes
 			VectorLayer layer = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoLine6D, emd);
 			layer.CoordSys = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
@@ -124,24 +134,12 @@ namespace Tests
 			int id = cursor.AddFeature(feature);
 			cursor.Close();
 			project.Save();
-			project.Close();
 			// point 0 as measured, point 1 the midpoint of two offset measurements (method 1)
 			Sql(emd, "create table track(ID, Point_Index, IsOffset, PPLat, PPLon, PPEllHgt, Offset_Method, Target_Side)");
 			Sql(emd, "insert into track values(" + id + ", 0, 0, 25.01, 121.02, 10, 0, 0), (" + id + ", 1, 1, 0, 0, 0, 1, 0)");
 			Sql(emd, "create table OffsetMeasurement(ID, Point_Index, PPLat, PPLon, PPEllHgt, HDistance, VDistance, Azimuth)");
 			Sql(emd, "insert into OffsetMeasurement values(" + id + ", 1, 25.2, 121.2, 20, 0, 0, 0), (" + id + ", 1, 25.4, 121.4, 40, 0, 0, 0)");
 
-			// Opening the project, as the main window does, gives its folder the transformation parameters from Config/
-			Action removeConfig = FormTests.PlaceConfigFile("CoordTransforParameter.db");
-			try
-			{
-				SysMana.ProjectManager = project;
-				Assert.True(new CMapEvent { Project = project }.OpenProject(Path.Combine(dir, "track.emp")));
-			}
-			finally
-			{
-				removeConfig();
-			}
 			using (FrmDataPostProcess form = new FrmDataPostProcess())
 			{
 				form.Show();

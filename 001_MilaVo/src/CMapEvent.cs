@@ -314,7 +314,12 @@ namespace MilaVo
             }
 
             string strLayerPath = strDirector + "\\" + strName + ".emp";
-            return project.Create(strLayerPath);
+            bool bReturn = project.Create(strLayerPath);
+            if (bReturn)
+            {
+                GetTranParams();
+            }
+            return bReturn;
         }
 
         //添加图层
@@ -345,6 +350,7 @@ namespace MilaVo
                     {
                         project.Open(strMapPath);
                     }
+                    GetTranParams();
                 }
 
                 for (int nIndex = 0; nIndex < nFileCount; nIndex++)
