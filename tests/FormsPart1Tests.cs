@@ -151,6 +151,7 @@ namespace Tests
 		public void CreatProjectCreatesTheProjectAndRefusesAnExistingOne()
 		{
 			Project project = new Project();
+			SysMana.ProjectManager = project;
 			FrmCreatProject frm = new FrmCreatProject(0);
 			frm.Project = project;
 			frm.Show();
@@ -158,7 +159,16 @@ namespace Tests
 			Click(frm, "btnOk");
 			Assert.Equal(1, messages.Count);
 			Get<Control>(frm, "txtProjectName").Text = "demo";
-			Click(frm, "btnOk");
+			// the new project's folder gets the transformation parameters from Config/
+			Action removeConfig = PlaceConfigFile("CoordTransforParameter.db");
+			try
+			{
+				Click(frm, "btnOk");
+			}
+			finally
+			{
+				removeConfig();
+			}
 			Assert.Equal(DialogResult.OK, frm.DialogResult);
 			Assert.True(project.IsOpen);
 			Assert.True(File.Exists(Path.Combine(dir, "new", "demo.emp")));
