@@ -251,6 +251,7 @@ namespace Tests
 			Assert.Equal(new[] { 90.0, 0, 180 + Math.Atan2(300, 400) * 180 / Math.PI },
 				new[] { 1, 2, 3 }.Select(i => mapEvent.MeasureAngle(clicks[i - 1], clicks[i])));
 			Assert.Equal("216°52′11.632″", CTypeConver.ChangeAngleUnit(mapEvent.MeasureAngle(clicks[2], clicks[3]), "°′″"));
+			Assert.Equal("10°6′0.000″", CTypeConver.ChangeAngleUnit(10.1, "°′″"));
 			// A single click measures nothing yet: the region needs three points
 			Assert.Null(mapEvent.CreateGeomerty(Points(0, 0), CUserAction.USERACTION_MEASUER_AREA));
 		}

@@ -527,9 +527,10 @@ namespace MilaVo
                     {
                         // The input is decimal degrees: 30.5125 gives 30°30′45.000″. Every part
                         // keeps the sign, so -30.5125 gives -30°-30′-45.000″.
-                        int nDegree = (int)(dAngle / 1d);
-                        int nMinute = (int)(dAngle % 1d * 60d / 1d);
-                        double dSecond = dAngle % 1d * 60d % 1d * 60d;
+                        double dTotalSecond = Math.Round(dAngle * 3600d, 3);
+                        int nDegree = (int)(dTotalSecond / 3600d);
+                        int nMinute = (int)(dTotalSecond % 3600d / 60d);
+                        double dSecond = dTotalSecond % 60d;
                         string strAngle = nDegree.ToString() + "°" + nMinute.ToString() + "′" + dSecond.ToString("#0.000") + "″";
                         return strAngle;
                     }
