@@ -206,17 +206,17 @@ namespace MilaVo
                         XmlNode LengthNode = chineseNode.SelectSingleNode("LengUnit");
                         if (LengthNode != null)
                         {
-                            LengthNode.InnerText = CGlobalVariables.strLengUnit;
+                            LengthNode.InnerText = strLengUnit;
                         }
                         XmlNode AreaNode = chineseNode.SelectSingleNode("AreaUnit");
                         if (AreaNode != null)
                         {
-                            AreaNode.InnerText = CGlobalVariables.strAreaUnit;
+                            AreaNode.InnerText = strAreaUnit;
                         }
                         XmlNode AngleNode = chineseNode.SelectSingleNode("AngleUnit");
                         if (AngleNode != null)
                         {
-                            AngleNode.InnerText = CGlobalVariables.strAngleUnit;
+                            AngleNode.InnerText = strAngleUnit;
                         }
                     }
 
