@@ -311,7 +311,8 @@ namespace Tests
 			{
 				IRow row = sheet.CreateRow(r);
 				for (int c = 0; c < rows[r].Length; c++)
-					row.CreateCell(c).SetCellValue(rows[r][c]);
+					if (rows[r][c] != null)
+						row.CreateCell(c).SetCellValue(rows[r][c]);
 			}
 			using (FileStream file = File.Create(path))
 				book.Write(file);
@@ -380,8 +381,9 @@ namespace Tests
 			Assert.Contains("<td>road0</td>", folders[1].Descendants(k + "description").Single().Value);
 
 			string xls = Path.Combine(dir, "trip.xls");
-			WriteXls(xls, new[] { "lat", "lon", "h" }, new[] { "30.5", "114.25", "12" }, new[] { "30.75", "114.5", "20" });
-			Assert.True(new CreateKmlFile().CreateFile(xls, kml, 1, 0, 2, 2));
+			// a row with a blank cell before its coordinates still reads them from their columns
+			WriteXls(xls, new[] { "name", "lat", "lon", "h" }, new[] { "a", "30.5", "114.25", "12" }, new[] { null, "30.75", "114.5", "20" });
+			Assert.True(new CreateKmlFile().CreateFile(xls, kml, 2, 1, 3, 2));
 			Assert.Equal(new[] { "114.25,30.5,12", "114.5,30.75,20" }, XDocument.Load(kml).Descendants(k + "LineString").Single().Value.Split(new[] { '\r', '\n', ' ' }, StringSplitOptions.RemoveEmptyEntries));
 		}
 

@@ -334,8 +334,8 @@ namespace MilaVo
                         // dropped instead of ending the import.
                         try
                         {
-                            p3d.X = Convert.ToDouble(r.Cells[nX].ToString().Trim());
-                            p3d.Y = Convert.ToDouble(r.Cells[nY].ToString().Trim());
+                            p3d.X = Convert.ToDouble(r.GetCell(nX).ToString().Trim());
+                            p3d.Y = Convert.ToDouble(r.GetCell(nY).ToString().Trim());
                             // A Z column of -1 means there is no height column, and every Z is set
                             // to 0.
                             if (nZ == -1)
@@ -344,7 +344,7 @@ namespace MilaVo
                             }
                             else
                             {
-                                p3d.Z = Convert.ToDouble(r.Cells[nZ].ToString().Trim());
+                                p3d.Z = Convert.ToDouble(r.GetCell(nZ).ToString().Trim());
                             }
                         }
                         catch (Exception)
@@ -453,12 +453,13 @@ namespace MilaVo
                             + "," + p3ds[i].Z.ToString()
                             + "\r\n";
                     }
-                    // KML rings must end on their first vertex, so the first point is repeated;
-                    // p3ds must hold at least one point or this index throws.
-                    strPlacemark += p3ds[0].X.ToString()
-                        + "," + p3ds[0].Y.ToString()
-                        + "," + p3ds[0].Z.ToString()
-                        + "\r\n";
+                    // KML rings must end on their first vertex, so the first point is repeated
+                    // when there is one.
+                    if (p3ds.Length > 0)
+                        strPlacemark += p3ds[0].X.ToString()
+                            + "," + p3ds[0].Y.ToString()
+                            + "," + p3ds[0].Z.ToString()
+                            + "\r\n";
 
                     strPlacemark += "    </coordinates>\r\n" +
                         "      </LinearRing>\r\n" +
