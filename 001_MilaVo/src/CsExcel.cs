@@ -39,9 +39,11 @@ namespace MilaVo
             }
 
             ISheet sheet = workbook.GetSheetAt(0);
-            // The line number is 1-based. A row that does not exist gives null here, and the loop
-            // below then throws.
+            // The line number is 1-based. A row that does not exist gives null here, and the result
+            // is then left empty.
             IRow sheetRow = sheet.GetRow(line - 1);
+            if (sheetRow == null)
+                return;
 
             for (int i = 0; i < sheetRow.LastCellNum; i++)
             {
