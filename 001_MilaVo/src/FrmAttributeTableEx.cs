@@ -550,6 +550,9 @@ namespace MilaVo
                 {
                     FillTempTable();
                     FillControlTable();
+                    btnUp.Enabled = false;
+                    btnNext.Enabled = _maxPage > 1;
+                    labInfo.Text = _res.GetLangString("3401") + _nPage.ToString() + "/" + _maxPage.ToString();
                 }
             }
         }
