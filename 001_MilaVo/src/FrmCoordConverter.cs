@@ -386,6 +386,10 @@ namespace MilaVo
                                     MessageBox.Show(_resource.GetLangString("010E"));
                                     return false;
                                 }
+                                if (fileList.Exists(p => string.Equals(p, fileNamePath, StringComparison.OrdinalIgnoreCase)))
+                                {
+                                    continue;
+                                }
                                 System.IO.File.Copy(fileSrcPath, fileNamePath, true);
 
                                 // The companion .emg file, if present next to the source, is
@@ -465,8 +469,8 @@ namespace MilaVo
                             {
                                 break;
                             }
-                            dtCursor.MoveNext();
                         }
+                        dtCursor.MoveNext();
                     }
                 }
                 // The layer's coordinate system is replaced only after its features are rewritten.
