@@ -83,9 +83,9 @@ namespace Tests
 			closer.Dispose();
 			frm.Dispose();
 
-			// 1000 m around the centre at level 16, tile numbers as the form rounds them
-			Func<double, int> tx = lon => (int)((lon + 180) / 360 * 65536 + 0.5);
-			Func<double, int> ty = lat => (int)((0.5 - Math.Log(Math.Tan(Math.PI / 4 + lat * Math.PI / 360)) / (2 * Math.PI)) * 65536 + 0.5);
+			// 1000 m around the centre at level 16, in the tiles that hold its corners
+			Func<double, int> tx = lon => (int)((lon + 180) / 360 * 65536);
+			Func<double, int> ty = lat => (int)((0.5 - Math.Log(Math.Tan(Math.PI / 4 + lat * Math.PI / 360)) / (2 * Math.PI)) * 65536);
 			double dLon = 500 / (111320 * Math.Cos(30.6 * Math.PI / 180)), dLat = 500 / 110574.0;
 			int x1 = tx(114.3 - dLon), x2 = tx(114.3 + dLon), y1 = ty(30.6 + dLat), y2 = ty(30.6 - dLat);
 			Assert.Equal(new[] { Path.Combine(dir, x1 + "-" + y1 + ".tif") }, output);

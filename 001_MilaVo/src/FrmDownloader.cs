@@ -177,8 +177,8 @@ namespace MilaVo
             double x = (longitude + 180) / 360;
             double sinLatitude = Math.Sin(latitude * Math.PI / 180);
             double y = 0.5 - (Math.Log((1 + sinLatitude) / (1 - sinLatitude)) / (4 * Math.PI));
-            tileX = (int)this.Clip(x * mapSize + 0.5, 0, mapSize - 1);
-            tileY = (int)this.Clip(y * mapSize + 0.5, 0, mapSize - 1);
+            tileX = (int)this.Clip(x * mapSize, 0, mapSize - 1);
+            tileY = (int)this.Clip(y * mapSize, 0, mapSize - 1);
         }
 
 
