@@ -334,11 +334,13 @@ namespace Tests
 				Call(frm, "InitializeLonLatCmb", xls);
 				Click(frm, "btnOk");
 				Assert.Equal(1, messages.Count);
-				// X is read from cmbLat, the box labelled for the longitude column
-				Assert.Equal("Longitude column:", Get<Control>(frm, "labelX3").Text);
-				Get<ComboBox>(frm, "cmbLat").SelectedIndex = 2;
-				Get<ComboBox>(frm, "cmbLon").SelectedIndex = 1;
+				// X is read from cmbLon, the box labelled for the longitude column
+				Assert.Equal("Longitude column:", Get<Control>(frm, "labelX2").Text);
+				Get<ComboBox>(frm, "cmbLat").SelectedIndex = 1;
+				Get<ComboBox>(frm, "cmbLon").SelectedIndex = 2;
 				Get<ComboBox>(frm, "cmbVer").SelectedIndex = 3;
+				// clicking the mode that is already chosen keeps the file and its columns
+				Get<RadioButton>(frm, "chbFile").PerformClick();
 				Click(frm, "btnOk");
 				Assert.Equal(2, messages.Count);
 			}

@@ -115,7 +115,7 @@ namespace MilaVo
                     return;
                 }
 
-                if (CreatLayerFromExcel(strPath, nIndexLat, nIndexLon, nIndexVer))
+                if (CreatLayerFromExcel(strPath, nIndexLon, nIndexLat, nIndexVer))
                 {
                     MessageBox.Show(_resource.GetLangString("0C06"));
                 }
@@ -245,7 +245,7 @@ namespace MilaVo
 
                     for (int j = 0; j < CellCount; j++)
                     {
-                        string strName = HeadRow.Cells[j].ToString();
+                        string strName = Convert.ToString(HeadRow.GetCell(j));
                         this.cmbLon.Items.Add(strName);
                         this.cmbLat.Items.Add(strName);
                         this.cmbVer.Items.Add(strName);
@@ -506,9 +506,9 @@ namespace MilaVo
                     {
                         continue;
                     }
-                    if (HeadRow.Cells[j] != null)
+                    if (HeadRow.GetCell(j) != null)
                     {
-                        names.Add(HeadRow.Cells[j].ToString());
+                        names.Add(HeadRow.GetCell(j).ToString());
                     }
                 }
                 //创建图层
@@ -548,11 +548,11 @@ namespace MilaVo
                                     pt3D = new Point3D();
                                     try
                                     {
-                                        if (HSSRow.Cells[nX] != null)
+                                        if (HSSRow.GetCell(nX) != null)
                                         {
                                             // The column at index nX fills X. btnOk passes the
-                                            // cmbLat selection here.
-                                            string lat = HSSRow.Cells[nX].ToString().Trim();
+                                            // cmbLon selection here.
+                                            string lat = HSSRow.GetCell(nX).ToString().Trim();
                                             if (!string.IsNullOrEmpty(lat))
                                             {
                                                 // Degree-minute-second text such as 116°23′45.5″
@@ -576,14 +576,14 @@ namespace MilaVo
                                                 }
                                             }
                                         }
-                                        if (HSSRow.Cells[nY] != null)
+                                        if (HSSRow.GetCell(nY) != null)
                                         {
-                                            string lon = HSSRow.Cells[nY].ToString().Trim();
+                                            string lon = HSSRow.GetCell(nY).ToString().Trim();
                                             if (!string.IsNullOrEmpty(lon))
                                             {
                                                 // This pattern allows only one or two degree digits,
                                                 // unlike the X column above. The column at index nY,
-                                                // from cmbLon, fills Y.
+                                                // from cmbLat, fills Y.
                                                 if (Regex.IsMatch(lon, @"^-?\d{1,2}°[0-5]?\d?′[0-5]?\d?(\.\d+)?″$"))
                                                 {
                                                     double dLon = TTUnit.DMSToDecimal(lon);
@@ -604,8 +604,8 @@ namespace MilaVo
                                         }
                                         else
                                         {
-                                            if (HSSRow.Cells[nZ] != null)
-                                                pt6D.Z = double.Parse(HSSRow.Cells[nZ].ToString().Trim());
+                                            if (HSSRow.GetCell(nZ) != null)
+                                                pt6D.Z = double.Parse(HSSRow.GetCell(nZ).ToString().Trim());
                                             else 
                                                 pt6D.Z = 0;
                                         }
@@ -634,17 +634,17 @@ namespace MilaVo
                                             // Coordinate columns and columns with an empty header
                                             // cell never become attributes. This matches the set
                                             // of fields created from names.
-                                            if (j == nX || j == nY || j == nZ || HeadRow.Cells[j] == null)
+                                            if (j == nX || j == nY || j == nZ || HeadRow.GetCell(j) == null)
                                             {
                                                 continue;
                                             }
-                                            if (HSSRow.Cells[j] != null)
+                                            if (HSSRow.GetCell(j) != null)
                                             {
                                                 // The header text is the field name. A cell is
                                                 // written only when both its header and its value
                                                 // are present, so missing cells leave the field
                                                 // unset.
-                                                f.SetFieldStringValue(HeadRow.Cells[j].ToString(), HSSRow.Cells[j].ToString());
+                                                f.SetFieldStringValue(HeadRow.GetCell(j).ToString(), HSSRow.GetCell(j).ToString());
                                             }
 
                                         }
@@ -677,10 +677,9 @@ namespace MilaVo
         /// </summary>
         private void chbFile_Click(object sender, EventArgs e)
         {
-            // chbInput takes chbFile's state before chbFile is inverted, so the two buttons always
+            // chbInput takes the opposite of chbFile's state, so the two buttons always
             // end in opposite states.
-            this.chbInput.Checked = this.chbFile.Checked;
-            this.chbFile.Checked = !this.chbFile.Checked;
+            this.chbInput.Checked = !this.chbFile.Checked;
         }
 
         /// <summary>
@@ -688,10 +687,8 @@ namespace MilaVo
         /// </summary>
         private void chbInput_Click(object sender, EventArgs e)
         {
-            // Mirror of chbFile_Click: chbFile is set from chbInput first, then chbInput is
-            // inverted.
-            this.chbFile.Checked = this.chbInput.Checked;
-            this.chbInput.Checked = !this.chbInput.Checked;
+            // Mirror of chbFile_Click: chbFile takes the opposite of chbInput's state.
+            this.chbFile.Checked = !this.chbInput.Checked;
         }
 
         /// <summary>
