@@ -250,6 +250,10 @@ namespace MilaVo
         {
             try
             {
+                if (_thread != null && _thread.IsAlive)
+                {
+                    return;
+                }
                 if (this.txtPath.Text.Trim() == "")
                 {
                     MessageBox.Show(_resource.GetLangString("0E02"));
