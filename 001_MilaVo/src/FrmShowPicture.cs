@@ -41,7 +41,10 @@ namespace MilaVo
         private void ShowPicture(string strPath)
         {
 
+            Image oldImage = picPhoto.Image;
             picPhoto.Image = Image.FromFile(strPath);
+            if (oldImage != null)
+                oldImage.Dispose();
 
         }
 
