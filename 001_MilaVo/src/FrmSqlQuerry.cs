@@ -509,6 +509,7 @@ namespace MilaVo
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
