@@ -194,7 +194,7 @@ namespace MilaVo
             string strBlue = colorStr.Split('|')[0];
             string strRed = colorStr.Split('|')[1];
             // Drawing stores the pair in m_StartColor and m_EndColor. UpDataListStyle builds its
-            // ramp from these fields, not from the selected item's text.
+            // ramp from the selected item's text, not from these fields.
             m_StartColor = Color.FromName(strBlue);
             m_EndColor = Color.FromName(strRed);
 
@@ -471,7 +471,8 @@ namespace MilaVo
                 // With no ramp chosen, the classes run from red towards white.
                 if (cmbColors.SelectedIndex > -1)
                 {
-                    colors = GetColors(m_StartColor, m_EndColor, nRange);
+                    string[] pair = cmbColors.SelectedItem.ToString().Split('|');
+                    colors = GetColors(Color.FromName(pair[0]), Color.FromName(pair[1]), nRange);
                 }
                 else
                 {
@@ -504,7 +505,7 @@ namespace MilaVo
             {
                 // Only the upper bound of each row is stored, giving one break value per class in
                 // the same order as the styles.
-                int nRange = int.Parse(cmbRange.Text);
+                int nRange = dgvRange.RowCount;
 
                 double[] dValues = new double[nRange];
                 Style[] styles = new Style[nRange];
@@ -543,7 +544,7 @@ namespace MilaVo
             {
                 int nRowIndex = e.RowIndex;
                 // The last row is skipped because its upper bound is the fixed maximum.
-                if (nRowIndex < int.Parse(cmbRange.Text) - 1)
+                if (nRowIndex < dgvRange.RowCount - 1)
                 {
                     dgvRange.Columns[0].ReadOnly = false;
                     // An upper bound above the last row's upper bound (the maximum) is reset to
@@ -570,6 +571,7 @@ namespace MilaVo
         private void dgvRange_SelectionChanged(object sender, EventArgs e)
         {
             // Selecting a row loads that class's style into the colour, size and preview controls.
+            if (dgvRange.CurrentRow == null) return;
             int nRowIndex = dgvRange.CurrentRow.Index;
             if (nRowIndex > -1)
             {
