@@ -230,7 +230,7 @@ namespace MilaVo
                     // matches the header cell position i used here.
                     for (int i = 0; i < cellCount; i++)
                     {
-                        string str = row.Cells[i].ToString().Trim();
+                        string str = row.GetCell(i) == null ? string.Empty : row.GetCell(i).ToString().Trim();
                         this.cmbLon.Items.Add(str);
                         this.cmbLat.Items.Add(str);
                         this.cmbAlt.Items.Add(str);
