@@ -39,7 +39,11 @@ namespace MilaVo
 			};
             parameters[0].Value = id;
             parameters[1].Value = index;
-            result = DBUtility.DbHelperSQLite.ExecuteSql(strSql.ToString(), parameters);
+            DataSet ds = _db.Query(strSql.ToString(), parameters);
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
+            {
+                result = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+            }
             return result;
         }
         /// <summary>
