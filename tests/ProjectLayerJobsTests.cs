@@ -219,6 +219,9 @@ namespace Tests
 				Assert.Equal(20, double.Parse(row(2)[4], System.Globalization.CultureInfo.InvariantCulture));
 				Assert.Equal(4, sheet.PhysicalNumberOfRows);
 			}
+			// Answered Yes, the export writes them through TTUnit.DecimalToDms: seconds that print as 60 carry, and a
+			// negative value keeps its sign before the degrees
+			Assert.Equal(new[] { "10°42′0.000″", "-0°30′0.000″" }, new[] { 10.7, -0.5 }.Select(d => TTUnit.DecimalToDms(d, "0.000")));
 
 			// Remove layer, then Close all layers
 			Assert.True(mapEvent.RemoveLayer("wells2"));

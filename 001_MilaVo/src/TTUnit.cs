@@ -82,10 +82,7 @@ namespace MilaVo
         /// <returns></returns>
         public static String DecimalToDms(double dd)
         {
-            int d = (int)dd;
-            int m = (int)((dd - d) * 60);
-            double s = ((dd - d) * 60 - m) * 60;
-            return d + "°" + m + "′" + s.ToString("0.0") + "″";
+            return DecimalToDms(dd, "0.0");
         }
         /// <summary>
         /// 将十进制小数转换成度分秒字符串，可指定小数位数
@@ -97,9 +94,16 @@ namespace MilaVo
         {
             // places is a .NET numeric format string such as "0.000".
             int d = (int)dd;
-            int m = (int)((dd - d) * 60);
-            double s = ((dd - d) * 60 - m) * 60;
-            return d + "°" + m + "′" + s.ToString(places) + "″";
+            int m = (int)(Math.Abs(dd - d) * 60);
+            double s = (Math.Abs(dd - d) * 60 - m) * 60;
+            // Seconds that print as 60 carry into the minutes, and 60 minutes into the degrees.
+            if (double.Parse(s.ToString(places)) >= 60)
+            {
+                s = 0;
+                m++;
+                if (m == 60) { m = 0; d += dd < 0 ? -1 : 1; }
+            }
+            return (dd < 0 && d == 0 ? "-" : "") + d + "°" + m + "′" + s.ToString(places) + "″";
         }
         /// <summary>
         /// 将十进制小数转换成度分秒字符串，1位小数
