@@ -11,9 +11,9 @@ namespace MilaVo {
         }
         
         public TransParamsModel GetModel() {
-            // Every row is fetched, but only the first is read. With no ORDER BY, which row comes
-            // first is not fixed once the table holds more than one.
-            string sql = "select * from TRANSPARAMS";
+            // Every row is fetched, but only the first is read. Rows are ordered newest first,
+            // so the most recently added set is the one returned.
+            string sql = "select * from TRANSPARAMS order by ROWID desc";
             System.Data.DataTable dt = _db.Query(sql);
             // A null result or an empty table returns null rather than an empty model, so callers
             // must check for null.
@@ -67,8 +67,8 @@ namespace MilaVo {
         }
         
         /// <summary>
-        /// Each call inserts a new row and never replaces one. GetModel reads only the first row,
-        /// so an added set may never be returned by it.
+        /// Each call inserts a new row and never replaces one. GetModel reads only the newest row,
+        /// so earlier sets are no longer returned by it.
         /// </summary>
         public void AddModel(TransParamsModel info) {
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
