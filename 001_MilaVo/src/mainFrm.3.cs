@@ -900,8 +900,8 @@ namespace MilaVo
         {
             FrmCreateNewLayer fmNewLayer = new FrmCreateNewLayer();
             fmNewLayer.ShowDialog();
-            // The refresh depends on bIsEdit, not on the dialog's result.
-            if (this.bIsEdit)
+            // The refresh depends on the dialog's result.
+            if (fmNewLayer.DialogResult == DialogResult.OK)
             {
                 this._layerTreeManager.UpDataTreeLayerManager();
                 this.UpdataMainMenu();
