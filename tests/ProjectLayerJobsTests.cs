@@ -307,11 +307,13 @@ namespace Tests
 				Click(form, "LayerUpBtn_Click");
 				Assert.Equal("c,b,wells,a wells", order());
 				Assert.Equal(new[] { "a", "wells", "b", "c" }, project.Map.LayerNames);
-				// The check box follows the layer's visibility both ways
-				Node node = Select(form, "b");
+				// The check box follows the layer's visibility both ways, also for a layer that is not the selected one
+				Node node = t.Nodes[0].Nodes.Cast<Node>().Single(n => n.Text == "b");
 				Assert.True(node.Checked);
 				node.Checked = false;
-				Member(form, "advTree1_AfterCheck", t, new AdvTreeCellEventArgs(null));
+				Cell cell = new Cell(node.Text);
+				typeof(Cell).GetProperty("Parent").SetValue(cell, node);
+				Member(form, "advTree1_AfterCheck", t, new AdvTreeCellEventArgs(cell));
 				Assert.False(project.Map.GetLayer("b").IsVisible);
 				Member(Member(form, "_layerTreeManager"), "UpDataTreeLayerManager");
 				Assert.False(t.Nodes[0].Nodes[1].Checked);

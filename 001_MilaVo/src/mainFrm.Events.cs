@@ -67,9 +67,8 @@ namespace MilaVo
         }
         void advTree1_AfterCheck(object sender, AdvTreeCellEventArgs e)
         {
-            // The selected node is used, not the one whose box was checked, so it is assumed the
-            // checked node is also selected.
-            Node pNode = this.advTree1.SelectedNode;
+            // The node whose box was checked is used, whether or not it is selected.
+            Node pNode = e.Cell.Parent;
             if (null != pNode)
             {
                 int nodeType = _layerTreeManager.GetNodeType(pNode);

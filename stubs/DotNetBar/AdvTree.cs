@@ -90,9 +90,8 @@ namespace DevComponents.AdvTree
             {
                 if (e.Action == TreeViewAction.Unknown)
                     return;
-                _tree.SelectedNode = e.Node;
                 if (AfterCheck != null)
-                    AfterCheck(this, new AdvTreeCellEventArgs(null));
+                    AfterCheck(this, new AdvTreeCellEventArgs(new Cell(e.Node.Text) { Parent = (Node)e.Node.Tag }));
             };
             _tree.ItemDrag += delegate(object sender, ItemDragEventArgs e)
             {
@@ -404,6 +403,9 @@ namespace DevComponents.AdvTree
         }
 
         public string Text { get; set; }
+
+        /// <summary>The node that the cell belongs to.</summary>
+        public Node Parent { get; internal set; }
     }
 
     public class CellCollection : Collection<Cell>
