@@ -270,6 +270,7 @@ namespace PriviRex.Lib.GNSSWin
 
                 bReturn = true;
 
+                state = GPSDEVICESTATE.Opened;
                 OnGpsStateChanged(new GPSStateEventArgs((int)GPSDEVICESTATE.Opened, gpsInfo));
             }
             catch
@@ -300,6 +301,7 @@ namespace PriviRex.Lib.GNSSWin
             {
             }
 
+            state = GPSDEVICESTATE.Closed;
             OnGpsStateChanged(new GPSStateEventArgs((int)GPSDEVICESTATE.Closed, this.gpsInfo));
         }
 
@@ -384,6 +386,7 @@ namespace PriviRex.Lib.GNSSWin
 
                                     // Searching is raised after every parse batch, roughly every
                                     // 300 ms, whatever the fix quality.
+                                    state = GPSDEVICESTATE.Searching;
                                     OnGpsStateChanged(new GPSStateEventArgs((int)GPSDEVICESTATE.Searching, gpsInfo));
 
                                     if (gpsInfo.SatsInfoValid)
@@ -427,6 +430,7 @@ namespace PriviRex.Lib.GNSSWin
             // An empty buffer with Unknow protocol tells stream listeners that the data has
             // stopped.
             OnReceivedGpsDataStream(new GPSDataStreamEventArgs(this.protocol, new byte[0]));
+            state = GPSDEVICESTATE.Closed;
             OnGpsStateChanged(new GPSStateEventArgs((int)GPSDEVICESTATE.Closed, this.gpsInfo));
         }
     }
