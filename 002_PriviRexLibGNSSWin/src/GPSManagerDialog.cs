@@ -117,7 +117,11 @@ namespace PriviRex.Lib.GNSSWin
         {
             string FILENAME_BG = NAMESPACE + "images_gps_560.blue_bg_560.png";
             System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-            this.IMG_BUFFER = new Bitmap(asm.GetManifestResourceStream(FILENAME_BG));
+            if (this.IMG_BUFFER != null)
+                this.IMG_BUFFER.Dispose();
+            using (System.IO.Stream bgStream = asm.GetManifestResourceStream(FILENAME_BG))
+            using (Bitmap bgImage = new Bitmap(bgStream))
+                this.IMG_BUFFER = new Bitmap(bgImage);
 
             if (this.IMG_BUFFER != null)
             {
