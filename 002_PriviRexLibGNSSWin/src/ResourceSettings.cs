@@ -88,11 +88,11 @@ namespace PriviRex.Lib.GNSSWin
                 MenuStrip menu = (MenuStrip)control;
                 if (menu.Items.Count > 0)
                 {
-                    // The foreach casts every entry to ToolStripMenuItem, so a separator or other
-                    // item type here throws InvalidCastException.
-                    foreach (ToolStripMenuItem item in menu.Items)
+                    // Only ToolStripMenuItem entries are walked; a separator or other item type
+                    // is passed as null and skipped.
+                    foreach (ToolStripItem item in menu.Items)
                     {
-                        AppLang(item, resources);
+                        AppLang(item as ToolStripMenuItem, resources);
                     }
                 }
             }
@@ -241,10 +241,10 @@ namespace PriviRex.Lib.GNSSWin
                 if (itemMenu.DropDownItems.Count > 0)
                 {
                     // As with the menu strip, a drop-down item that is not a ToolStripMenuItem
-                    // throws here.
-                    foreach (ToolStripMenuItem menu in itemMenu.DropDownItems)
+                    // is skipped here.
+                    foreach (ToolStripItem menu in itemMenu.DropDownItems)
                     {
-                        AppLang(menu, resources);
+                        AppLang(menu as ToolStripMenuItem, resources);
                     }
                 }
             }
