@@ -293,8 +293,8 @@ namespace PriviRex.Lib.GNSSWin
                 }
                 else
                 {
-                    de = sign + de_fen;
-                    fen = string.Format("{0:00}", 0);
+                    de = sign + "0";
+                    fen = string.Format("{0:00}", double.Parse(de_fen));
                 }
 
                 double decMiao = (double.Parse(dmmStr) - double.Parse(de_fen)) * 60;
