@@ -110,7 +110,7 @@ namespace JalvoVik.Objects
 		}
 
 		/// <summary>
-		/// The handle is freed only here; Dispose from the control base does not release it.
+		/// The handle is freed here or by Dispose, whichever runs first.
 		/// </summary>
 		~LayoutView()
 		{
@@ -119,6 +119,15 @@ namespace JalvoVik.Objects
 				EM_LV_DestroyInstance(hLayoutView);
 				hLayoutView = IntPtr.Zero;
 			}
+		}
+		protected override void Dispose(bool disposing)
+		{
+			if (hLayoutView != IntPtr.Zero)
+			{
+				EM_LV_DestroyInstance(hLayoutView);
+				hLayoutView = IntPtr.Zero;
+			}
+			base.Dispose(disposing);
 		}
 		#endregion
 
@@ -151,9 +160,10 @@ namespace JalvoVik.Objects
         		nFlags = MAF_APPEND_SELECT_MODE;
         	if (this.bAppendSelectMode)
         		nFlags = MAF_APPEND_SELECT_MODE;
-			// The native double-click receives position 0,0 since EventArgs carries no
+			// EventArgs carries no coordinates, so the cursor position is taken in client
 			// coordinates.
-			EM_LV_OnLButtonDblClk(hLayoutView, nFlags, 0, 0);
+			Point pt = this.PointToClient(Control.MousePosition);
+			EM_LV_OnLButtonDblClk(hLayoutView, nFlags, pt.X, pt.Y);
 
 			base.OnDoubleClick(e);
         }
@@ -165,7 +175,8 @@ namespace JalvoVik.Objects
         		nFlags = MAF_APPEND_SELECT_MODE;
         	if (this.bAppendSelectMode)
         		nFlags = MAF_APPEND_SELECT_MODE;
-			EM_LV_OnLButtonDown(hLayoutView, nFlags, e.X, e.Y);
+			if (e.Button == MouseButtons.Left)
+				EM_LV_OnLButtonDown(hLayoutView, nFlags, e.X, e.Y);
 
         	base.OnMouseDown(e);
         }
