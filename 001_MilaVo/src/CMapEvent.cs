@@ -238,14 +238,15 @@ namespace MilaVo
                 }
             }
 
-            project.Save();
+            bReturn = project.Save();
 
             return bReturn;
         }
 
         //另存为项目
-        public void SaveAsMapProject()
+        public bool SaveAsMapProject()
         {
+            bool bReturn = true;
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.Title = _resource.GetLangString("1D05");
             saveDlg.FileName = "*.emp";
@@ -266,9 +267,9 @@ namespace MilaVo
                     }
                 }
 
-                project.SaveAs(saveDlg.FileName);                
+                bReturn = project.SaveAs(saveDlg.FileName);
             }
-            
+            return bReturn;
         }
 
         //新建工程

@@ -741,7 +741,10 @@ namespace MilaVo
         // 另存为按钮
         private void FileSaveAsProject_Click(object sender, EventArgs e)
         {
-            this._mapEvent.SaveAsMapProject();
+            if (!this._mapEvent.SaveAsMapProject())
+            {
+                MessageBox.Show(this._resource.GetLangString("0008"));
+            }
         }
 
         // 获取样本数据

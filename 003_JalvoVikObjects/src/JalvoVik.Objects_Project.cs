@@ -94,17 +94,16 @@ namespace JalvoVik.Objects
 		}
 
 		/// <summary>
-		/// Save and SaveAs discard the native success flag, so failure is not reported to the
-		/// caller.
+		/// Save and SaveAs return the native success flag, as Open does.
 		/// </summary>
-		public void Save()
+		public bool Save()
 		{
-			EM_P_Save(hProject);
+			return EM_P_Save(hProject);
 		}
 
-		public void SaveAs(string strPath)
+		public bool SaveAs(string strPath)
 		{
-			EM_P_SaveAs(hProject, strPath);
+			return EM_P_SaveAs(hProject, strPath);
 		}
 		#endregion
 
