@@ -371,13 +371,25 @@ namespace JalvoVik.Objects
         /// </summary>
         ~MapView()
         {
-            // The finalizer is the only place that destroys the native instance. Zeroing the
+            // The finalizer and Dispose both destroy the native instance. Zeroing the
             // handle means a second pass through this code never destroys it twice.
             if (hMapView != IntPtr.Zero)
             {
                 EM_MV_DestroyInstance(hMapView);
                 hMapView = IntPtr.Zero;
             }
+        }
+        /// <summary>
+        /// 释放资源
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (hMapView != IntPtr.Zero)
+            {
+                EM_MV_DestroyInstance(hMapView);
+                hMapView = IntPtr.Zero;
+            }
+            base.Dispose(disposing);
         }
         /// <summary>
         /// 获取当前操作
@@ -468,7 +480,8 @@ namespace JalvoVik.Objects
                 flags = 4;
             }
 
-            EM_MV_OnLButtonDblClk(hMapView, flags, 0, 0);
+            Point pntClient = this.PointToClient(Control.MousePosition);
+            EM_MV_OnLButtonDblClk(hMapView, flags, pntClient.X, pntClient.Y);
             base.OnDoubleClick(e);
         }
         /// <summary>
@@ -491,9 +504,10 @@ namespace JalvoVik.Objects
                 flags = 4;
             }
 
-            // The native engine sees the event before the base class raises MouseDown. Handlers on
-            // this control therefore already observe the engine's updated state.
-            EM_MV_OnLButtonDown(hMapView, flags, e.X, e.Y);
+            // The native engine sees a left press before the base class raises MouseDown. Handlers
+            // on this control therefore already observe the engine's updated state.
+            if (e.Button == MouseButtons.Left)
+                EM_MV_OnLButtonDown(hMapView, flags, e.X, e.Y);
             base.OnMouseDown(e);
         }
         /// <summary>
