@@ -129,6 +129,11 @@ namespace Tests
 			Assert.Equal(3, info.FixMode);
 			Assert.Equal(36, info.Speed, 9);
 			Assert.Equal(new DateTime(2026, 12, 14, 12, 35, 19), info.UtcDateTime);
+			// Tracker data (MID 4): a satellite's PRN, then its azimuth in 1.5 degrees and its elevation in half degrees
+			byte[] t = new byte[23];
+			t[0] = 4; t[7] = 1; t[8] = 12; t[9] = 40; t[10] = 90;
+			info = Parse(GpsDataStreamProtocol.SirfBinary, info, new byte[] { 0xA0, 0xA2, 0, 23 }.Concat(t).Concat(new byte[] { 0, 0, 0xB0, 0xB3 }).ToArray());
+			Assert.Equal(new[] { 60, 45 }, new[] { info.SatsInfo.Single().Azimuth, info.SatsInfo.Single().Elevation });
 		}
 
 		[Fact]
