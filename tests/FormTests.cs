@@ -51,7 +51,7 @@ namespace Tests
 			Get<ButtonX>(owner, button).PerformClick();
 		}
 
-		// Places 001_MilaVo/Config/<name> in <parent of the program's folder>/Config, where the program reads it and the build
+		// Places MilaVo/Config/<name> in <parent of the program's folder>/Config, where the program reads it and the build
 		// lays it out; the runner stands for the program. The returned action removes what was placed.
 		public static Action PlaceConfigFile(string name)
 		{
@@ -60,7 +60,7 @@ namespace Tests
 			bool placedConfig = !Directory.Exists(config), placedFile = !File.Exists(file);
 			Directory.CreateDirectory(config);
 			if (placedFile)
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Config", name), file);
+				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../MilaVo/Config", name), file);
 			return delegate
 			{
 				if (placedFile) File.Delete(file);

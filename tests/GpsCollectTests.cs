@@ -225,7 +225,7 @@ namespace Tests
 				Project project = Start(39.9, 117.0, 3.6, 0, (Project)field("mainProject"));
 				NewLayer(project, GeometryType.GeoPoint, "nav");
 				// The program's root folder as mainFrm_Load takes it; here the source tree's, which holds Resource/ as out/ does
-				typeof(mainFrm).GetField("_strAppPath", flags).SetValue(form, Path.Combine(Root, "001_MilaVo") + Path.DirectorySeparatorChar);
+				typeof(mainFrm).GetField("_strAppPath", flags).SetValue(form, Path.Combine(Root, "MilaVo") + Path.DirectorySeparatorChar);
 				((DevComponents.DotNetBar.CheckBoxItem)field("chbNaviInfo")).Checked = true;
 				// btnInputNavi_Click on the typed target, then a tick of timerGPS_Tick, which draws the arrow from Resource/Navi.png
 				foreach (Point2D target in new[] { new Point2D(117.012, 39.893), new Point2D(116.998, 39.903) })

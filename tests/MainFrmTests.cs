@@ -40,10 +40,10 @@ namespace Tests
 			foreach (string dir in new[] { "Config", "Resource" })
 			{
 				Directory.CreateDirectory(Path.Combine(root, dir));
-				foreach (string file in Directory.GetFiles(Path.Combine(Repo, "001_MilaVo", dir)))
+				foreach (string file in Directory.GetFiles(Path.Combine(Repo, "MilaVo", dir)))
 					File.Copy(file, Path.Combine(root, dir, Path.GetFileName(file)));
 			}
-			foreach (string file in Directory.GetFiles(Path.Combine(Repo, "001_MilaVo", "Data")))
+			foreach (string file in Directory.GetFiles(Path.Combine(Repo, "MilaVo", "Data")))
 				File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
 			string runner = Environment.GetCommandLineArgs()[0];
 			foreach (string file in Directory.GetFiles(Path.GetDirectoryName(runner)))

@@ -371,7 +371,7 @@ namespace Tests
 				Assert.Equal("请先选择要导出的地块信息", messages.Last());
 				// Export of a record into a copy of the program's template (btnExport's folder dialog is skipped)
 				if (placedTemplate)
-					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Data/ExcelTemple.xls"), template);
+					File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../MilaVo/Data/ExcelTemple.xls"), template);
 				try
 				{
 					string xls = Path.Combine(dir, "parcel.xls");

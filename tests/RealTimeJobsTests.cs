@@ -124,7 +124,7 @@ namespace Tests
 		public void RegisteredUserGetsALocusTableIsEditedAndRemovedAndKeepsItsLocusWhenAddedAgain()
 		{
 			string db = Path.Combine(dir, "UserInfoDB.db");
-			File.Copy(Path.Combine(Repo, "001_MilaVo", "Data", "UserInfoDB.db"), db);
+			File.Copy(Path.Combine(Repo, "MilaVo", "Data", "UserInfoDB.db"), db);
 			DBUtility.DbHelperSQLite.SetConnectionString(db);
 			SysMana.UserMana = new UserInfoMana();
 			SysMana.LocusManager = new LocusMana { locusFilePath = Path.Combine(dir, "RealTimeLocus.db") };
@@ -197,11 +197,11 @@ namespace Tests
 			foreach (string sub in new[] { "Config", "Resource" })
 			{
 				Directory.CreateDirectory(Path.Combine(root, sub));
-				foreach (string file in Directory.GetFiles(Path.Combine(Repo, "001_MilaVo", sub)))
+				foreach (string file in Directory.GetFiles(Path.Combine(Repo, "MilaVo", sub)))
 					File.Copy(file, Path.Combine(root, sub, Path.GetFileName(file)));
 			}
 			string runner = Environment.GetCommandLineArgs()[0];
-			foreach (string file in Directory.GetFiles(Path.Combine(Repo, "001_MilaVo", "Data")).Concat(Directory.GetFiles(Path.GetDirectoryName(runner))))
+			foreach (string file in Directory.GetFiles(Path.Combine(Repo, "MilaVo", "Data")).Concat(Directory.GetFiles(Path.GetDirectoryName(runner))))
 				File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
 			ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noshadow -parallel none -method {2}.{3}",
 				Path.Combine(bin, Path.GetFileName(runner)), typeof(RealTimeJobsTests).Assembly.Location, typeof(RealTimeJobsTests).FullName,

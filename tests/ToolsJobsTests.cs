@@ -279,7 +279,7 @@ namespace Tests
 			Assert.True(mapEvent.GetProjectInfo(ref infos));
 			string ddic = Path.Combine(dir, mapEvent.GetProjectName(project.Path) + ".ddic");
 			Assert.EndsWith("p.ddic", ddic);
-			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_MilaVo/Config/ProjectTemple.db"), ddic);
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../MilaVo/Config/ProjectTemple.db"), ddic);
 			CSqliteData data = new CSqliteData();
 			foreach (CLayerConfigInfo info in infos)
 				data.WriteLayerInfoToDB(info, ddic);

@@ -1,5 +1,5 @@
 // Stand-in for the DataTransService web service, which can't be had. Written from MilaVo's SOAP client
-// (001_MilaVo/src/DataTransService) and its callers: the operations and what they keep, in memory.
+// (MilaVo/src/DataTransService) and its callers: the operations and what they keep, in memory.
 // Every message is "<userId>|<payload>": D2<id>|<id>|... a user list, PT<lon>|<lat> a position, other text a message.
 // A field user sends with its own id; the manager ("000000") sends "<to>|<payload>" to one field user.
 // Files live under the data save path (the manager's application path until SetDataTransSavePath);
