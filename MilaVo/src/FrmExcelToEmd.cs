@@ -552,8 +552,8 @@ namespace MilaVo
                                         {
                                             // The column at index nX fills X. btnOk passes the
                                             // cmbLon selection here.
-                                            string lat = HSSRow.GetCell(nX).ToString().Trim();
-                                            if (!string.IsNullOrEmpty(lat))
+                                            string lon = HSSRow.GetCell(nX).ToString().Trim();
+                                            if (!string.IsNullOrEmpty(lon))
                                             {
                                                 // Degree-minute-second text such as 116°23′45.5″
                                                 // goes through TTUnit.DMSToDecimal. This pattern
@@ -562,37 +562,37 @@ namespace MilaVo
                                                 // A result of exactly 0 leaves X at its default of
                                                 // 0. Any text that does not match must parse as a
                                                 // plain double.
-                                                if (Regex.IsMatch(lat, @"^-?\d{1,3}°[0-5]?\d?′[0-5]?\d?(\.\d+)?″$"))
+                                                if (Regex.IsMatch(lon, @"^-?\d{1,3}°[0-5]?\d?′[0-5]?\d?(\.\d+)?″$"))
                                                 {
-                                                    double dLat = TTUnit.DMSToDecimal(lat);
-                                                    if (dLat != 0)
+                                                    double dLon = TTUnit.DMSToDecimal(lon);
+                                                    if (dLon != 0)
                                                     {
-                                                        pt3D.X = dLat;
+                                                        pt3D.X = dLon;
                                                     }
                                                 }
                                                 else 
                                                 {
-                                                    pt3D.X = double.Parse(lat);
+                                                    pt3D.X = double.Parse(lon);
                                                 }
                                             }
                                         }
                                         if (HSSRow.GetCell(nY) != null)
                                         {
-                                            string lon = HSSRow.GetCell(nY).ToString().Trim();
-                                            if (!string.IsNullOrEmpty(lon))
+                                            string lat = HSSRow.GetCell(nY).ToString().Trim();
+                                            if (!string.IsNullOrEmpty(lat))
                                             {
                                                 // This pattern allows only one or two degree digits,
                                                 // unlike the X column above. The column at index nY,
                                                 // from cmbLat, fills Y.
-                                                if (Regex.IsMatch(lon, @"^-?\d{1,2}°[0-5]?\d?′[0-5]?\d?(\.\d+)?″$"))
+                                                if (Regex.IsMatch(lat, @"^-?\d{1,2}°[0-5]?\d?′[0-5]?\d?(\.\d+)?″$"))
                                                 {
-                                                    double dLon = TTUnit.DMSToDecimal(lon);
-                                                    if (dLon != 0)
-                                                        pt3D.Y = dLon;
+                                                    double dLat = TTUnit.DMSToDecimal(lat);
+                                                    if (dLat != 0)
+                                                        pt3D.Y = dLat;
                                                 }
                                                 else 
                                                 {
-                                                    pt3D.Y = double.Parse(lon);
+                                                    pt3D.Y = double.Parse(lat);
                                                 }                                               
                                             }
 

@@ -95,15 +95,15 @@ namespace PriviRex.Lib.GNSSWin
 
             // sats info
             gpsInfo.SatsInfo.Clear();
-            // Each satellite takes a 15-byte block from offset 8: PRN, elevation, azimuth, two
+            // Each satellite takes a 15-byte block from offset 8: PRN, azimuth, elevation, two
             // skipped bytes, then ten signal values.
             for (int i = 0; i < gpsInfo.SatsNumInView; i++)
             {
                 string prn = string.Format("{0:00}", payload[8 + i * 15]);  // Bit 7 仅为GPS指示
-                // Stored units are half degrees for azimuth and 1.5 degrees for elevation, so a
-                // raw elevation of 40 is 60 degrees.
-                double elev = payload[9 + i * 15] * 1.5;
-                double angle = payload[10 + i * 15] / 2.0;
+                // Stored units are 1.5 degrees for azimuth and half degrees for elevation, so a
+                // raw azimuth of 40 is 60 degrees.
+                double azimuth = payload[9 + i * 15] * 1.5;
+                double elevation = payload[10 + i * 15] / 2.0;
                 double snr = 0;
 
                 // SNR is the mean of the ten values in the block.
@@ -112,8 +112,8 @@ namespace PriviRex.Lib.GNSSWin
                     snr += payload[13 + j + i * 15];
                 }
 
-                // Angle and elevation are truncated toward zero before storing.
-                gpsInfo.SatsInfo.Add(new SATELLITE(prn, (int)angle, (int)elev, snr / 10));
+                // Azimuth and elevation are truncated toward zero before storing.
+                gpsInfo.SatsInfo.Add(new SATELLITE(prn, (int)elevation, (int)azimuth, snr / 10));
             }
 
             gpsInfo.SatsInfoValid = true;
