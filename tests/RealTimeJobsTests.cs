@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Tests
 {
-	// The Real-time tab's jobs (issue 12): the main window, the message reader and the user and locus forms, against the
+	// The Real-time tab's jobs: the main window, the message reader and the user and locus forms, against the
 	// DataTransService stand-in on a free loopback port.
 	public class RealTimeJobsTests : IDisposable
 	{

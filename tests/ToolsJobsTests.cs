@@ -19,7 +19,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests
 {
-	// The jobs of the Tools and layout tabs (issue 11), run through MilaVo's own classes as mainFrm's handlers call them.
+	// The jobs of the Tools and layout tabs, run through MilaVo's own classes as mainFrm's handlers call them.
 	public class ToolsJobsTests : FormTests
 	{
 		public ToolsJobsTests() : base("tools-")
