@@ -309,7 +309,7 @@ namespace Tests
 				Assert.Equal("oak", Get<Control>(form, "txt_kind").Text);
 				// The photo button opens the viewer on the picture in the project's photo folder
 				System.Drawing.Size shown = System.Drawing.Size.Empty;
-				WhenShown<FrmShowPicture>(f => { shown = Get<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke((Action)f.Close); });
+				WhenShown<FrmShowPicture>(f => { shown = Get<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke(f.Close); });
 				Click(form, "btn_pic");
 				Assert.Equal(new System.Drawing.Size(4, 3), shown);
 				// Next record, a new kind and photo name, saved into the layer

@@ -19,7 +19,7 @@ namespace JalvoVik.Objects
         {
             // Packs red into the low byte, green into the next and blue into the third; for
             // example RGB(1,2,3) gives 0x030201.
-            return ((int)clr.R) | (((int)clr.G) << 8) | (((int)clr.B) << 16);
+            return clr.R | (clr.G << 8) | (clr.B << 16);
         }
 
         internal static Color Int32ToColor(int clr)

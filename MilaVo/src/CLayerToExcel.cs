@@ -240,7 +240,7 @@ namespace MilaVo
                 string strPath = vLayer.Path;
                 int n = strPath.LastIndexOf(".");
                 strPath = strPath.Remove(n) + ".xls";
-                VectorLayer layer = vLayer as VectorLayer;
+                VectorLayer layer = vLayer;
                 //通过query获取图层元素
                 QueryDef queryDef = new QueryDef();
                 DataCursor dataCursor = layer.Query(queryDef);

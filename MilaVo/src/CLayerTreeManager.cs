@@ -40,7 +40,7 @@ namespace MilaVo
         {
             Node node = new Node();
             node.Text = strPrjName;
-            node.Image = (Image)image;
+            node.Image = image;
             return node;
         }
 
@@ -65,7 +65,7 @@ namespace MilaVo
 
             // This cast assumes vLayer is not null. CreateStyleNode passes the result of an "as"
             // cast, so a non-vector layer that is not a theme layer would fail here.
-            JalvoVik.Objects.Style style = (JalvoVik.Objects.Style)vLayer.Style;
+            JalvoVik.Objects.Style style = vLayer.Style;
             if (vLayer.GeometryType == GeometryType.GeoPoint || vLayer.GeometryType == GeometryType.GeoPoint3D || vLayer.GeometryType == GeometryType.GeoPoint6D)
             {
                 //点符号
@@ -139,7 +139,7 @@ namespace MilaVo
             Image img = CreateStyleNodeImage(vLayer);
             if (img != null)
             {
-                node.Image = (Image)img;
+                node.Image = img;
             }
             System.GC.Collect();
             return node;

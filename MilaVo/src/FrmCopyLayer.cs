@@ -108,7 +108,7 @@ namespace MilaVo
             // The target name defaults to the source name plus the localized text from resource
             // 0201.
             this.txtSrcLayer.Text = this._layername;
-            this.txtAimLayer.Text = this._layername + maxLayer as string;
+            this.txtAimLayer.Text = this._layername + maxLayer;
         }
         //点击确定按钮，复制图层
         private void copyOkBtn_Click(object sender, EventArgs e)

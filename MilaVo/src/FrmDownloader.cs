@@ -387,7 +387,7 @@ namespace MilaVo
                 mv.Attach(prj);
                 prj.Create(TempProject);
                 prj.Map.AddLayer(fn);
-                JalvoVik.Objects.Layer pLayer = prj.Map.GetLayer(0) as JalvoVik.Objects.Layer;
+                JalvoVik.Objects.Layer pLayer = prj.Map.GetLayer(0);
                 if (pLayer != null)
                 {
                     pLayer.ComputeBounds();
@@ -402,10 +402,10 @@ namespace MilaVo
                     if (rectify.RectifyRaster(pLayer as JalvoVik.Objects.RasterLayer, OutFile_Tif, RectifyMethod.sctLinear))
                     {
                         prj.Map.RemoveAllLayer();
-                        JalvoVik.Objects.Layer m_pTifLayer = prj.Map.AddLayer(OutFile_Tif) as JalvoVik.Objects.Layer;
-                        JalvoVik.Objects.Layer pTifLayer = prj.Map.GetLayer(OutFile_Tif) as JalvoVik.Objects.Layer;
+                        JalvoVik.Objects.Layer m_pTifLayer = prj.Map.AddLayer(OutFile_Tif);
+                        JalvoVik.Objects.Layer pTifLayer = prj.Map.GetLayer(OutFile_Tif);
                         //设置坐标系
-                        m_pTifLayer.CoordSys = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984") as CoordSys;
+                        m_pTifLayer.CoordSys = CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
                         m_pTifLayer.Save();
                         bret = true;
                     }

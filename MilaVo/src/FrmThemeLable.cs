@@ -295,7 +295,7 @@ namespace MilaVo
                 {
                     m_vLayer.RemoveThemeAt(nPos);
                 }
-                m_vLayer.AddTheme((Theme)m_themeLabel);
+                m_vLayer.AddTheme(m_themeLabel);
             }
             catch (System.Exception e)
             {

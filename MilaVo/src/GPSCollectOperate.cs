@@ -403,7 +403,7 @@ namespace MilaVo
                 {
                     GeoPoint3D pPoint = new GeoPoint3D();
                     pPoint.Point = pTemp[0];
-                    return pPoint as Geometry;
+                    return pPoint;
                 }
                 else if (userAction == CUserAction.USERACTION_ADD_LINE3D)
                 {
@@ -411,7 +411,7 @@ namespace MilaVo
                     bool bRst = pLine3D.Create(pTemp);
                     if (bRst)
                     {
-                        return pLine3D as Geometry;
+                        return pLine3D;
                     }
                     else
                     {
@@ -424,7 +424,7 @@ namespace MilaVo
                     bool bRst = pRegion.Create(pTemp);
                     if (bRst)
                     {
-                        return pRegion as Geometry;
+                        return pRegion;
                     }
                     else
                     {
@@ -444,7 +444,7 @@ namespace MilaVo
                 {
                     GeoPoint pPoint = new GeoPoint();
                     pPoint.Point = pTemp[0];
-                    return pPoint as Geometry;
+                    return pPoint;
                 }
                 else if (userAction == CUserAction.USERACTION_ADD_REGION || userAction == CUserAction.USERACTION_MEASUER_AREA)
                 {
@@ -452,7 +452,7 @@ namespace MilaVo
                     bool bRst = pRegion.Create(pTemp);
                     if (bRst)
                     {
-                        return pRegion as Geometry;
+                        return pRegion;
                     }
                     else
                     {
@@ -465,7 +465,7 @@ namespace MilaVo
                     bool bRst = pLine.Create(pTemp);
                     if (bRst)
                     {
-                        return pLine as Geometry;
+                        return pLine;
                     }
                     else
                     {

@@ -48,7 +48,7 @@ namespace MilaVo
             if (form != null)
             {
                 _resources.ApplyResources(form, "$this");
-                AppLang((Control)form, _resources);
+                AppLang(form, _resources);
             }
         }
 

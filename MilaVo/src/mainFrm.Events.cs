@@ -116,7 +116,7 @@ namespace MilaVo
         #region 工程管理器右键菜单
         private void RightProjectProperty_Click(object sender, EventArgs e)
         {
-            ((Form)new FrmProjectProperty() { Project = mainProject }).ShowDialog();
+            new FrmProjectProperty() { Project = mainProject }.ShowDialog();
         }
         private void RrightLayerProperty_Click(object sender, EventArgs e)
         {

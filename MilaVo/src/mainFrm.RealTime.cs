@@ -619,7 +619,7 @@ namespace MilaVo
                         JalvoVik.Objects.Layer layerresult = pj.Map.AddLayer(strtifpath);
                         // The result is tagged WGS84 geographic, because the target corners are
                         // longitude/latitude from the web map.
-                        layerresult.CoordSys = (JalvoVik.Objects.CoordSys)JalvoVik.Objects.CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
+                        layerresult.CoordSys = JalvoVik.Objects.CoordSysFactory.CreateGeoCoordSys("GCS_WGS_1984");
                         layerresult.Save();
                         bisSuccess = true;
                     }

@@ -324,7 +324,7 @@ namespace DevComponents.DotNetBar
         {
             if (!menu && SubItems.Count == 0)
                 return new ToolStripButton();
-            ToolStripDropDownItem item = menu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem item = menu ? new ToolStripMenuItem() : new ToolStripDropDownButton();
             item.DropDownOpening += delegate
             {
                 if (PopupOpen != null)

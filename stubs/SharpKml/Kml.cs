@@ -298,14 +298,14 @@ namespace SharpKml.Engine
 				case "LineStyle":
 					LineStyle line = new LineStyle();
 					text = ChildText(x, "color");
-					line.Color = text == null ? (Color32?)null : Color32.Parse(text);
+					line.Color = text == null ? null : Color32.Parse(text);
 					text = ChildText(x, "width");
-					line.Width = text == null ? (double?)null : double.Parse(text, CultureInfo.InvariantCulture);
+					line.Width = text == null ? null : double.Parse(text, CultureInfo.InvariantCulture);
 					return line;
 				case "PolyStyle":
 					PolygonStyle poly = new PolygonStyle();
 					text = ChildText(x, "color");
-					poly.Color = text == null ? (Color32?)null : Color32.Parse(text);
+					poly.Color = text == null ? null : Color32.Parse(text);
 					return poly;
 				case "IconStyle":
 					IconStyle icon = new IconStyle();
