@@ -110,16 +110,9 @@ namespace JalvoVik.Objects
 		}
 
 		/// <summary>
-		/// The handle is freed here or by Dispose, whichever runs first.
+		/// The handle is freed by Dispose or, for a view never disposed, by the component's
+		/// finalizer, which calls Dispose(false).
 		/// </summary>
-		~LayoutView()
-		{
-			if (hLayoutView != IntPtr.Zero)
-			{
-				EM_LV_DestroyInstance(hLayoutView);
-				hLayoutView = IntPtr.Zero;
-			}
-		}
 		protected override void Dispose(bool disposing)
 		{
 			if (hLayoutView != IntPtr.Zero)

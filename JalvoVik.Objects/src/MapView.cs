@@ -369,21 +369,10 @@ namespace JalvoVik.Objects
         /// <summary>
         /// 销毁实例
         /// </summary>
-        ~MapView()
-        {
-            // The finalizer and Dispose both destroy the native instance. Zeroing the
-            // handle means a second pass through this code never destroys it twice.
-            if (hMapView != IntPtr.Zero)
-            {
-                EM_MV_DestroyInstance(hMapView);
-                hMapView = IntPtr.Zero;
-            }
-        }
-        /// <summary>
-        /// 释放资源
-        /// </summary>
         protected override void Dispose(bool disposing)
         {
+            // Runs from Dispose and, for a view never disposed, from the component's finalizer.
+            // Zeroing the handle means a second pass through this code never destroys it twice.
             if (hMapView != IntPtr.Zero)
             {
                 EM_MV_DestroyInstance(hMapView);
