@@ -63,7 +63,7 @@ namespace MilaVo
         {
 
 
-            // This cast assumes vLayer is not null. CreateStyleNode passes the result of an "as"
+            // This assumes vLayer is not null. CreateStyleNode passes the result of an "as"
             // cast, so a non-vector layer that is not a theme layer would fail here.
             JalvoVik.Objects.Style style = vLayer.Style;
             if (vLayer.GeometryType == GeometryType.GeoPoint || vLayer.GeometryType == GeometryType.GeoPoint3D || vLayer.GeometryType == GeometryType.GeoPoint6D)

@@ -19,7 +19,7 @@ namespace MilaVo
         {
             switch (targetUnit)
             {
-                case "千米": dv = dv * 1 / 1000; break;
+                case "千米": dv = dv / 1000; break;
 
             }
             return dv;
@@ -28,10 +28,10 @@ namespace MilaVo
         {
             switch (targetUnit)
             {
-                case "平方千米": dv = dv * 1 / 1000000; break;
+                case "平方千米": dv = dv / 1000000; break;
                 // One mu is 2000/3 m², so 6667 m² gives about 10.
-                case "亩": dv = dv * 1 * 3 / 2000; break;
-                case "公顷": dv = dv * 1 / 10000; break;
+                case "亩": dv = dv * 3 / 2000; break;
+                case "公顷": dv = dv / 10000; break;
 
             }
             return dv;
