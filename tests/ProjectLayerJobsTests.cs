@@ -171,6 +171,11 @@ namespace Tests
 			});
 			Get<DevComponents.DotNetBar.ButtonX>(frm, "btnAddField").PerformClick();
 			button("Next >").PerformClick();
+			// A file that is no projection is refused and the chosen system stays
+			string prj = Path.Combine(dir, "bad.prj");
+			File.WriteAllText(prj, "no projection");
+			ChooseFile(prj);
+			Get<DevComponents.DotNetBar.ButtonX>(frm, "btnImport").PerformClick();
 			button("Finish").PerformClick();
 			Assert.Equal(DialogResult.OK, frm.DialogResult);
 			VectorLayer roads = (VectorLayer)project.Map.GetLayer("roads");
@@ -178,7 +183,7 @@ namespace Tests
 			Assert.Equal(GeometryType.GeoLine6D, roads.GeometryType);
 			Assert.Equal(new[] { "lanes" }, roads.FieldNames);
 			Assert.Equal(CoordSysType.CST_EARTH_LONGITUDE_LATITUDE, roads.CoordSys.Type);
-			Assert.Single(messages);
+			Assert.Equal(new[] { "Please enter a layer name.", "The projection file could not be read." }, messages);
 		}
 
 		[Fact]

@@ -708,12 +708,12 @@ namespace MilaVo
             openDlg.Title = _resource.GetLangString("070B");
             if (openDlg.ShowDialog() == DialogResult.OK)
             {
-                // When the file cannot be read, the message is shown but m_coordSys is still
-                // replaced by the null result.
+                // When the file cannot be read, the message is shown and m_coordSys is kept.
                 CoordSys coordSys = CoordSysFactory.CreateCoordSysFromPrj(openDlg.FileName);
                 if (null == coordSys)
                 {
                     MessageBox.Show(_resource.GetLangString("070C"));
+                    return;
                 }
                 // Importing does not update txtPrjName, so the shown name can differ from the
                 // system in use.
