@@ -14,21 +14,6 @@ namespace Tests
 	{
 		public DictionaryLayerTests() : base("ddic-") { }
 
-		// Answers the next file dialog with path
-		private static void ChooseFile(string path)
-		{
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += delegate
-			{
-				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "DialogForm" && o.Visible);
-				if (f == null) return;
-				timer.Dispose();
-				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			};
-			timer.Start();
-		}
-
 		[Fact]
 		public void LayerWithFieldsIsSavedToADictionaryAndImportedBackAndALayerWithoutTypeIsRefused()
 		{
@@ -59,6 +44,15 @@ namespace Tests
 					});
 					Click(screen, "btnAddField");
 				}
+				// A cancelled save, and one whose file can't be made without the template, keep the screen and its entries
+				ChooseFile(null);
+				Click(screen, "btnOK");
+				removeConfig();
+				ChooseFile(ddic);
+				Click(screen, "btnOK");
+				removeConfig = PlaceConfigFile("ProjectTemple.db");
+				Assert.True(screen.Visible);
+				Assert.Single(messages);
 				ChooseFile(ddic);
 				Click(screen, "btnOK");
 				Assert.Equal("The data dictionary was saved.", messages.Last());

@@ -68,6 +68,26 @@ namespace Tests
 			};
 		}
 
+		// Answers the next file dialog with path, or cancels it when path is null
+		protected static void ChooseFile(string path)
+		{
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "DialogForm" && o.Visible);
+				if (f == null) return;
+				timer.Dispose();
+				if (path == null)
+				{
+					f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+					return;
+				}
+				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			};
+			timer.Start();
+		}
+
 		// Runs act on the form of type T once it is shown, e.g. a dialog the code under test opens modally
 		protected static void WhenShown<T>(Action<T> act) where T : Form
 		{

@@ -91,6 +91,8 @@ namespace Tests
 			FrmThemeUnqiue theme = new FrmThemeUnqiue(layer) { Project = project };
 			theme.Show();
 			Get<ComboBox>(theme, "cmbField").SelectedIndex = 0;
+			// The chosen ramp, green to red, colours the values from green
+			Get<ComboBox>(theme, "cmbColors").SelectedIndex = 1;
 			ListView values = Get<ListView>(theme, "lsvFieldValue");
 			Assert.Equal(new[] { "a", "b" }, values.Items.Cast<ListViewItem>().Select(i => i.Text));
 			values.Items[1].Focused = true;
@@ -126,6 +128,24 @@ namespace Tests
 			Assert.Equal(3, styles[1].nMarkerStyle);
 			Assert.Equal(45, styles[1].dMarkerAngle);
 			Assert.Equal(Color.Red.ToArgb(), styles[1].clrLine.ToArgb());
+			Assert.Equal(Color.Green.ToArgb(), styles[0].clrLine.ToArgb());
+		}
+
+		[Fact]
+		public void TransformParametersShowTheirStoredTypeAndAreKeptWhenANumberIsBad()
+		{
+			CTransParamsInfo info = new CTransParamsInfo { Name = "local", ParamerType = "Three-parameter method" };
+			using (FrmEditGeoTransParamrs form = new FrmEditGeoTransParamrs(info))
+			{
+				form.Show();
+				Assert.Equal(0, Get<ComboBox>(form, "cmbTransType").SelectedIndex);
+				Assert.False(Get<Control>(form, "txtScale").Visible);
+				Get<Control>(form, "txtName").Text = "renamed";
+				Get<Control>(form, "txtTranslateX").Text = "x";
+				Click(form, "tbnOk");
+				Assert.Equal(new[] { "Please enter valid numbers for all parameters." }, messages);
+				Assert.Equal("local", info.Name);
+			}
 		}
 
 		[Fact]

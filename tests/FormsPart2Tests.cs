@@ -191,6 +191,13 @@ namespace Tests
 			Point3D first = ((GeoPoint3D)coa.GetFeature().GetGeometry()).Point;
 			Assert.Equal(250000.5, first.X, 6);
 			Assert.Equal(2650000.25, first.Y, 6);
+			// The parcel ID (section and parcel number joined by "-") and the control point's name are text fields
+			Func<string, string, FieldType> type = (name, field) =>
+			{
+				VectorLayer layer = (VectorLayer)project.Map.GetLayer(name);
+				return layer.GetFieldInfoAt(Array.IndexOf(layer.FieldNames, field)).nType;
+			};
+			Assert.Equal(new[] { FieldType.Text, FieldType.Text }, new[] { type("S1_BNP", "ID"), type("S1_CTL", "Name") });
 		}
 			[Fact]
 		public void AssignedTaskReachesTheFieldUserInPieces()

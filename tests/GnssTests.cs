@@ -53,7 +53,8 @@ namespace Tests
 				Assert.Equal(3, info.FixMode);
 				Assert.Equal(new[] { 2.5, 1.3, 2.1 }, new[] { info.PDOP, info.HDOP, info.VDOP });
 				Assert.Equal(new[] { 54.7, 10.2 }, new[] { info.Course, info.Speed });
-				Parse(GpsDataStreamProtocol.NMEA0183, info, Nmea("GPRMC,123520,A,3351.5000,S,15113.0000,W,022.4,084.4,141226,003.1,W"));
+				// A cut-off line before it in the same batch is passed over
+				Parse(GpsDataStreamProtocol.NMEA0183, info, Encoding.ASCII.GetBytes("$GP\r\n").Concat(Nmea("GPRMC,123520,A,3351.5000,S,15113.0000,W,022.4,084.4,141226,003.1,W")).ToArray());
 				Assert.Equal(-(33 + 51.5 / 60), info.Latitude, 9);
 				Assert.Equal(-(151 + 13.0 / 60), info.Longitude, 9);
 				Assert.Equal(22.4 * 1.852, info.Speed, 9);

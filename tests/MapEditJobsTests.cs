@@ -288,6 +288,7 @@ namespace Tests
 			VectorLayer layer = Layer(GeometryType.GeoPoint, "trees");
 			layer.AddField(new FieldInfo { strName = "kind", nType = FieldType.Text });
 			layer.AddField(new FieldInfo { strName = "pic", nType = FieldType.Text, strDescription = "Photo" });
+			layer.AddField(new FieldInfo { strName = "seen", nType = FieldType.Date });
 			DataCursor add = layer.Query(new QueryDef());
 			for (int i = 0; i < 2; i++)
 			{
@@ -296,6 +297,7 @@ namespace Tests
 				f.SetGeometry(new GeoPoint { Point = new Point2D(10 + i, 20) });
 				f.SetFieldValue("kind", i == 0 ? "oak" : "elm");
 				f.SetFieldValue("pic", i == 0 ? "a.png" : "");
+				f.SetFieldValue("seen", new DateTime(2026, 5, 1 + i));
 				add.AddFeature(f);
 			}
 			Directory.CreateDirectory(Path.Combine(dir, "照片"));
@@ -307,6 +309,8 @@ namespace Tests
 				form.Show();
 				Assert.Equal("10.00000000", Get<Control>(form, "txt_sys_Longitude").Text);
 				Assert.Equal("oak", Get<Control>(form, "txt_kind").Text);
+				// A date field shows and saves its date in a date picker
+				Assert.Equal(new DateTime(2026, 5, 1), Get<DateTimePicker>(form, "datetime_seen").Value);
 				// The photo button opens the viewer on the picture in the project's photo folder
 				System.Drawing.Size shown = System.Drawing.Size.Empty;
 				WhenShown<FrmShowPicture>(f => { shown = Get<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke(f.Close); });
@@ -316,11 +320,12 @@ namespace Tests
 				Click(form, "btnDown");
 				Get<Control>(form, "txt_kind").Text = "ash";
 				Get<Control>(form, "btn_pic").Text = "b.png";
+				Get<DateTimePicker>(form, "datetime_seen").Value = new DateTime(2026, 6, 2);
 				Click(form, "btnSave");
 			}
 			DataCursor cursor = layer.Query(new QueryDef());
 			cursor.MoveLast();
-			Assert.Equal(new object[] { "ash", "b.png" }, new[] { cursor.GetFeature().GetFieldValue("kind"), cursor.GetFeature().GetFieldValue("pic") });
+			Assert.Equal(new object[] { "ash", "b.png", new DateTime(2026, 6, 2) }, new[] { "kind", "pic", "seen" }.Select(cursor.GetFeature().GetFieldValue));
 		}
 
 		[Fact]
@@ -524,6 +529,17 @@ namespace Tests
 			Assert.Equal(new[] { 99.9, 180.3, 200, 260 }, new[] { bounds.Left, bounds.Right, bounds.Bottom, bounds.Top }.Select(v => Math.Round(v, 9)));
 			Assert.Empty(two);
 			Assert.True(((RasterLayer)project.Map.GetLayer("scan")).IsBuildPyramid);
+			// A control point file with a bad line stops the load with a message and is left closed
+			string file = Path.Combine(dir, "points.txt");
+			File.WriteAllText(file, "0\t0\t100\t200\nbad\n");
+			using (FrmImageRectify form = new FrmImageRectify("scan", ref two) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() })
+			{
+				form.Show();
+				ChooseFile(file);
+				Click(form, "btnAdd");
+				Assert.StartsWith("Each line of the file", messages.Last());
+				using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+			}
 		}
 	}
 }

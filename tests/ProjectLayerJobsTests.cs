@@ -59,16 +59,6 @@ namespace Tests
 			timer.Start();
 		}
 
-		// Answers the next file dialog with the given path
-		private static void ChooseFile(string path)
-		{
-			WhenShown(f => f.GetType().Name == "DialogForm", f =>
-			{
-				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			});
-		}
-
 		// A project survey.emp in dir (as FrmCreatProject makes it) holding a 6-D point layer "wells", as New Layer makes
 		// it, with a text and a number field and three features
 		private VectorLayer NewProjectWithWells()
@@ -227,6 +217,24 @@ namespace Tests
 			// Answered Yes, the export writes them through TTUnit.DecimalToDms: seconds that print as 60 carry, and a
 			// negative value keeps its sign before the degrees
 			Assert.Equal(new[] { "10°42′0.000″", "-0°30′0.000″" }, new[] { 10.7, -0.5 }.Select(d => TTUnit.DecimalToDms(d, "0.000")));
+			// A line of more vertices than a sheet holds goes on in a second coordinate sheet
+			VectorLayer roads = (VectorLayer)project.Map.CreateLayer(GeometryType.GeoLine, Path.Combine(dir, "roads.emd"));
+			DataCursor add = roads.Query(new QueryDef());
+			Feature road = new Feature();
+			road.PrepareField(add);
+			GeoLine line = new GeoLine();
+			line.Create(Enumerable.Range(0, 65360).Select(i => new Point2D(i, 0)).ToArray());
+			road.SetGeometry(line);
+			add.AddFeature(road);
+			Assert.True(new CLayerToExcel().ToExcel(roads));
+			using (FileStream fs = File.OpenRead(Path.Combine(dir, "roads.xls")))
+			{
+				NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+				Assert.Equal(3, book.NumberOfSheets);
+				Assert.Equal(new[] { "65354", "65359" }, new[] { 1, 6 }.Select(r => book.GetSheetAt(1).GetRow(r).GetCell(1).StringCellValue));
+				Assert.Equal(2, book.GetSheetAt(2).PhysicalNumberOfRows);
+			}
+			mapEvent.RemoveLayer("roads");
 
 			// Remove layer, then Close all layers
 			Assert.True(mapEvent.RemoveLayer("wells2"));

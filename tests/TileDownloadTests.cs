@@ -80,6 +80,15 @@ namespace Tests
 				Thread.Sleep(50);
 				output = Directory.GetFiles(dir, "*.tif");
 			}
+			// With proxies chosen, their button fetches again once its first fetch has finished
+			Get<RadioButton>(frm, "rdbUseProxy").Checked = true;
+			FieldInfo fetch = typeof(FrmDownloader).GetField("InitProxtThread", BindingFlags.NonPublic | BindingFlags.Instance);
+			Get<ButtonX>(frm, "btnGetProxy").PerformClick();
+			Thread first = (Thread)fetch.GetValue(frm);
+			first.Join();
+			Get<ButtonX>(frm, "btnGetProxy").PerformClick();
+			Assert.NotSame(first, fetch.GetValue(frm));
+			((Thread)fetch.GetValue(frm)).Join();
 			closer.Dispose();
 			frm.Dispose();
 

@@ -136,10 +136,10 @@ namespace MilaVo
             List<CKmlStyle> listStyle = GetStyle(file);
             foreach (var placemark in kml.Flatten().OfType<Placemark>())
             {
-                string tableinfo = placemark.Description.Text;
+                string tableinfo = placemark.Description == null ? "" : placemark.Description.Text;
                 //提取style
                 Uri uri = placemark.StyleUrl;
-                string styleid = uri.OriginalString;
+                string styleid = uri == null ? "" : uri.OriginalString;
                 CKmlStyle style = new CKmlStyle();
                 foreach (var ikmlstyle in listStyle)
                 {
@@ -150,22 +150,22 @@ namespace MilaVo
                     }
                 }
 
-                foreach (var point in placemark.Flatten().OfType<Point>())
+                foreach (var point in new[] { placemark.Geometry }.OfType<Point>())
                 {
                     SharpKml.Dom.Point p = point;
                     CreatePoint(doc, p, style, tableinfo);
                 }
-                foreach (var line in placemark.Flatten().OfType<LineString>())
+                foreach (var line in new[] { placemark.Geometry }.OfType<LineString>())
                 {
                     SharpKml.Dom.LineString s = line;
                     CreateLine(doc, s, style, tableinfo);
                 }
-                foreach (var region in placemark.Flatten().OfType<Polygon>())
+                foreach (var region in new[] { placemark.Geometry }.OfType<Polygon>())
 	            {
                     SharpKml.Dom.Polygon p = region ;
                     CreateRegion(doc, p, style, tableinfo);
 	            }
-                foreach (var multiple in placemark.Flatten().OfType<MultipleGeometry>())
+                foreach (var multiple in new[] { placemark.Geometry }.OfType<MultipleGeometry>())
                 {
                     foreach (var point in multiple.Flatten().OfType<Point>())
                     {
@@ -191,10 +191,10 @@ namespace MilaVo
             List<CKmlStyle> listStyle = GetStyle(file);
             foreach (var placemark in folder.Flatten().OfType<Placemark>())
             {
-                string tableinfo = placemark.Description.Text;
+                string tableinfo = placemark.Description == null ? "" : placemark.Description.Text;
                 //提取style
                 Uri uri = placemark.StyleUrl;
-                string styleid = uri.OriginalString;
+                string styleid = uri == null ? "" : uri.OriginalString;
                 CKmlStyle style = new CKmlStyle();
                 foreach (var ikmlstyle in listStyle)
                 {
@@ -205,22 +205,22 @@ namespace MilaVo
                     }
                 }
 
-                foreach (var point in placemark.Flatten().OfType<Point>())
+                foreach (var point in new[] { placemark.Geometry }.OfType<Point>())
                 {
                     SharpKml.Dom.Point p = point;
                     CreatePoint(doc, p, style, tableinfo);
                 }
-                foreach (var line in placemark.Flatten().OfType<LineString>())
+                foreach (var line in new[] { placemark.Geometry }.OfType<LineString>())
                 {
                     SharpKml.Dom.LineString s = line;
                     CreateLine(doc, s, style, tableinfo);
                 }
-                foreach (var region in placemark.Flatten().OfType<Polygon>())
+                foreach (var region in new[] { placemark.Geometry }.OfType<Polygon>())
                 {
                     SharpKml.Dom.Polygon p = region;
                     CreateRegion(doc, p, style, tableinfo);
                 }
-                foreach (var multiple in placemark.Flatten().OfType<MultipleGeometry>())
+                foreach (var multiple in new[] { placemark.Geometry }.OfType<MultipleGeometry>())
                 {
                     foreach (var point in multiple.Flatten().OfType<Point>())
                     {

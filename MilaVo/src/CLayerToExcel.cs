@@ -253,10 +253,12 @@ namespace MilaVo
                     dataCursor.MoveFirst();
                     while (!(dataCursor.IsEOF))
                     {
-                        // Features with no geometry are deleted from the layer itself during
-                        // export, not just skipped.
+                        // Features with no geometry are skipped; the layer itself is left as it is.
                         if (dataCursor.GetFeature() == null || dataCursor.GetFeature().GetGeometry() == null)
-                            dataCursor.DeleteFeature();
+                        {
+                            dataCursor.MoveNext();
+                            continue;
+                        }
                         WriteCoordInfo(ref sheet, dataCursor, ref excelRowNum);
                         // The attribute sheet keeps its own counter, separate from the coordinate
                         // rows, because one feature yields many coordinate rows but only one
@@ -345,9 +347,13 @@ namespace MilaVo
                 {
                     if (sheet == null)
                     {
-                        // Coordinate sheets are named layer name plus resource 1C07. They are
-                        // created once and reused afterwards.
+                        // Coordinate sheets are named layer name plus resource 1C07; each further
+                        // sheet, begun when one is full, adds its number.
                         sheet = hssfworkbook.CreateSheet(tableName + _resource.GetLangString("1C07"));
+                    }
+                    else
+                    {
+                        sheet = hssfworkbook.CreateSheet(tableName + _resource.GetLangString("1C07") + n / 65355);
                     }
                     IRow rowTitle = sheet.CreateRow(0);
                     rowTitle.CreateCell(0).SetCellValue("ID");
@@ -463,6 +469,11 @@ namespace MilaVo
                         {
                             sheet = hssfworkbook.CreateSheet(name + _resource.GetLangString("1C07"));
                         }
+                        else
+                        {
+                            // A full sheet is followed by a new one, numbered so that its name stays distinct.
+                            sheet = hssfworkbook.CreateSheet(name + _resource.GetLangString("1C07") + n / 65355);
+                        }
                         IRow rowTitle = sheet.CreateRow(0);
                         rowTitle.CreateCell(0).SetCellValue("ID");
                         rowTitle.CreateCell(1).SetCellValue(_resource.GetLangString("1C08"));
@@ -505,6 +516,10 @@ namespace MilaVo
                 if (sheet == null)
                 {
                     sheet = hssfworkbook.CreateSheet(name + _resource.GetLangString("1C06"));
+                }
+                else
+                {
+                    sheet = hssfworkbook.CreateSheet(name + _resource.GetLangString("1C06") + m / 65355);
                 }
                 IRow rowTitle = sheet.CreateRow(0);
                 rowTitle.CreateCell(0).SetCellValue("ID");

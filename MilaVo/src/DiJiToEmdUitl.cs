@@ -306,12 +306,13 @@ namespace MilaVo
                     //為該圖層增加欄位
                     FieldInfo fld = new FieldInfo();
                     fld.nType = FieldType.Float;
-                    // One FieldInfo is reused for each field and only the name changes; every
-                    // field is Float, including ID and SubID.
+                    // One FieldInfo is reused for each field; ID, the section and parcel number
+                    // joined by "-", is Text and every other field is Float.
                     string[] fieldName = { "ID", "SubID", "Recorded Area", "Measured Area", "CenterX", "CenterY" };
                     for (int i = 0; i < fieldName.Length; i++)
                     {
                         fld.strName = fieldName[i];                        
+                        fld.nType = i == 0 ? FieldType.Text : FieldType.Float;
                         vl.AddField(fld);
                     }
                     // All layers get the same TWD_97_Zone_121 projected coordinate system.
@@ -389,7 +390,7 @@ namespace MilaVo
                     
                     FieldInfo fld = new FieldInfo();
                     fld.strName = "Name";
-                    fld.nType = FieldType.Float;
+                    fld.nType = FieldType.Text;
                     vl.AddField(fld);
 
                     Style style = new Style();

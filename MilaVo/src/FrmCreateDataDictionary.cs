@@ -362,13 +362,12 @@ namespace MilaVo
                     {
                         data.WriteLayerInfoToDB(m_layerInfos[i], strFilePath);
                     }
+                    // Only a written file is reported and closes the dialog; a cancelled save or
+                    // a file that could not be made keeps the entries open.
+                    MessageBox.Show(strFinished);
+                    Close();
                 }
-                // The "finished" message appears even if creating the file failed, and the dialog
-                // closes either way.
-                MessageBox.Show(strFinished);
             }
-
-            Close();
         }
         //取消
         private void btnCancel_Click(object sender, EventArgs e)

@@ -540,7 +540,8 @@ namespace MilaVo
         {
             _getproxyed = false;
             this.labProxyInfo.Visible = true;
-            if (InitProxtThread == null)
+            // A finished fetch can't be started again, so a new thread takes its place.
+            if (InitProxtThread == null || InitProxtThread.ThreadState == System.Threading.ThreadState.Stopped)
             {
                 InitProxtThread = new Thread(new ThreadStart(StartGetProxy));
             }

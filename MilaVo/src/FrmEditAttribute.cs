@@ -111,11 +111,11 @@ namespace MilaVo
                 this.txtId.Text = m_dataCursor.GetID().ToString();
 
                 Feature pFeature = m_dataCursor.GetFeature();
-                Geometry pGeo = pFeature.GetGeometry();
+                Geometry pGeo = pFeature == null ? null : pFeature.GetGeometry();
                 // Lines show their length alone; polygons show area and perimeter and push the
-                // grid lower to make room for the second info row; other types hide both and give
-                // the grid the full height.
-                if (pVectorLayer.GeometryType == GeometryType.GeoLine || pVectorLayer.GeometryType == GeometryType.GeoLine3D || pVectorLayer.GeometryType == GeometryType.GeoLine6D)
+                // grid lower to make room for the second info row; other types, and a record
+                // without geometry, hide both and give the grid the full height.
+                if (pGeo != null && (pVectorLayer.GeometryType == GeometryType.GeoLine || pVectorLayer.GeometryType == GeometryType.GeoLine3D || pVectorLayer.GeometryType == GeometryType.GeoLine6D))
                 {
                     this.dgvAttribute.Location = new System.Drawing.Point(10, 113);
                     this.dgvAttribute.Size = new System.Drawing.Size(349, 265);
@@ -135,7 +135,7 @@ namespace MilaVo
                     this.txtInfo.Text = CTypeConver.ChangeLengthUnit(dLength, CGlobalVariables.strLengUnit) + CGlobalVariables.strLengUnit;
                     this.txtInfo.ReadOnly = true;
                 }
-                else if (pVectorLayer.GeometryType == GeometryType.GeoRegion || pVectorLayer.GeometryType == GeometryType.GeoRegion3D || pVectorLayer.GeometryType == GeometryType.GeoRegion6D)
+                else if (pGeo != null && (pVectorLayer.GeometryType == GeometryType.GeoRegion || pVectorLayer.GeometryType == GeometryType.GeoRegion3D || pVectorLayer.GeometryType == GeometryType.GeoRegion6D))
                 {
                     this.dgvAttribute.Location = new System.Drawing.Point(10, 138);
                     this.dgvAttribute.Size = new System.Drawing.Size(352, 241);

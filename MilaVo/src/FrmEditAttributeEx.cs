@@ -311,7 +311,7 @@ namespace MilaVo
                                 cmb.SelectedIndex = -1;
                             }
                         }
-                        else if (fldInfo.strDescription == _res.GetLangString("3509"))
+                        else if (fldInfo.nType == FieldType.Date || fldInfo.strDescription == _res.GetLangString("3509"))
                         {
                             System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
                             DateTimePicker dtPicker = this.panelEx1.Controls["datetime_" + fldInfo.strName] as DateTimePicker;
@@ -394,7 +394,7 @@ namespace MilaVo
                                 feature.SetFieldValueAt(i, fieldValue);
                             }
                         }
-                        else if (fldInfo.strDescription == _res.GetLangString("3509"))
+                        else if (fldInfo.nType == FieldType.Date || fldInfo.strDescription == _res.GetLangString("3509"))
                         {
                             DateTimePicker dtPicker = this.panelEx1.Controls["datetime_" + fldInfo.strName] as DateTimePicker;
                             if (dtPicker != null)

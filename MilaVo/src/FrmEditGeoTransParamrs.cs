@@ -27,11 +27,11 @@ namespace MilaVo
 
         private void FrmEditGeoTransParamrs_Load(object sender, EventArgs e)
         {
-            // The text boxes are filled before the combo gets its items. The seven-parameter
-            // fields show or hide only when the selected index changes.
-            InitializeFrm();
+            // The combo gets its items before the boxes are filled, so the stored type selects
+            // its item and the seven-parameter fields show or hide to match.
             // 创建转换类型项
             CFillComboBox.FillTranParamsComboBox(cmbTransType);
+            InitializeFrm();
         }
         public void InitializeFrm()
         {
@@ -67,10 +67,8 @@ namespace MilaVo
                     MessageBox.Show(_resource.GetLangString("0B01"));
                     return false;
                 }
-                // Name and type are written before the numbers are parsed. A parse failure
-                // therefore leaves the new name and type but the old parameters.
-                geoTransInfo.Name = txtName.Text.Trim();
-                geoTransInfo.ParamerType = cmbTransType.Text.Trim();
+                // Name and type are written after the numbers are parsed, so a parse failure
+                // leaves the caller's object as it was.
                 GeoTransParams geoParams = default(GeoTransParams);
                 // Hidden seven-parameter boxes are still parsed, so they must hold a number in
                 // three-parameter mode too. Parsing uses the current culture.
@@ -81,6 +79,8 @@ namespace MilaVo
                 geoParams.dTranslateX = double.Parse(txtTranslateX.Text);
                 geoParams.dTranslateY = double.Parse(txtTranslateY.Text);
                 geoParams.dTranslateZ = double.Parse(txtTranslateZ.Text);
+                geoTransInfo.Name = txtName.Text.Trim();
+                geoTransInfo.ParamerType = cmbTransType.Text.Trim();
                 geoTransInfo.GeoTransParams = geoParams;
                 return true;
             }

@@ -506,10 +506,10 @@ namespace MilaVo
                 pOpenFileDlg.Filter = _resource.GetLangString("0D15");
                 if (pOpenFileDlg.ShowDialog() == DialogResult.OK)
                 {
-                    // The reader is never closed when a parse error jumps to the catch block, so
-                    // the file can stay open until the reader is collected.
-                    StreamReader streamReader = new StreamReader(pOpenFileDlg.FileName, System.Text.Encoding.Default);
+                    // The reader is closed however the load ends: at the end, on a bad line or on a
+                    // parse error.
                     string strLine = "";
+                    using (StreamReader streamReader = new StreamReader(pOpenFileDlg.FileName, System.Text.Encoding.Default))
                     while ((strLine = streamReader.ReadLine()) != null)
                     {
                         string[] strArray = strLine.Split('\t');

@@ -201,9 +201,7 @@ namespace MilaVo
       {
         '|'
       })[1];
-            m_StartColor = Color.FromName(startName);
-            m_EndColor = Color.FromName(name);
-            System.Drawing.Drawing2D.LinearGradientBrush solidBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, m_StartColor, m_EndColor, 0f, false);
+            System.Drawing.Drawing2D.LinearGradientBrush solidBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.FromName(startName), Color.FromName(name), 0f, false);
             rect.Inflate(-1, -1);
             e.Graphics.FillRectangle(solidBrush, rect);
             e.Graphics.DrawRectangle(Pens.Black, rect);
@@ -241,6 +239,10 @@ namespace MilaVo
         {
             try
             {
+                // The ramp is the selected item's pair, not the last item drawn.
+                string[] pair = cmbColors.SelectedItem.ToString().Split('|');
+                m_StartColor = Color.FromName(pair[0]);
+                m_EndColor = Color.FromName(pair[1]);
                 if (this.m_selectColorChanged != null)
                 {
                     this.m_selectColorChanged(this, e);

@@ -102,6 +102,7 @@ namespace MilaVo
                     Point2D p2d = new Point2D(p3d.X, p3d.Y);
                     Point scrPt = mainMV.MPToDP(p2d);
                     GDIDrawEx.DrawCurrectPosition(g, scrPt);
+                    g.Dispose();
                 }
             }
 
@@ -116,6 +117,7 @@ namespace MilaVo
                 Graphics g = mainMV.CreateGraphics();
                 Point p=mainMV.MPToDP(_naviInfo.CurrentPoint);
                 GDIDrawEx.DrawImage(bmpPath, g, p);
+                g.Dispose();
             }
 
             //坐标

@@ -32,11 +32,11 @@ namespace PriviRex.Lib.GNSSWin
 
             for(int i=0; i<data.Count; i++)
             {
-                // Every entry is read as ASCII; anything shorter than six characters makes
-                // Substring throw.
+                // Every entry is read as ASCII; one shorter than six characters, such as a cut-off
+                // line, falls to default like any other unknown sentence.
                 string sentence = Encoding.ASCII.GetString(data[i], 0, data[i].Length);
                 // Only talker GP sentences are handled; other talkers fall to default.
-                switch (sentence.Substring(0, 6))
+                switch (sentence.Length < 6 ? sentence : sentence.Substring(0, 6))
                 {
                     case "$GPGGA":
                         ParseGGA(sentence, ref gpsInfo);

@@ -89,6 +89,9 @@ namespace SharpKml.Dom
 		public Description Description { get; set; }
 
 		public Uri StyleUrl { get; set; }
+
+		/// <summary>The placemark's own geometry (a MultipleGeometry holds the others), or null.</summary>
+		public Geometry Geometry { get { return Children.OfType<Geometry>().FirstOrDefault(); } }
 	}
 
 	public class CoordinateCollection : IEnumerable<Vector>
