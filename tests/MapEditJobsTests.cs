@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -316,8 +316,12 @@ namespace Tests
 				WhenShown<FrmShowPicture>(f => { shown = Get<PictureBox>(f, "picPhoto").Image.Size; f.BeginInvoke(f.Close); });
 				Click(form, "btn_pic");
 				Assert.Equal(new System.Drawing.Size(4, 3), shown);
-				// Next record, a new kind and photo name, saved into the layer
+				// Next record: it has no photo, and saving it writes none; then a new kind and photo name, saved into the layer
 				Click(form, "btnDown");
+				Click(form, "btnSave");
+				DataCursor saved = layer.Query(new QueryDef());
+				saved.MoveLast();
+				Assert.Null(saved.GetFeature().GetFieldValue("pic"));
 				Get<Control>(form, "txt_kind").Text = "ash";
 				Get<Control>(form, "btn_pic").Text = "b.png";
 				Get<DateTimePicker>(form, "datetime_seen").Value = new DateTime(2026, 6, 2);
@@ -539,6 +543,25 @@ namespace Tests
 				Click(form, "btnAdd");
 				Assert.StartsWith("Each line of the file", messages.Last());
 				using (File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
+			}
+			// A rectification that fails (its layer is gone) keeps the form and its points; an emptied cell keeps
+			// the points after it
+			List<Point2D> three = points.Take(6).ToList();
+			using (FrmImageRectify form = new FrmImageRectify("gone", ref three) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() })
+			{
+				form.Show();
+				Click(form, "btnOk");
+				Application.DoEvents();
+				Assert.Equal("Rectification failed.", messages.Last());
+				Assert.False(form.IsDisposed);
+				DataGridView grid = Get<DataGridView>(form, "dgvCoords");
+				// as the grid commits a cell the user empties (null) and raises CellEndEdit
+				grid[1, 1].Value = null;
+				typeof(FrmImageRectify).GetMethod("dgvCoords_CellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(1, 1) });
+				Application.DoEvents();
+				Assert.Equal("Every control point needs both its source and its target coordinates.", messages.Last());
+				Assert.Equal(points.Take(6), three);
 			}
 		}
 	}

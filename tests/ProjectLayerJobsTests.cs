@@ -478,10 +478,16 @@ namespace Tests
 				{
 					Assert.Equal("kind", Get<ComboBox>(f, "cmbFieldName").Text);
 					Get<ComboBox>(f, "cmbFieldName").SelectedItem = "depth";
+					// A width that is no number is refused with a message, and the form stays
+					string wide = Get<Control>(f, "txtWide").Text;
+					Get<Control>(f, "txtWide").Text = "wide";
+					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
+					Get<Control>(f, "txtWide").Text = wide;
 					Get<DevComponents.DotNetBar.ButtonX>(f, "btnOK").PerformClick();
 				});
 				Click(form, "LayerEditTabel_Click");
 				Assert.Equal("depth", ((ThemeLabel)themes(ThemeType.ttLabel).Single()).FieldName);
+				Assert.Contains(messages, m => m.Contains("FormatException"));
 				Click(form, "LayerDelTabel_Click");
 				Assert.Empty(themes(ThemeType.ttLabel));
 				Assert.True(((DevComponents.DotNetBar.ButtonItem)Member(form, "LayerNewLabel")).Enabled);
@@ -492,6 +498,16 @@ namespace Tests
 				ThemeRange range = (ThemeRange)themes(ThemeType.ttRange).Single();
 				Assert.Equal("depth", range.FieldName);
 				Assert.Equal(new[] { 10 + 20 / 3.0, 10 + 40 / 3.0, 30 }.Select(v => Math.Round(v, 9)), range.GetValue().Select(v => Math.Round(v, 9)));
+				// Edited: a break typed into the grid is kept when the theme is edited again
+				WhenShown(f => f is FrmThemeRange, f =>
+				{
+					Get<DataGridView>(f, "dgvRange")[1, 0].Value = 15.0;
+					Get<Button>(f, "btnOk").PerformClick();
+				});
+				Click(form, "LayerEditRange_Click");
+				WhenShown(f => f is FrmThemeRange, f => Get<Button>(f, "btnOk").PerformClick());
+				Click(form, "LayerEditRange_Click");
+				Assert.Equal(15, ((ThemeRange)themes(ThemeType.ttRange).Single()).GetValue()[0]);
 				Click(form, "LayerDelRange_Click");
 				Assert.Empty(themes(ThemeType.ttRange));
 

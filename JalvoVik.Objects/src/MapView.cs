@@ -536,7 +536,8 @@ namespace JalvoVik.Objects
                 flags = 4;
             }
 
-            EM_MV_OnLButtonUp(hMapView, flags, e.X, e.Y);
+            if (e.Button == MouseButtons.Left)
+                EM_MV_OnLButtonUp(hMapView, flags, e.X, e.Y);
             base.OnMouseUp(e);
         }
         /// <summary>

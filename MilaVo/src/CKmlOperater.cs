@@ -110,14 +110,14 @@ namespace MilaVo
                 style.ID = styleselect.Id; 
                 foreach (var linestyle in styleselect.Flatten().OfType<LineStyle>())
                 {
-                    Color32 color32 = linestyle.Color.Value;
+                    Color32 color32 = linestyle.Color.GetValueOrDefault(new Color32(255, 255, 255, 255));
                     style.LineOpacity = (color32.Alpha*1.0)/255;
                     style.LineColor = "#" + color32.Red.ToString("x2") + color32.Green.ToString("x2") + color32.Blue.ToString("x2");
-                    style.LineWide = linestyle.Width.Value;
+                    style.LineWide = linestyle.Width.GetValueOrDefault(1);
                 }
                 foreach (var regionstyle in styleselect.Flatten().OfType<PolygonStyle>())
 	            {
-		            Color32 color32 = regionstyle.Color.Value;
+		            Color32 color32 = regionstyle.Color.GetValueOrDefault(new Color32(255, 255, 255, 255));
                     style.RegionColor = "#" + color32.Red.ToString("x2") + color32.Green.ToString("x2") + color32.Blue.ToString("x2");
                     style.RegionOpacity = (color32.Alpha * 1.0) / 255;
 	            }

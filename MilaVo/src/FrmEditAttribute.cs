@@ -82,9 +82,10 @@ namespace MilaVo
                 {
                     this.dgvAttribute.EndEdit();
                     m_dataCursor.Close();
+                    m_dataCursor = null;
+                    InitializeDataGrid(0);
                 }
-                // A null cursor only closes the previous one and leaves the grid showing the old
-                // values.
+                // A null cursor only closes the previous one and leaves the grid blank.
                 if (dataCursor != null)
                 {
                     m_dataCursor = dataCursor;
@@ -261,24 +262,25 @@ namespace MilaVo
                                 this.datTime.Top = rect.Top + dgvAttribute.Location.Y;
                                 this.datTime.Width = rect.Width;
                                 this.datTime.Height = rect.Height;
-                                // The picker is made visible before its Value is set, so the
-                                // assignment below raises ValueChanged and writes the parsed or
-                                // current time straight back into the cell and the feature, even
-                                // if the user picks nothing.
+                                // ValueChanged is detached while the Value is set, so only a date
+                                // the user picks is written back into the cell and the feature.
                                 this.datTime.Visible = true;
+                                this.datTime.ValueChanged -= this.datTime_ValueChanged;
+                                DateTime dtCell;
                                 if (dgvAttribute[nColumn, nRow].Value != null && dgvAttribute[nColumn, nRow].Value.ToString() != "")
                                 {
                                     // Dates are parsed with en-US rules, matching the
                                     // culture-independent "yyyy-MM-dd HH:mm" text written back by
                                     // datTime_ValueChanged; a cell value that cannot be parsed
-                                    // throws and is rethrown out of the mouse handler.
+                                    // shows the current time.
                                     System.Globalization.CultureInfo tCulture = new System.Globalization.CultureInfo("en-US");
-                                    datTime.Value = DateTime.Parse(dgvAttribute[nColumn, nRow].Value.ToString(), tCulture);
+                                    datTime.Value = DateTime.TryParse(dgvAttribute[nColumn, nRow].Value.ToString(), tCulture, System.Globalization.DateTimeStyles.None, out dtCell) ? dtCell : DateTime.Now;
                                 }
                                 else
                                 {
                                     datTime.Value = DateTime.Now;
                                 }
+                                this.datTime.ValueChanged += this.datTime_ValueChanged;
                             }
                             // Pick-list fields get a combo box filled from their comma-separated
                             // selections; with an empty list no editor appears.

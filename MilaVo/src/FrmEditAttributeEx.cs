@@ -332,8 +332,8 @@ namespace MilaVo
                         {
                             DevComponents.DotNetBar.ButtonX btn = this.panelEx1.Controls["btn_" + fldInfo.strName] as DevComponents.DotNetBar.ButtonX;
                             object fieldValue = feature.GetFieldValueAt(i);
-                            // A null photo value disables the viewer button. The button's text is
-                            // not cleared, so it still shows the previous record's names.
+                            // A null photo value disables the viewer button and clears its text, so
+                            // the previous record's names are not saved onto this one.
                             if (fieldValue != null)
                             {
                                 btn.Enabled = true;
@@ -342,6 +342,7 @@ namespace MilaVo
                             else
                             {
                                 btn.Enabled = false;
+                                btn.Text = "";
                             }
                         }
                         else

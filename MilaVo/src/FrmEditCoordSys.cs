@@ -617,6 +617,9 @@ namespace MilaVo
                     this.grbGeoCoordSys.Enabled = true;
 
                     geoCoordSys = coordSys as GeoCoordSys;
+                    // As for a projected system, SetState runs before the boxes are filled, so the
+                    // stored axis and flattening replace any standard values the change handler wrote.
+                    this.SetState(geoCoordSys);
 
                     this.txtPrjName.Text = geoCoordSys.GEOGCS;
                     this.txtPrjAxis.Text = geoCoordSys.Axis.ToString();
@@ -626,10 +629,6 @@ namespace MilaVo
                     this.txtPrjPrime.Text = geoCoordSys.PrimeMeridian.ToString();
                     this.cmbPrjCoordUnits.Text = CTypeConver.UnitToString(geoCoordSys.Unit);
                     this.cmbPrjDisUnits.Text = CTypeConver.UnitToString(geoCoordSys.DistUnit);
-                    // SetState sets the ellipsoid combo text after the axis and flattening boxes
-                    // are filled; if that selects an item, the change handler can overwrite them
-                    // with its standard values.
-                    this.SetState(geoCoordSys);
 
                 }
                 else if (coordSys.Type == CoordSysType.CST_EARTH_PROJECTION)

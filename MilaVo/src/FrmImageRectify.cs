@@ -222,12 +222,11 @@ namespace MilaVo
         /// </summary>
         private void dgvCoords_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            List<Point2D> listOld = new List<Point2D>(m_listPoint);
             try
             {
-                // The list is rebuilt from every grid row, so any pending unpaired source point is
-                // discarded and replaced by whole pairs. An empty destination cell throws
-                // NullReferenceException and leaves the list partly rebuilt, with only the rows
-                // before it.
+                // The list is rebuilt from every grid row. An empty or invalid cell stops the
+                // rebuild there, and the points after it keep their earlier values (finally).
                 m_listPoint.Clear();
                 int nPointCount = this.dgvCoords.Rows.Count;
                 for (int i = 0; i < nPointCount; ++i)
@@ -261,6 +260,13 @@ namespace MilaVo
             catch (Exception)
             {
                 MessageBox.Show(_resource.GetLangString("0D0A"));
+            }
+            finally
+            {
+                for (int i = m_listPoint.Count; i < listOld.Count; ++i)
+                {
+                    m_listPoint.Add(listOld[i]);
+                }
             }
         }
         /// <summary>
@@ -334,10 +340,11 @@ namespace MilaVo
                     }
                 }
                 // bRet is still false when the layer is missing or the save dialog is cancelled,
-                // so those cases also show the failure message.
+                // so those cases also show the failure message and keep the form and its points.
                 if (!bRet)
                 {
                     MessageBox.Show(_resource.GetLangString("0D10"));
+                    return;
                 }
                 else
                 {
@@ -366,8 +373,8 @@ namespace MilaVo
                 string strAppdir = mapEvent.GetPrevAppDir();
                 this.mapView.Cursor = new Cursor(strAppdir + "Resource/Select.ico");
                 mapView.Refresh();
-                // The form is disposed only on the success path; when an exception occurs the
-                // dialog stays open with the points unchanged.
+                // The form is disposed only on the success path; when rectification fails or an
+                // exception occurs the dialog stays open with the points unchanged.
                 this.Dispose();
             }
             catch (Exception)

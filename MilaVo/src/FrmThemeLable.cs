@@ -129,6 +129,7 @@ namespace MilaVo
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }   
         // 退出
@@ -297,8 +298,9 @@ namespace MilaVo
                 }
                 m_vLayer.AddTheme(m_themeLabel);
             }
-            catch (System.Exception e)
+            catch (System.Exception)
             {
+                throw;
             }
         }
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
@@ -125,6 +126,13 @@ namespace MilaVo
                     // styles, one style per class.
                     int nRange = styles.Length;
                     cmbRange.Text = nRange.ToString();
+                    // The stored breaks, each a row's upper bound, replace the equal steps; the
+                    // first lower bound stays the field minimum.
+                    double[] dBreaks = m_themeRange.GetValue();
+                    if (dBreaks.Length > 0 && dgvRange.RowCount == dBreaks.Length)
+                    {
+                        FillListView(new[] { Convert.ToDouble(dgvRange[0, 0].Value) }.Concat(dBreaks).ToArray());
+                    }
                     m_listStyles.Clear();
                     foreach (Style style in styles)
                     {
