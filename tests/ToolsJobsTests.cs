@@ -225,11 +225,17 @@ namespace Tests
 			{
 				frm.Show();
 				AdvTree tree = Get<AdvTree>(frm, "prjAdvTree");
-				// A geographic system keeps its own flattening, not the ellipsoid list's rounded one
+				// A geographic system keeps its own flattening, not the ellipsoid list's rounded one; its narrower form still shows OK
 				tree.SelectedNode = tree.Nodes[1].Nodes.Cast<Node>().Single(n => n.Text == "GCS_WGS_1984");
 				Call(frm, "prjAdvTree_NodeClick", tree, null);
-				WhenShown<FrmEditCoordSys>(edit => Click(edit, "btnOk"));
+				bool okShown = false;
+				WhenShown<FrmEditCoordSys>(edit =>
+				{
+					okShown = edit.ClientRectangle.Contains(Get<Control>(edit, "btnOk").Bounds);
+					Click(edit, "btnOk");
+				});
 				Click(frm, "btnEditPrj");
+				Assert.True(okShown);
 				Assert.Equal(CoordSysFactory.CreateGeoCoordSys(GeoCoordSysID.GCS_WGS_1984).Flatten, ((GeoCoordSys)frm.CoordSys).Flatten);
 				tree.SelectedNode = tree.Nodes[2].Nodes.Cast<Node>().Single(n => n.Text == "Beijing_1954").Nodes.Cast<Node>().Single(n => n.Text == "Beijing_1954_GK_Zone_20");
 				Call(frm, "prjAdvTree_NodeClick", tree, null);
