@@ -85,7 +85,7 @@ namespace MilaVo
                     m_dataCursor = null;
                     InitializeDataGrid(0);
                 }
-                // A null cursor only closes the previous one and leaves the grid blank.
+                // A null cursor closes the previous one and leaves the grid blank.
                 if (dataCursor != null)
                 {
                     m_dataCursor = dataCursor;
