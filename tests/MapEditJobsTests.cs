@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -66,6 +66,12 @@ namespace Tests
 			for (cursor.MoveFirst(); !cursor.IsEOF; cursor.MoveNext())
 				list.Add(cursor.GetFeature().GetGeometry());
 			return list;
+		}
+
+		// The control point table as ToolGridViewBtn_Click opens it on the named image layer
+		private FrmImageRectify RectifyForm(string layerName, List<Point2D> points)
+		{
+			return new FrmImageRectify(layerName, ref points) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() };
 		}
 
 		private void Select(VectorLayer layer)
@@ -514,7 +520,7 @@ namespace Tests
 				points.Add(new Point2D(2 * src[i] + 100 + (i == 6 ? 0.4 : 0), 2 * src[i + 1] + 200));
 			}
 			List<Point2D> two = points.Take(4).ToList();
-			using (FrmImageRectify form = new FrmImageRectify("scan", ref two) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() })
+			using (FrmImageRectify form = RectifyForm("scan", two))
 			{
 				form.Show();
 				// Two pairs are too few for the affine fit
@@ -536,7 +542,7 @@ namespace Tests
 			// A control point file with a bad line stops the load with a message and is left closed
 			string file = Path.Combine(dir, "points.txt");
 			File.WriteAllText(file, "0\t0\t100\t200\nbad\n");
-			using (FrmImageRectify form = new FrmImageRectify("scan", ref two) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() })
+			using (FrmImageRectify form = RectifyForm("scan", two))
 			{
 				form.Show();
 				ChooseFile(file);
@@ -547,7 +553,7 @@ namespace Tests
 			// A rectification that fails (its layer is gone) keeps the form and its points; an emptied cell keeps
 			// the points after it
 			List<Point2D> three = points.Take(6).ToList();
-			using (FrmImageRectify form = new FrmImageRectify("gone", ref three) { Project = project, MapView = view, AdvTree = new DevComponents.AdvTree.AdvTree() })
+			using (FrmImageRectify form = RectifyForm("gone", three))
 			{
 				form.Show();
 				Click(form, "btnOk");
